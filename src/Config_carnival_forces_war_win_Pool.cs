@@ -1,0 +1,35 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Carnival faction war win rows, listed in load order and indexed by id.
+/// </summary>
+public class Config_carnival_forces_war_win_Pool
+{
+	public List<Cfg_carnival_forces_war_win_Vo> _datapool;
+	public Dictionary<int, Cfg_carnival_forces_war_win_Vo> _dataDic = new Dictionary<int, Cfg_carnival_forces_war_win_Vo>();
+	/** 构造函数  初始化数据  */
+	public Config_carnival_forces_war_win_Pool()
+	{
+		_datapool = new List<Cfg_carnival_forces_war_win_Vo>();
+	}
+	/** 批量加载数据  */
+	public void AddData(List<string[]> lineArray)
+	{
+		for(int i=0;i<lineArray.Count;i++)
+		{
+			Cfg_carnival_forces_war_win_Vo vo = new Cfg_carnival_forces_war_win_Vo(lineArray[i]);
+			_datapool.Add(vo);
+			// Keyed by id cast to int; a repeated key throws and ends the load.
+			_dataDic.Add((int)vo.id, vo);
+			
+		}
+	}
+	/** 单个获取数据 */
+	public Cfg_carnival_forces_war_win_Vo GetStaticDataVoById(int id)
+	{
+		if(!_dataDic.ContainsKey(id))
+			return null;
+		return _dataDic[id];
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using Core;
+
+/// <summary>
+/// 公会活动
+/// </summary>
+public class GuildActivityPanel : BaseGuildPanel
+{
+}

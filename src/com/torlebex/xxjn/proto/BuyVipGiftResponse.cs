@@ -1,0 +1,27 @@
+namespace com.torlebex.xxjn.proto
+{
+	/// <summary>
+	/// Reply to a VIP gift purchase; a reply that leaves out its result code reads as
+	/// STORE_SUCCESS.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BuyVipGiftResponse")]
+	public class BuyVipGiftResponse : global::ProtoBuf.IExtensible
+	{
+		public BuyVipGiftResponse() {}
+		
+		public com.torlebex.xxjn.proto.StoreResult? _result;
+		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(com.torlebex.xxjn.proto.StoreResult.STORE_SUCCESS)]
+		public com.torlebex.xxjn.proto.StoreResult result
+		{
+			// A missing result reads as STORE_SUCCESS, so an empty reply looks like a completed
+			// purchase.
+			get { return _result ?? com.torlebex.xxjn.proto.StoreResult.STORE_SUCCESS; }
+			set { _result = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			=> global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+	}
+	
+}

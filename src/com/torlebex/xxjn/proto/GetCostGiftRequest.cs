@@ -1,0 +1,18 @@
+using System;
+using ProtoBuf;
+
+namespace com.torlebex.xxjn.proto
+{
+    /// <summary>
+    /// Empty request contract for the spending reward pack list; the type alone names the call.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GetCostGiftRequest")]
+    public class GetCostGiftRequest : global::ProtoBuf.IExtensible
+    {
+    
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }     
+    }
+    
+}

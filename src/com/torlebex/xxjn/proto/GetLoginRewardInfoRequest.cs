@@ -1,0 +1,18 @@
+using System;
+using ProtoBuf;
+
+namespace com.torlebex.xxjn.proto
+{
+  /// <summary>
+  /// Empty request; extension data is kept.
+  /// </summary>
+  [Serializable, ProtoContract(Name="GetLoginRewardInfoRequest")]
+  public class GetLoginRewardInfoRequest : IExtensible
+  {
+    public GetLoginRewardInfoRequest() {}
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+  }
+  
+}

@@ -1,0 +1,24 @@
+namespace com.torlebex.xxjn.proto
+{
+	/// <summary>
+	/// Asks for a shop's contents by type. An unset type is not sent and reads as 0.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GetMarsStoreRequest")]
+	public class GetMarsStoreRequest : global::ProtoBuf.IExtensible
+	{
+		public GetMarsStoreRequest() {}
+		
+		public int? _type;
+		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int type
+		{
+			get { return _type ?? default(int); }
+			set { _type = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			=> global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+	}
+	
+}

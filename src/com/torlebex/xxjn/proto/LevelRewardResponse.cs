@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace com.torlebex.xxjn.proto
+{
+  [Serializable, ProtoContract(Name="LevelRewardResponse")]
+  public class LevelRewardResponse : IExtensible
+  {
+    public LevelRewardResponse() {}
+    
+    /// <summary>
+    /// A missing result is read back as ACTIVITY_SUCCESS.
+    /// </summary>
+    public ActivityResult? _result;
+    [ProtoMember(1, IsRequired = false, Name="result", DataFormat = DataFormat.TwosComplement)]
+    [DefaultValue(ActivityResult.ACTIVITY_SUCCESS)]
+    public ActivityResult result
+    {
+      get { return this._result ?? ActivityResult.ACTIVITY_SUCCESS; }
+      set { this._result = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+  }
+  
+}

@@ -1,0 +1,31 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace com.torlebex.xxjn.proto
+{
+  /// <summary>
+  /// Carries only entry_id.
+  /// </summary>
+  [Serializable, ProtoContract(Name="SevenLandRewardRequest")]
+  public class SevenLandRewardRequest : IExtensible
+  {
+    public SevenLandRewardRequest() {}
+    
+    /// <summary>
+    /// The long entry_id falls back to 0 when it is unset.
+    /// </summary>
+    public long? _entry_id;
+    [ProtoMember(1, IsRequired = false, Name="entry_id", DataFormat = DataFormat.TwosComplement)]
+    [DefaultValue(default(long))]
+    public long entry_id
+    {
+      get { return this._entry_id ?? default(long); }
+      set { this._entry_id = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+  }
+  
+}

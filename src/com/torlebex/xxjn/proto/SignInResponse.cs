@@ -1,0 +1,28 @@
+namespace com.torlebex.xxjn.proto
+{
+    /// <summary>
+    /// Sign-in reply; it uses WealResult, not UnionResult.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SignInResponse")]
+    public class SignInResponse : global::ProtoBuf.IExtensible
+    {
+        public SignInResponse() {}
+        
+        /// <summary>
+        /// Absent reads as WEAL_SUCCESS.
+        /// </summary>
+        public WealResult? _result;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(WealResult.WEAL_SUCCESS)]
+        public WealResult result
+        {
+            get { return _result ?? WealResult.WEAL_SUCCESS; }
+            set { _result = value; }
+        }
+    
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+}
