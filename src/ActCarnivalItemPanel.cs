@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Core;
-using UI;
 using UnityEngine;
 using Random = UnityEngine.Random;
 using com.torlebex.xxjn.proto;

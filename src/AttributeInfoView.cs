@@ -1,4 +1,3 @@
-using DebugManager;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -3,7 +3,6 @@ using System.Collections;
 using System;
 using com.torlebex.xxjn.proto;
 using System.Collections.Generic;
-using UI;
 
 /// <summary>
 /// Base for ranking tabs; each subclass gives the RankType, sent to the server as text when the tab

@@ -1,4 +1,3 @@
-using com.lorlatra.battlemodule.FixUtil;
 using com.lorlatra.battlemodule;
 using UnityEngine;
 

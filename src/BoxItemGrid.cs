@@ -415,8 +415,8 @@ public class BoxItemGrid : DragItemPanel
 			case 2://ship
 				if(itemDrop.frag == 1)
 				{
-					ConfigItemVo configItemVo = StaticDataPool.configItemPool.GetConfigItemVo( itemDrop.itemId );
-					nameLabel.text = configItemVo.name;
+					ConfigItemVo configItemVo1 = StaticDataPool.configItemPool.GetConfigItemVo( itemDrop.itemId );
+					nameLabel.text = configItemVo1.name;
 				}
 				else{
 					CfgShipVo configShipVo = StaticDataPool.configShipPool.GetConfigShipVo(itemDrop.itemId);

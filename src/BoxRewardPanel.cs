@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using DataPool;
 using Core;
 using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;
@@ -168,7 +167,7 @@ public class BoxRewardPanel : MonoBehaviour
     void InitChapterBoxState()
     {
         EctypeChapterInfo chapterInfo = chapterBoxUnitInfo.chapterInfo;
-        List<int> fuBenBoxProgress = DataPool.DataPool.Instance.GetAllFuBenBoxProgress();
+        List<int> fuBenBoxProgress = Singleton<DataPool>.Instance.GetAllFuBenBoxProgress();
         if (chapterInfo.allStartNum < chapterBoxUnitInfo.rewardVo.star_num)//新服务器配置 全副本是否通关修改AllPass为allStartNum
             boxState = BoxState.boxOpenNo;
         else

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Core;
 using com.torlebex.xxjn.proto;
-using DataPool;
 
 /// <summary>
 /// A popup listing a chest's rewards and its opening requirement, for either a chapter chest or an

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 
 using Core;
-using UI;
 
 /// <summary>
 /// 嘉年华活动主界面

@@ -4,7 +4,6 @@ using DG.Tweening;
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using UI;
 
 /// <summary>
 /// Drives three sequences on the campaign map: a chapter's first-open animation, instant spawning

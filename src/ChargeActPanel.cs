@@ -5,7 +5,6 @@ using UnityEngine;
 
 using Core;
 using com.torlebex.xxjn.proto;
-using UI;
 using Debug = UnityEngine.Debug;
 /// <summary>
 /// 充值活动主界面 包括各个子活动

@@ -5,7 +5,6 @@ using UnityEngine;
 
 using Core;
 using com.torlebex.xxjn.proto;
-using UI;
 using Debug = UnityEngine.Debug;
 
 public class DailyRechargeDiamondPanel : MonoBehaviour

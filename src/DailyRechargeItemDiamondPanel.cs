@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.torlebex.xxjn.proto;
 using Core;
 
 /// <summary>

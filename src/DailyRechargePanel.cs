@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections;
 using Core;
-using UI;
 using com.torlebex.xxjn.proto;
 
 public class DailyRechargePanel : MonoBehaviour

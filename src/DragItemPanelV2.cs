@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using DebugManager;
 
 /// <summary>
 /// Drag item panel 版本2.增加 根据数据类型自动动态改变子类的功能

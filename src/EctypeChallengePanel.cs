@@ -396,7 +396,7 @@ public class EctypeChallengePanel : MonoBehaviour
             DataPool.shareFightData.readyFightModel.isDriverByLocal = false;
             DataPool.shareFightData.readyFightModel.enemyName = FixTool.GetArrStringToString(ectypeUnitInfo.vo.name, " ", ectypeUnitInfo.vo.desc);
             DataPool.shareFightData.readyFightModel.isToSaveJJCMatrix = false;
-            DataPool.shareFightData.readyFightModel.battleType = (int)BattleType.Ectype;
+            DataPool.shareFightData.readyFightModel.battleType = (int)com.torlebex.xxjn.proto.BattleType.Ectype;
             StaticEctypeVo config_Ectype = StaticDataPool.staticEctypePool.GetVoData(ectypeUnitInfo.ectypeId);
             switch (curLevel)
             {

@@ -6,7 +6,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using UI;
 using UnityEngine;
 using Core.Config;
 using Config.StaticData;

@@ -1,6 +1,5 @@
 using com.torlebex.xxjn.proto;
 using Core;
-using UI;
 using UnityEngine;
 
 /// <summary>

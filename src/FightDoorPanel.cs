@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using UI;
 using com.u3d.bases.loader;
 using com.u3d.bases.display.character;
 using com.u3d.bases.display;

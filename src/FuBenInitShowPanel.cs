@@ -3,7 +3,6 @@ using com.torlebex.xxjn.proto;
 using PureMVC.Patterns;
 using System;
 using System.Collections.Generic;
-using UI;
 using UnityEngine;
 
 public class FuBenInitShowPanel : PanelUnit

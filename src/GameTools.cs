@@ -4128,7 +4128,7 @@ public static class GameTools
                     liHuiShowUnit.LoadBtnArea(ui_lihui_source);
                 }
                 UIPanel uiPanel = NGUITools.FindInParents<UIPanel>(liHuiShowUnit.liHui);
-                var tempBG = uiPanel.GetComponentsInChildren<Transform>().Find(t => t.name == "BG");
+                var tempBG = System.Array.Find(uiPanel.GetComponentsInChildren<Transform>(), t => t.name == "BG");
                 if (tempBG != null)
                 {
                     UIWidget w = tempBG.GetComponent<UIWidget>();

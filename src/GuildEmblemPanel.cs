@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using com.torlebex.xxjn.proto;
 using System.Collections.Generic;
-using UI;
 
 /// <summary>
 /// Emblem browser built on a UIWrapContent. Item indexes run from 0 down to -(count-1), so the

@@ -4,7 +4,6 @@ using com.torlebex.xxjn.proto;
 using System.Collections.Generic;
 using System;
 using Core;
-using UI;
 
 /// <summary>
 /// Lists the guild's members, sorted, and allows the button at index 1 only for job 2 or lower.

@@ -3,7 +3,6 @@ using System.Collections;
 using com.torlebex.xxjn.proto;
 using System.Collections.Generic;
 using Core;
-using UI;
 
 /// <summary>
 /// Random guild list. A refresh is only sent when the model allows it, otherwise tip 4013 is shown.

@@ -4,7 +4,6 @@ using Core.Message;
 using Core;
 using DataModel.Enum;
 using Core.Utility;
-using UI;
 using UnityEngine;
 using System.Collections;
 

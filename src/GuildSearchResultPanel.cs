@@ -1,5 +1,4 @@
 using com.torlebex.xxjn.proto;
-using UI;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;

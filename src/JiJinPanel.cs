@@ -1,6 +1,5 @@
 using System.Collections;
 using ProtoBuf;
-using UI;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 

@@ -48,8 +48,8 @@ public class LimitedTimeGroupBuyPanel : MonoBehaviour
         // id 3 fills arrLabPrice[2].
         for (int i = 1, tmpIndex = 0; i <= nRegion; ++i, ++tmpIndex)
         {
-            CommonReward tmpVo = GameTools.ParseReward(StaticDataPool.staticActTimeGroupBuyPool.GetStaticDataVo(i).cost, int.MaxValue);
-            arrLabPrice[tmpIndex].text = tmpVo.diamond.ToString();
+            CommonReward tmpPriceVo = GameTools.ParseReward(StaticDataPool.staticActTimeGroupBuyPool.GetStaticDataVo(i).cost, int.MaxValue);
+            arrLabPrice[tmpIndex].text = tmpPriceVo.diamond.ToString();
         }
 
         //固定数量

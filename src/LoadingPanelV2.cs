@@ -107,7 +107,7 @@ public class LoadingPanelV2 : MonoBehaviour
        
     public void LoadAb()
     {
-        curState = CurState.LoadAb;
+        this.curState = CurState.LoadAb;
         curProgress += weight_array[curWeightIndex];
         curWeightIndex++;
         displayProgress = 0;
@@ -148,7 +148,7 @@ public class LoadingPanelV2 : MonoBehaviour
 
     public void ReleaseTimeRes()
     {
-        curState = CurState.ReleaseTimeRes;
+        this.curState = CurState.ReleaseTimeRes;
         curProgress += weight_array[curWeightIndex];
         curWeightIndex++;
         displayProgress = 0;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using UI;
 using System.Collections.Generic;
 using System;
 using System.Linq;

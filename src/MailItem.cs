@@ -1,5 +1,4 @@
 using UnityEngine;
-using UI;
 using System;
 
 public class MailItem : DragItemPanel 

@@ -1,3 +1,4 @@
+using TaskUI;
 using UnityEngine;
 using DG.Tweening;
 using DG.Tweening.Plugins.Core.PathCore;

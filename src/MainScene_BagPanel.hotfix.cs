@@ -1,6 +1,5 @@
 using UnityEngine;
 using XLua;
-using Message;
 
 /// <summary>
 /// Bag window hosting one sub panel per tab and the tab buttons.

@@ -1,6 +1,5 @@
 using com.torlebex.xxjn.proto;
 using DebugUtil;
-using UI;
 using UnityEngine;
 /// <summary>
 /// Base class for quantity confirm dialogs. It picks the selected item of the current bag tab, caps

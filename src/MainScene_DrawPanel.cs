@@ -2,7 +2,6 @@ using com.torlebex.xxjn.proto;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using UI;
 using UnityEngine;
 /// <summary>
 /// Blueprint tab of the bag. Same layout as the fragment tab, with obtain and sell buttons routed

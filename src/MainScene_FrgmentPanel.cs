@@ -4,7 +4,6 @@ using DebugUtil;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using UI;
 using UnityEngine;
 /// <summary>
 /// Fragment tab of the bag. Lists owned fragments eight per row, shows the selected one's details,

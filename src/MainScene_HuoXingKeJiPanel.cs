@@ -5,7 +5,6 @@ using ProtoBuf;
 using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;
 using UnityEngine;
-using UI;
 /// <summary>
 /// 商店
 /// </summary>

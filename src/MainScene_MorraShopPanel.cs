@@ -4,7 +4,6 @@ using UnityEngine;
 using ProtoBuf;
 using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;
-using UI;
 /// <summary>
 /// 出拳商店
 /// </summary>

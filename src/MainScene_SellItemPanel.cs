@@ -1,6 +1,5 @@
 using com.torlebex.xxjn.proto;
 using DebugUtil;
-using UI;
 using UnityEngine;
 /// <summary>
 /// The sell dialog shows the total price as the amount changes, and reports the proceeds after the

@@ -3,7 +3,6 @@ using com.torlebex.xxjn.proto;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using UI;
 using UnityEngine;
 /// <summary>
 /// Enhancement stone tab. The obtain and sell buttons both open the exchange panel, in compose mode

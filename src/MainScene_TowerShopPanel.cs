@@ -6,7 +6,6 @@ using System.IO;
 using com.torlebex.xxjn.proto;
 using com.lorlatra.battlemodule;
 using UnityEngine;
-using UI;
 /// <summary>
 /// 商店
 /// </summary>

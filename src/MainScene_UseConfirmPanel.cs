@@ -2,7 +2,6 @@ using com.torlebex.xxjn.proto;
 using DebugUtil;
 using LitJson;
 using System.IO;
-using UI;
 using UnityEngine;
 /// <summary>
 /// The use dialog adds a max-use label. For skill and evolution stones it also caps the amount by

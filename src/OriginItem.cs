@@ -1,4 +1,5 @@
 using UnityEngine;
+using com.torlebex.xxjn.proto;
 
 /// <summary>
 /// List item for a stage that drops a given item; it picks the difficulty whose reward contains the

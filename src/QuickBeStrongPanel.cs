@@ -6,7 +6,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using com.torlebex.xxjn.proto;
-using UI;
 using com.lorlatra.battlemodule;
 using DG.Tweening;
 using Path = com.torlebex.xxjn.config.Path;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
 using Core;
-using UI;
 using UnityEngine;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using com.torlebex.xxjn.proto;
-using UI;
 using UnityEngine;
 
 /**

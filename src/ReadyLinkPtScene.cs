@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using LitJson;
-using UI;
 using UnityEngine;
 using test_netbeans.model;
 using test_netbeans.control;

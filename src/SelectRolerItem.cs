@@ -1,6 +1,5 @@
 using test_netbeans.model;
 using test_netbeans.control;
-using UI;
 using UnityEngine;
 using com.torlebex.xxjn.proto;
 

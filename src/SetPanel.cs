@@ -1,7 +1,6 @@
 using UnityEngine;
 using Core;
 using com.torlebex.xxjn.proto;
-using UI;
 
 /// <summary>
 /// Profile and settings screen: player info, volume sliders and entry points to rename, avatar,

@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using com.lorlatra.battlemodule;
-using DebugManager;
 
 public class SoulInfoPanel : MonoBehaviour
 {

@@ -3,7 +3,6 @@ using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 using DG.Tweening;
 using UnityEngine;
-using UI;
 
 /// <summary>
 /// 世界/工会 走马灯

@@ -1,10 +1,8 @@
 using System;
 using UnityEngine;
 using TipHelper;
-using UI;
 using DG.Tweening;
 using Data.card_vo;
-using DataPool = Data.DataPool;
 using MSGPacket;
 
 /// <summary>
@@ -173,9 +171,9 @@ public class VIPPanel : PanelUnit
                 PayInfo payInfo_mol = new PayInfo();
                 payInfo_mol.type = PAY_TYPE.PAY_TYPE_GOLD;
                 payInfo_mol.amount = 0.0f;//充钻石类型没有外部交易，全靠机器币要钻石
-                payInfo_mol.roleId = Data.DataPool.Instance.acountInfo.rolerId;
-                payInfo_mol.roleName = Data.DataPool.Instance.roleInfo.nickname;
-                payInfo_mol.grade = Data.DataPool.Instance.roleInfo.level;
+                payInfo_mol.roleId = Singleton<DataPool>.Instance.acountInfo.rolerId;
+                payInfo_mol.roleName = Singleton<DataPool>.Instance.roleInfo.nickname;
+                payInfo_mol.grade = Singleton<DataPool>.Instance.roleInfo.level;
                 payInfo_mol.rechargeId = 0;
                 payInfo_mol.productName = GameTools.GetErrCodeText(508);
                 payInfo_mol.productDesc = "";

@@ -1,7 +1,7 @@
 using com.torlebex.xxjn.proto;
 using ProtoBuf;
 
-namespace UI
+namespace TaskUI
 {
     public class ArchiveItem : BaseTaskItem
     {

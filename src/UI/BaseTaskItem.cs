@@ -3,7 +3,7 @@ using com.torlebex.xxjn.proto;
 using ProtoBuf;
 using UnityEngine;
 
-namespace UI
+namespace TaskUI
 {
     public abstract class BaseTaskItem : DragItemPanel
     {

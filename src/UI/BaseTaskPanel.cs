@@ -5,7 +5,7 @@ using ProtoBuf;
 using UnityEngine;
 using Object = System.Object;
 
-namespace UI
+namespace TaskUI
 {
     public abstract class BaseTaskPanel : PanelUnit
     {

@@ -7,7 +7,7 @@ using ProtoBuf;
 using UnityEngine;
 using Object = System.Object;
 
-namespace UI
+namespace TaskUI
 {
     public class MainScene_ArchivePanel : BaseTaskPanel
     {

@@ -6,7 +6,7 @@ using ProtoBuf;
 using UnityEngine;
 using Object = System.Object;
 
-namespace UI
+namespace TaskUI
 {
     public class MainScene_DailyTaskPanel : BaseTaskPanel
     {

@@ -5,7 +5,7 @@ using com.torlebex.xxjn.proto;
 using ProtoBuf;
 using UnityEngine;
 
-namespace UI
+namespace TaskUI
 {
     public class MainScene_TaskPanel : GroupListPanel
     {

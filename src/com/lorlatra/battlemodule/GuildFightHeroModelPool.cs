@@ -157,19 +157,19 @@ namespace com.lorlatra.battlemodule
 				heroPrefab1.AddComponent<GuildFightHeroModel>();
 				heroModel1 =  heroPrefab1.GetComponent<GuildFightHeroModel>();
 			}
-			GuildFightHeroAnimationMgr  guildFightAnimatorMgr = heroModel1.transform.Find("graphic/renderer").GetComponent<GuildFightHeroAnimationMgr>();
-			if( guildFightAnimatorMgr == null ){
+			GuildFightHeroAnimationMgr  guildFightAnimatorMgr1 = heroModel1.transform.Find("graphic/renderer").GetComponent<GuildFightHeroAnimationMgr>();
+			if( guildFightAnimatorMgr1 == null ){
 				heroModel1.transform.Find("graphic/renderer").gameObject.AddComponent<GuildFightHeroAnimationMgr>();
-				guildFightAnimatorMgr =  heroModel1.transform.Find("graphic/renderer").GetComponent<GuildFightHeroAnimationMgr>();
+				guildFightAnimatorMgr1 =  heroModel1.transform.Find("graphic/renderer").GetComponent<GuildFightHeroAnimationMgr>();
 			}
 
-			GameObject HeroAnimGameObject1 = HeroResUnitPool.Instance.AddHeroAnimModelGameObject( heroVo1.id ,guildFightAnimatorMgr.gameObject);
+			GameObject HeroAnimGameObject1 = HeroResUnitPool.Instance.AddHeroAnimModelGameObject( heroVo1.id ,guildFightAnimatorMgr1.gameObject);
 			heroModel1.heroAnimGameObject = HeroAnimGameObject1;
 			SkeletonAnimation skeletonAnimation1 = HeroAnimGameObject1.GetComponent<SkeletonAnimation>();
-			guildFightAnimatorMgr.skeletonAnimation = skeletonAnimation1;
-			guildFightAnimatorMgr.owner = heroModel1;
+			guildFightAnimatorMgr1.skeletonAnimation = skeletonAnimation1;
+			guildFightAnimatorMgr1.owner = heroModel1;
 			heroModel1.transform.position = new Vector3(1000,0,0);
-			heroModel1.animationMgr = guildFightAnimatorMgr ;
+			heroModel1.animationMgr = guildFightAnimatorMgr1 ;
 			heroModel1.isEnemy = isEnemy;
 
 			heroModel1.heroInfo = serverSoul;
@@ -182,12 +182,12 @@ namespace com.lorlatra.battlemodule
 
 			addGuildFightHeroHud(heroModel1);
 
-			BoneFollower beAttacked_BoneFollower1 = guildFightAnimatorMgr.transform.Find("beAttackedPos").GetComponent<BoneFollower>();
+			BoneFollower beAttacked_BoneFollower1 = guildFightAnimatorMgr1.transform.Find("beAttackedPos").GetComponent<BoneFollower>();
 			beAttacked_BoneFollower1.skeletonRenderer = skeletonAnimation1;
 
 			for(int i=0;i<strAttakeNames.Length;i++)
 			{
-				SetBoneFollowerOfGraphic( strAttakeNames[i], skeletonAnimation1 ,guildFightAnimatorMgr.transform.parent );
+				SetBoneFollowerOfGraphic( strAttakeNames[i], skeletonAnimation1 ,guildFightAnimatorMgr1.transform.parent );
 			}
 
 

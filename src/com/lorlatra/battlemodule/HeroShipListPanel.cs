@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UI;
 
 namespace com.lorlatra.battlemodule
 {
@@ -176,7 +175,7 @@ namespace com.lorlatra.battlemodule
         /// </summary>
         private void HeroTypeBtnEnableByEvent(List<GameObject> heroTypeBtns)
         {
-            if (DataPool.shareFightData.readyFightModel.battleType != (int) BattleType.hefuzhan)
+            if (DataPool.shareFightData.readyFightModel.battleType != (int) com.torlebex.xxjn.proto.BattleType.hefuzhan)
             {
                 return;
             }
@@ -580,7 +579,7 @@ namespace com.lorlatra.battlemodule
             HeroFramePanel skillPanel = skillIcon.GetComponent<HeroFramePanel>();
 
             // Defend battles use the Type2 frame view, and every other battle type uses Type3.
-            bool isWarMode = readyFightModel.battleType == (int)BattleType.defend;
+            bool isWarMode = readyFightModel.battleType == (int)com.torlebex.xxjn.proto.BattleType.defend;
             if (isWarMode)
                 skillPanel.SetViewType(HeroFramePanel.ViewType.Type2);
             else

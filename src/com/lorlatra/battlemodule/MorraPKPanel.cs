@@ -1,5 +1,4 @@
 using System.IO;
-using UI;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
-using UI;
 using Effect;
 using com.torlebex.xxjn.proto;
 

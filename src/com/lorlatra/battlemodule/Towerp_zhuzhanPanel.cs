@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 
 using com.torlebex.xxjn.proto;
-using UI;
 
 namespace com.lorlatra.battlemodule
 {
