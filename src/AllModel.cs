@@ -33,6 +33,7 @@ public class ShipModel : Singleton<ShipModel>
     {
         get { return Singleton<ShipMgr>.Instance.GetByDBID(Singleton<ShipModel>.Instance.defaultShipDBid); }
     }
+    public CfgShipVo shipMountModel { get { return curSelectShip.vo; } }
 
 
 
@@ -798,7 +799,8 @@ public class TowerNodeModel
         isUnlock_Pass,
         isUnlock_Pass_NoOpenBox,
         isUnlock_Pass_OpenBox_NoEvent,
-        isUnlock_Pass_OpenBox_HasEvent
+        isUnlock_Pass_OpenBox_HasEvent,
+        isNotOpen = islock, isUnlock_Pass_Box = isUnlock_Pass_NoOpenBox
     }
 
     public CurState curState;
@@ -830,7 +832,7 @@ public class TowerModel : Singleton<TowerModel>
 
     public enum Cur_Difficulty
     {
-        simple,nightmare
+        simple,nightmare, difficult = nightmare
     }
 
     public int leftResetNum;

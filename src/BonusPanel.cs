@@ -91,9 +91,9 @@ public class BonusPanel : GroupListPanel
              group.selects[1].gameObject.SetActive(true);
              //在线礼包，开服礼包，7日登陆，开服冲级按是否领取显示
              group.selects[2].gameObject.SetActive(true);
-             group.selects[3].gameObject.SetActive(res.seven_reward == 1 && (Data.DataPool.Instance.roleInfo.level >= GameTools.GetConstForClientValue(73)));
-             group.selects[4].gameObject.SetActive(res.level_reward == 1 && (Data.DataPool.Instance.roleInfo.level >= GameTools.GetConstForClientValue(75)));
-             group.selects[5].gameObject.SetActive(Data.DataPool.Instance.roleInfo.level >= GameTools.GetConstForClientValue(74));//转盘
+             group.selects[3].gameObject.SetActive(res.seven_reward == 1 && (DataPool.Instance.roleInfo.level >= GameTools.GetConstForClientValue(73)));
+             group.selects[4].gameObject.SetActive(res.level_reward == 1 && (DataPool.Instance.roleInfo.level >= GameTools.GetConstForClientValue(75)));
+             group.selects[5].gameObject.SetActive(DataPool.Instance.roleInfo.level >= GameTools.GetConstForClientValue(74));//转盘
           
         
              // Ids passed to SetIndex/ChangeIndex are 1-based: 1 is online gift and 6 is the

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using com.lorlatra.skeleton;
 
 /// <summary>
 /// Enlarged view opened from the detail panel's "fangda" button; it reuses the same tab unlock

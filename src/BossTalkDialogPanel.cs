@@ -59,8 +59,8 @@ public class BossTalkDialogPanel : MonoBehaviour {
                 // Negative X mirrors the boss horizontally; 50 scales it up for the UI.
                 t.localScale = new Vector3(-50f, 50f, 1f);
                 goBoss.GetComponent<MeshRenderer>().sortingLayerName = "Default";
-                goBoss.GetComponent<com.lorlatra.skeleton.SkeletonAnimation>().loop = true;
-                goBoss.GetComponent<com.lorlatra.skeleton.SkeletonAnimation>().AnimationName = null;
+                goBoss.GetComponent<SkeletonAnimation>().loop = true;
+                goBoss.GetComponent<SkeletonAnimation>().AnimationName = null;
             }
 
             // When no boss data exists for idBossDay, the previous text stays and word may still

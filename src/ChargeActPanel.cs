@@ -324,7 +324,7 @@ public class ChargeActPanel : MonoBehaviour
 
     void OnDestroy()
     {
-        Core.GameMain.Instance.evt.RemoveListener(Core.NotiConst.CLOSEPANEL, this.ClosePanel);
+        GameMain.Instance.evt.RemoveListener(NotiConst.CLOSEPANEL, this.ClosePanel);
     }
 
     #endregion

@@ -147,6 +147,9 @@ public class ClientPacketMgr
             case PktTypeDefine.CPktType_Get_Daily_Recharge_State_Diamond: //获取每日豪礼状态
                 Serializer.Serialize<GetDailyTotalRechargeGiftResponse>(stream, (testData as GetDailyRechargeStateDiamondPacket).data);
                 break;
+            case PktTypeDefine.CPktType_Get_LongCard_Reward:
+                Serializer.Serialize<lifeLongRequest>(stream, (testData as GetLongCardReward).data);
+                break;
             case PktTypeDefine.CPktType_Get_Daily_Recharge_Reward: //获取每日豪礼
                 Serializer.Serialize<DailyRechargeGiftRequest>(stream, (testData as GetDailyRechargeRewardPacket).data);
                 break;

@@ -69,7 +69,7 @@ public class ConfirmPanel : MonoBehaviour
         if (btnOK != null) btnOK.GetComponent<BoxCollider>().enabled = true;
     }
 
-    public void Create(string desc, Action<object> OK, object paramOK, Action<object> Cancel, object paramCancel, int type = 0)
+    public void Create(string desc, Action<object> OK, object paramOK = null, Action<object> Cancel = null, object paramCancel = null, int type = 0)
     {
         txtDesc.text = desc;
         _OK = OK;

@@ -7,6 +7,7 @@ public abstract class DragItemPanel : MonoBehaviour
 {
     public Action<DragItemPanel> destorySignal;
     public abstract void InitModel(object curargs);
+    public void InitModel(params object[] args) { InitModel((object)args); }
     public virtual void TriggeriInitModelSignal()
     {
 

@@ -148,7 +148,7 @@ public class EctypeItem : DragItemPanel
     /// All three badges are hidden first, so a null doubleData or an unknown dropsType leaves none
     /// shown; at most one badge is ever shown.
     /// </summary>
-    public void FlushDoubleReward(DoubleChapterList doubleData)
+    public void FlushDoubleReward(DoubleChapterList doubleData = null)
     {
         GameObject go_drop = TransformHelper.FindChild(transform, "doubel_drop");
         GameObject go_money = TransformHelper.FindChild(transform, "doubel_money");

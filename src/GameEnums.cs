@@ -55,9 +55,11 @@ public enum BoxRewardType
     diamond,
     jade,
     arenaScore,
+    gaodaMetal,
     soul,
     ship,
     item,
+    reward = soul, HERO = soul,
 }
 
 public enum CarrierBattleResult
@@ -206,6 +208,9 @@ public enum ItemType
     CommonDraw = 28,
     GuildCrystal = 29,
     PlayerExp = 30,
+    soulFragment = HeroFragment, fragment = EquipFragment, motherShipFragment = ShipPapaer, fubensaodangjuan = SaoDangJuan,
+    ItemType_Equip = Chest, ItemType_Piece = Gift, ItemType_CrystalNess = GuildCrystal, ItemType_GaoDaJinShu = ShipMaterial,
+    ITEM = 0, ITEM_DROP_TYPE_PROP = 0, ITEM_DROP_TYPE_EQUIPMENT = 3,
 }
 
 public enum MessagerType
@@ -224,6 +229,7 @@ public enum MoneyType
     gaodaMetal,
     morraScore,
     guildScore,
+    earthCoin,
 }
 
 public enum NetType

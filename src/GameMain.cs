@@ -3,7 +3,7 @@ using Core;
 using SimpleJSON;
 using JNDebugger;
 
-public class GameMain : UnityEngine.MonoBehaviour {
+public partial class GameMain : UnityEngine.MonoBehaviour {
 
     public static GameMain Instance;
 
@@ -151,7 +151,7 @@ public class GameMain : UnityEngine.MonoBehaviour {
         }
     }
 
-    public void Send(BasePacket pkt)
+    public void Send<T>(T pkt) where T : BasePacket
     {
         // Goes through the login connection; chat uses its own channel below.
         NetworkManager.Instance.SendMessage(NetType.login, pkt);

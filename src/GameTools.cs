@@ -2166,7 +2166,7 @@ public static class GameTools
         }
     }
 
-    public static void BuyGold(object obj)
+    public static void BuyGold(object obj = null)
     {
         int goldLeftTime = Singleton<RoleModel>.Instance.goldBuyNum;
         int totaltime = StaticDataPool.configVipPool.GetConfigVipVo(Singleton<RoleModel>.Instance.vipLv).gold_buy_num;
@@ -3173,7 +3173,7 @@ public static class GameTools
 	/// <param name="scoreGrid"></param>
 	/// <param name="array"></param>
 	/// <param name="prefabPath"></param>
-    public static IEnumerator SpawnDragItems(UIGrid scoreGrid, System.Collections.ArrayList array, string prefabPath, float scaleRate, Action<DragItemPanel> callBackWhenSpawn = null, Action allFinishedSignal = null,bool isClear = true)
+    public static IEnumerator SpawnDragItems(UIGrid scoreGrid, System.Collections.ArrayList array, string prefabPath, float scaleRate = 1f, Action<DragItemPanel> callBackWhenSpawn = null, Action allFinishedSignal = null,bool isClear = true)
 	{
 		// 如果已经有了，先移除
 		if (isClear)
@@ -3939,7 +3939,7 @@ public static class GameTools
     /// <param name="identiy"></param>
     /// <param name="args"></param>
     /// <returns></returns>
-    public static PersistentModel getPersistInstance(bool localDrive, string identiy, params object[] args)
+    public static PersistentModel getPersistInstance(bool localDrive = true, string identiy = null, params object[] args)
     {
         PersistentModel persistInstance = PersistentModel.getPersistInstance(localDrive, identiy, args);
         // A saved mother ship that is not in the current list is replaced with the first one. With

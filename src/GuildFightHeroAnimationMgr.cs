@@ -22,7 +22,7 @@ public class GuildFightHeroAnimationMgr : MonoBehaviour
     /// Switches the clip only when the resolved name differs, so repeated calls with the same clip
     /// neither restart it nor add handlers again.
     /// </summary>
-    public void playAnimation(AnimationClipNameEnum animationClipName, Action<Spine.AnimationState, int, int> onAnimationCompeleteHandler)
+    public void playAnimation(AnimationClipNameEnum animationClipName, Action<Spine.AnimationState, int, int> onAnimationCompeleteHandler = null)
     {
         string newAnimationName = string.Empty;
         // Looping is the default; Attack and Skill turn it off below so they play once and raise

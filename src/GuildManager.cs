@@ -136,7 +136,7 @@ public class GuildManager : Singleton<GuildManager>
 		guildGuanliPanel.initView();
 	}
 
-	public void changeGuildMemnerInfo(List<UnionMemberUnit> members, bool isKickOut)
+	public void changeGuildMemnerInfo(List<UnionMemberUnit> members, bool isKickOut = false)
 	{
 
 		// Each changed member is matched to the local member list by id and takes its new job.

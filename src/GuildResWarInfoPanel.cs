@@ -64,7 +64,7 @@ public class GuildResWarInfoPanel : PanelUnit
     #endregion
     public override void InitWidget()
     {
-        for (int i = 0; i < basePanel.btns.Count; i++)
+        for (int i = 0; i < basePanel.btns.Length; i++)
         {
             GameObject _btnObj = basePanel.btns[i];
             UIEventListener.Get(_btnObj).onClick += BtnClick;

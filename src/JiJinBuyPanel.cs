@@ -69,7 +69,7 @@ public class JiJinBuyPanel : PanelUnit
     {
         // The diamond check uses the cost of config manu entry 2, not the fund's own diamond
         // price. When short, the player is offered the diamond purchase instead.
-        if (Data.DataPool.Instance.roleInfo.diamond < StaticDataPool.configManuPool.GetConfigManuVo(2).cost)
+        if (DataPool.Instance.roleInfo.diamond < StaticDataPool.configManuPool.GetConfigManuVo(2).cost)
         {
             SceneMgr.Instance.CreateConfirmPanel(GameTools.GetErrCodeText(2039), GameTools.buyDiamond);
             return;

@@ -150,7 +150,7 @@ public class LevelUpPanel : MonoBehaviour
             int conditionLevel = cfg.level;
             // The server list is read at the same index as the config. A shorter server list
             // throws here.
-            var roleBuy = Data.DataPool.Instance.levelRewardModel.listLevelReward[i];
+            var roleBuy = DataPool.Instance.levelRewardModel.listLevelReward[i];
             // 已领取
             if (roleBuy.buy == 1)
             {

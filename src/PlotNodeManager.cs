@@ -1,4 +1,6 @@
 using AldenexPlotData;
+using JggPlotData;
+using AldenexPlotPanel = JggPlotPanel;
 using System;
 using System.Collections;
 using System.Collections.Generic;

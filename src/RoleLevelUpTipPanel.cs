@@ -61,7 +61,7 @@ public class RoleLevelUpTipPanel : MonoBehaviour
 	/// everywhere is kept for OnGo. 0 switches to the gamsStart state, and any other value closes
 	/// all panels. All three sub-panels are hidden first so only the summary shows.
 	/// </summary>
-	public void InitView(int oldLevel,int newLevel,int initEnergy,int newEnergy,int everywhere)
+	public void InitView(int oldLevel,int newLevel,int initEnergy,int newEnergy,int everywhere = 0)
 	{  
 		mEveryWhere = everywhere;
 		

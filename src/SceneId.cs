@@ -11,5 +11,6 @@ public enum SceneId
 	BossReadyFightScene,
 	EndScene,
 	LoadingScene,
-	GuildReadyFightScene
+	GuildReadyFightScene,
+	Login
 }

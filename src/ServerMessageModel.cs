@@ -37,7 +37,7 @@ public class ServerMessageModel : Singleton<ServerMessageModel>
     {
         GameMain.Instance.evt.AddListener(2202, OnResponseServerNotice);
         GameMain.Instance.evt.AddListener(2209, OnAllopatric);
-        GameMain.Instance.evt.AddListener(2210, OnServerSafeguard);
+        GameMain.Instance.evt.AddListener(2207, OnServerSafeguard);
     }
     private void OnAllopatric(object param)
     {

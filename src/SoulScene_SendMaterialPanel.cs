@@ -308,7 +308,7 @@ public class AKeyStrengthCostView : MonoBehaviour
             materialViews[i].transform.Find("num").GetComponent<UILabel>().text = costDic[keys[i]].ToString();
             ///dropItem
             materialViews[i].transform.Find("DropItemGridTiny").GetComponent<BoxItemGrid>()
-               .InitModel(new object[] { BoxRewardType.item, new ItemDrop() { type = (uint)ItemDropType.ItemType, itemId = keys[i], num = costDic[keys[i]] } });
+               .InitModel(new object[] { BoxRewardType.item, new ItemDrop() { type = (int)ItemDropType.ItemType, itemId = keys[i], num = costDic[keys[i]] } });
             materialViews[i].SetActive(true);
         }
 

@@ -98,7 +98,7 @@ public class TextureBanner : MonoBehaviour
     /// </summary>
     private void InitView()
     {
-        doubleEndTime = GameTools.GetDateTimeFromNeedServerTime((uint)cur_vo.endTime);
+        doubleEndTime = GameTools.GetDateTimeFromNeedServerTime((int)cur_vo.endTime);
 
         string fileName;
         // modelID 0 uses the generic banner and blue buttons; ids below 10 are zero-padded to two

@@ -8,7 +8,8 @@ public enum mStarNum
     zero =0,
     one,
     two,
-    three
+    three,
+    ZeroStart = zero, OneStart = one, TwoStart = two, ThreeStart = three
 }
 
 public enum mchallengeMode

@@ -440,7 +440,7 @@ public class GameStateManager : Singleton<GameStateManager>
 	public FsmMgr fsm;
 	public enum LevelState
 	{
-		none,
+		none, noState = none,
 		launch,
 		readyLinkPt,
 		readyLinkGameServer,

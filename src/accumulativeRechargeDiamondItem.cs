@@ -42,7 +42,7 @@ public class accumulativeRechargeDiamondItem : DragItemPanel
                 // Stores the tier on the open panel before sending the claim, so that panel knows
                 // which rewards to show once the reply arrives; this needs that panel to be open
                 // already.
-                Singleton<SceneMgr>.Instance.current.panels[(int)PANEL_ID.ChargeAct_Accumulat_Recharge_Diamond].mRoot.GetComponent<accumulativeRechargeDiamondPanel>().currentVo = model.unit;
+                Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.ChargeAct_Accumulat_Recharge_Diamond].mRoot.GetComponent<accumulativeRechargeDiamondPanel>().currentVo = model.unit;
                 Core.GGameMsgProcess.GetInstance().SendRechargeGiftItemDiamondMessage(model.unit.id);
                 break;
         }

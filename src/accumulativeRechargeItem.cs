@@ -41,7 +41,7 @@ public class accumulativeRechargeItem : DragItemPanel
             case "getBtn":
                 // Sets the claimed tier on the LimitRecharge panel's LimitRewardPanel before the
                 // request goes out, so the reply can show its rewards.
-                Singleton<SceneMgr>.Instance.current.panels[(int)PANEL_ID.LimitRecharge].mRoot.GetComponent<LimitRewardPanel>().currentVo = model.unit;
+                Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.LimitRecharge].mRoot.GetComponent<LimitRewardPanel>().currentVo = model.unit;
                 Core.GGameMsgProcess.GetInstance().SendRechargeGiftItemMessage(model.unit.id);
                 break;
         }

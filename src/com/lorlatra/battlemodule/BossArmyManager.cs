@@ -1355,7 +1355,7 @@ namespace com.lorlatra.battlemodule
 		}
 
 		// 显示boss挑战界面结算倒计时
-		public void ShowCountDown(bool isCountDownInMainUI)
+		public void ShowCountDown(bool isCountDownInMainUI = true)
 		{
 			// 区分是在主ui还是挑战界面的结算倒计时
 			if(isCountDownInMainUI == true)

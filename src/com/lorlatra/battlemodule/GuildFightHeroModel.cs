@@ -552,7 +552,7 @@ namespace com.lorlatra.battlemodule
 			
 		}
 		
-		public void swichHeroState(HeroState state, com.torlebex.xxjn.proto.PushSoulAction act)
+		public void swichHeroState(HeroState state, com.torlebex.xxjn.proto.PushSoulAction act = null)
 		{
 			switch (state)
 			{

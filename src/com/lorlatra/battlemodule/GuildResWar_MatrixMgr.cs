@@ -143,7 +143,7 @@ namespace com.lorlatra.battlemodule
 				if(panel.isVisable){
 					GuildFightSideView sideView =panel.leftView.GetComponent<GuildFightSideView>();
 
-					for(int i=0;i<sideView.heroGrids.Count;i++)
+					for(int i=0;i<sideView.heroGrids.Length;i++)
 						if(sideView.heroGrids[i].GetComponent<GuildFight_HeroGrid>().dbId == pos.soul_pid){
 							Singleton<GuildManager>.Instance.setSoulCD(pos.soul_pid,res.put_soul_time,true);
 							sideView.heroGrids[i].GetComponent<GuildFight_HeroGrid>().isInPos = true;

@@ -200,10 +200,10 @@ namespace com.lorlatra.battlemodule
 			// Event formations are saved per chapter, so the identity also needs the chapter being
 			// fought.
 			if (type == PersistentModel.Kind.Event) {
-				int index = PersistentModel.GetIdentity (type, Singleton<EventModel>.Instance.fight_chapter_id);
+				string index = PersistentModel.GetIdentity (type, Singleton<EventModel>.Instance.fight_chapter_id);
 				battleInstance = PersistentModel.getPersistInstanceFightingOutside (index);
 			} else {
-            	int index = PersistentModel.GetIdentity (type);
+            	string index = PersistentModel.GetIdentity (type);
 				battleInstance = PersistentModel.getPersistInstanceFightingOutside (index);
 			}
 			

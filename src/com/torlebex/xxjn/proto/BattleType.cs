@@ -21,5 +21,9 @@ namespace com.torlebex.xxjn.proto
 		BATTLE_TOWER = 4, //高塔
 		[global::ProtoBuf.ProtoEnum(Name="BATTLE_MILITARY", Value=5)]
 		BATTLE_MILITARY = 5, //军团
+		BATTLE_FORCES_WAR = 5, //势力战 (= BATTLE_MILITARY)
+		Ectype = 1, //副本 (= BATTLE_ECTYPE)
+		hefuzhan = 3, //活动副本 (= BATTLE_EVENT)
+		defend = 6, //防守
 	}
 }

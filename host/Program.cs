@@ -1,0 +1,212 @@
+// The host: does what Unity does at start. It loads the first scene (the GameMain object), runs the frames at about
+// 30 a second, and takes commands from stdin: frames N, click PATH, input PATH TEXT, show [PATH], quit.
+// PATH is the object path from the scene root, e.g. ReadyLinkPtScene/btns[3].
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public static class Program
+{
+    // The scene table: per Unity scene, the first-commit components its objects hold for the code to go on (each on
+    // an object of its own; the art of the scene is missing, so each object is a placeholder). PlatformScene holds
+    // the GameMain object.
+    static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>()
+    {
+        { "PreLoadScene", new[] { "LoadingPanelV2" } },
+        { "Main", new[] { "TriggerGameState" } },
+        { "fight_LogicV2", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurLevelManager" } },
+        { "startPlot", new[] { "TriggerGameState", "CurNewBattleGuideManager" } },
+        { "BossScene_Logic", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurBossManager" } },
+        { "guild_fight", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurGuildFightManager" } },
+    };
+
+    static readonly Queue<string> commands = new Queue<string>();
+
+    public static void LoadScene(string scene)
+    {
+        if (scene == "PlatformScene")
+        {
+            GameObject main = new GameObject("GameMain");
+            main.AddComponent<DebugManager>();
+            main.AddComponent<GameMain>();
+            return;
+        }
+        string[] list;
+        if (!scenes.TryGetValue(scene, out list)) return;
+        foreach (string typeName in list)
+        {
+            Type type = typeof(GameMain).Assembly.GetType(typeName);
+            if (type == null)
+            {
+                Debug.LogError("scene " + scene + ": " + typeName + " is not in the build");
+                continue;
+            }
+            Component c = (Component)UnityEngine.Object.Instantiate(Resources.Load(scene + "/" + type.Name, type));
+            c.gameObject.name = type.Name;
+            TriggerGameState trigger = c as TriggerGameState;
+            if (trigger != null) trigger.levelName = scene;
+        }
+    }
+
+    public static void Main()
+    {
+        Player.SceneLoader = LoadScene;
+        SceneManager.LoadScene("PlatformScene");
+        Thread reader = new Thread(() =>
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null)
+                lock (commands) commands.Enqueue(line);
+            lock (commands) commands.Enqueue("quit");
+        });
+        reader.IsBackground = true;
+        reader.Start();
+        while (!Application.quitRequested)
+        {
+            Frame();
+            string command = null;
+            lock (commands) if (commands.Count > 0) command = commands.Dequeue();
+            try
+            {
+                if (command != null && !Run(command.Trim())) return;
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e);
+            }
+        }
+    }
+
+    static void Frame()
+    {
+        Player.Step();
+        Thread.Sleep((int)(Player.frameSeconds * 1000));
+    }
+
+    static bool Run(string command)
+    {
+        string[] parts = command.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+        if (parts.Length == 0) return true;
+        GameObject go = parts.Length > 1 ? Find(parts[1]) : null;
+        switch (parts[0])
+        {
+            case "quit":
+                return false;
+            case "frames":
+                for (int i = int.Parse(parts[1]); i > 0; i--) Frame();
+                Console.WriteLine("frame " + Time.frameCount);
+                break;
+            case "click":
+            case "input":
+                if (go == null)
+                    Console.WriteLine("no active object " + (parts.Length > 1 ? parts[1] : ""));
+                else if (parts[0] == "click")
+                    UICamera.Click(go);
+                else
+                {
+                    // Typing shows the text in the input's own label too.
+                    string text = parts.Length > 2 ? parts[2] : "";
+                    foreach (UIInput input in go.GetComponents<UIInput>()) input.value = text;
+                    foreach (UILabel label in go.GetComponents<UILabel>()) label.text = text;
+                }
+                break;
+            case "show":
+                if (parts.Length > 1)
+                    Console.Write(go != null ? Show(go.transform, 0) : "");
+                else
+                    foreach (Transform root in Roots()) Console.Write(Show(root, 0));
+                Console.WriteLine("--");
+                break;
+            default:
+                Console.WriteLine("commands: frames N, click PATH, input PATH TEXT, show [PATH], quit");
+                break;
+        }
+        return true;
+    }
+
+    static List<Transform> Roots()
+    {
+        List<Transform> roots = new List<Transform>();
+        foreach (Transform t in UnityEngine.Object.FindObjectsOfType<Transform>())
+            if (t.parent == null) roots.Add(t);
+        return roots;
+    }
+
+    // By name, child by child, so that nothing is made up on a placeholder.
+    static GameObject Find(string path)
+    {
+        string[] names = path.Trim('/').Split('/');
+        foreach (Transform root in Roots())
+        {
+            if (root.name != names[0]) continue;
+            Transform t = root;
+            for (int i = 1; i < names.Length && t != null; i++)
+            {
+                Transform next = null;
+                foreach (Transform child in t)
+                    if (next == null && child.name == names[i] && child.gameObject.activeSelf) next = child;
+                t = next;
+            }
+            if (t != null) return t.gameObject;
+        }
+        return null;
+    }
+
+    // The active objects under t that show something (texts, sprites, toggles, sliders, inputs, click handlers),
+    // with the objects on the way to them; null when nothing. Runs of alike siblings x[0], x[1]... (the arrays a
+    // panel script holds) are written as one line x[0..n].
+    static string Show(Transform t, int depth)
+    {
+        if (!t.gameObject.activeSelf) return null;
+        StringBuilder line = new StringBuilder();
+        foreach (UILabel label in t.GetComponents<UILabel>())
+            if (label.text != "") line.Append(" \"" + label.text + "\"");
+        foreach (UISprite sprite in t.GetComponents<UISprite>())
+            if (!string.IsNullOrEmpty(sprite.spriteName)) line.Append(" sprite=" + sprite.spriteName);
+        foreach (UIToggle toggle in t.GetComponents<UIToggle>())
+            line.Append(" toggle=" + (toggle.value ? "on" : "off"));
+        foreach (UIProgressBar bar in t.GetComponents<UIProgressBar>())
+            line.Append(" value=" + bar.value);
+        foreach (UIInput input in t.GetComponents<UIInput>())
+            line.Append(" input=\"" + input.value + "\"");
+        bool click = t.GetComponents<UIButton>().Length > 0;
+        foreach (UIEventListener listener in t.GetComponents<UIEventListener>())
+            click |= listener.onClick != null;
+        if (click) line.Append(" [click]");
+
+        StringBuilder children = new StringBuilder();
+        string run = null, last = null;
+        int first = 0, count = 0;
+        foreach (Transform child in t)
+        {
+            string shown = Show(child, depth + 1);
+            if (shown == null) continue;
+            Match m = Regex.Match(shown, @"^( *)(.*?)\[(\d+)\](.*)\n$");
+            string key = m.Success ? m.Groups[1].Value + m.Groups[2].Value + "[]" + m.Groups[4].Value : null;
+            if (key != null && key == run && int.Parse(m.Groups[3].Value) == first + count)
+            {
+                count++;
+                continue;
+            }
+            Flush(children, last, run, first, count);
+            run = key;
+            last = shown;
+            first = m.Success ? int.Parse(m.Groups[3].Value) : 0;
+            count = 1;
+        }
+        Flush(children, last, run, first, count);
+        if (children.Length == 0 && line.Length == 0 && depth > 0) return null;
+        return new string(' ', depth * 2) + t.name + line + "\n" + children;
+    }
+
+    static void Flush(StringBuilder children, string last, string run, int first, int count)
+    {
+        if (last == null) return;
+        if (count == 1) children.Append(last);
+        else children.Append(run.Replace("[]", "[" + first + ".." + (first + count - 1) + "]") + "\n");
+    }
+}

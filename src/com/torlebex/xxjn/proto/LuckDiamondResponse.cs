@@ -1,0 +1,31 @@
+using System;
+using ProtoBuf;
+//com.torlebex.xxjn.proto
+namespace com.torlebex.xxjn.proto
+{
+  [Serializable, ProtoContract(Name=@"LuckDiamondResponse")]
+  public class LuckDiamondResponse : IExtensible
+  {
+    public ActivityResult? _result;
+    [ProtoMember(1, IsRequired = false, Name=@"result", DataFormat = DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(ActivityResult.ACTIVITY_SUCCESS)]
+    public ActivityResult result
+    {
+      get { return _result ?? ActivityResult.ACTIVITY_SUCCESS; }
+      set { _result = value; }
+    }
+    public int? _diamond;
+    [ProtoMember(2, IsRequired = false, Name=@"diamond", DataFormat = DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int diamond
+    {
+      get { return _diamond ?? default(int); }
+      set { _diamond = value; }
+    }
+    private IExtension extensionObject;
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}

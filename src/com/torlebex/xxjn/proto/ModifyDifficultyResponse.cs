@@ -1,0 +1,31 @@
+using System;
+using ProtoBuf;
+//com.torlebex.xxjn.proto
+namespace com.torlebex.xxjn.proto
+{
+  [Serializable, ProtoContract(Name=@"ModifyDifficultyResponse")]
+  public class ModifyDifficultyResponse : IExtensible
+  {
+    public int? _difficulty;
+    [ProtoMember(1, IsRequired = false, Name=@"difficulty", DataFormat = DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int difficulty
+    {
+      get { return _difficulty ?? default(int); }
+      set { _difficulty = value; }
+    }
+    public int? _canCodifyDifficulty;
+    [ProtoMember(2, IsRequired = false, Name=@"canCodifyDifficulty", DataFormat = DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int canCodifyDifficulty
+    {
+      get { return _canCodifyDifficulty ?? default(int); }
+      set { _canCodifyDifficulty = value; }
+    }
+    private IExtension extensionObject;
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}

@@ -1,0 +1,15 @@
+using System;
+using ProtoBuf;
+//com.torlebex.xxjn.proto
+namespace com.torlebex.xxjn.proto
+{
+  [Serializable, ProtoContract(Name=@"RecGrowLevelRequest")]
+  public class RecGrowLevelRequest : IExtensible
+  {
+    private IExtension extensionObject;
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}

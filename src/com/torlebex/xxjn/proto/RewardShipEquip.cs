@@ -1,0 +1,31 @@
+using System;
+using ProtoBuf;
+//com.torlebex.xxjn.proto
+namespace com.torlebex.xxjn.proto
+{
+  [Serializable, ProtoContract(Name=@"RewardShipEquip")]
+  public class RewardShipEquip : IExtensible
+  {
+    public int? _id;
+    [ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int id
+    {
+      get { return _id ?? default(int); }
+      set { _id = value; }
+    }
+    public int? _num;
+    [ProtoMember(2, IsRequired = false, Name=@"num", DataFormat = DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int num
+    {
+      get { return _num ?? default(int); }
+      set { _num = value; }
+    }
+    private IExtension extensionObject;
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}

@@ -1,0 +1,31 @@
+using System;
+using ProtoBuf;
+//com.torlebex.xxjn.proto
+namespace com.torlebex.xxjn.proto
+{
+  [Serializable, ProtoContract(Name=@"WeekMonthItem")]
+  public class WeekMonthItem : IExtensible
+  {
+    public int? _entry_id;
+    [ProtoMember(1, IsRequired = false, Name=@"entry_id", DataFormat = DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int entry_id
+    {
+      get { return _entry_id ?? default(int); }
+      set { _entry_id = value; }
+    }
+    public int? _day;
+    [ProtoMember(2, IsRequired = false, Name=@"day", DataFormat = DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int day
+    {
+      get { return _day ?? default(int); }
+      set { _day = value; }
+    }
+    private IExtension extensionObject;
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+
+}

@@ -1,0 +1,137 @@
+// Stand-in for Unity's Component and Behaviour (the engine is not rebuilt here): a part of a GameObject; the
+// GetComponent family forwards to its GameObject.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        GameObject m_gameObject;
+
+        internal void Attach(GameObject go) { m_gameObject = go; }
+
+        // Called on a fresh copy made by Instantiate.
+        internal virtual void ResetCopy(GameObject go)
+        {
+            m_gameObject = go;
+            destroyed = false;
+        }
+
+        public GameObject gameObject { get { return m_gameObject; } }
+        public Transform transform { get { return m_gameObject.transform; } }
+
+        public override string name
+        {
+            get { return m_gameObject != null ? m_gameObject.name : base.name; }
+            set { if (m_gameObject != null) m_gameObject.name = value; else base.name = value; }
+        }
+
+        public string tag
+        {
+            get { return m_gameObject.tag; }
+            set { m_gameObject.tag = value; }
+        }
+
+        public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
+        public T GetComponent<T>() { return m_gameObject.GetComponent<T>(); }
+        public Component GetComponent(string type) { return m_gameObject.GetComponent(type); }
+        public T[] GetComponents<T>() { return m_gameObject.GetComponents<T>(); }
+        public T GetComponentInChildren<T>() { return m_gameObject.GetComponentInChildren<T>(); }
+        public T GetComponentInChildren<T>(bool includeInactive) { return m_gameObject.GetComponentInChildren<T>(includeInactive); }
+        public T[] GetComponentsInChildren<T>() { return m_gameObject.GetComponentsInChildren<T>(); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
+        public T GetComponentInParent<T>() { return m_gameObject.GetComponentInParent<T>(); }
+
+        public void SendMessage(string methodName) { m_gameObject.SendMessage(methodName); }
+        public void SendMessage(string methodName, object value) { m_gameObject.SendMessage(methodName, value); }
+        public void SendMessage(string methodName, object value, SendMessageOptions options) { m_gameObject.SendMessage(methodName, value, options); }
+
+        internal override void DestroyNow()
+        {
+            if (destroyed) return;
+            if (this is Transform)
+            {
+                m_gameObject.DestroyNow();
+                return;
+            }
+            if (this is MonoBehaviour)
+            {
+                MonoBehaviour b = (MonoBehaviour)this;
+                if (b.enabled && m_gameObject.activeInHierarchy) Player.Disable(b);
+                Player.Remove(b);
+            }
+            m_gameObject.components.Remove(this);
+            destroyed = true;
+        }
+
+        // On a placeholder, the public and [SerializeField] fields of engine-object types are filled with blank
+        // placeholders named after the field (arrays: 64 of them, "field[i]"), as if the prefab held them. The
+        // components of those placeholders are filled in turn, down to Player.placeholderDepth.
+        internal void FillFields(int depth)
+        {
+            if (depth >= Player.placeholderDepth) return;
+            Dictionary<string, string[]> view = null;
+            for (Transform p = transform; p != null && view == null; p = p.parent) view = p.gameObject.view;
+            // Only the game's own classes: a stand-in component's fields are its own business.
+            for (Type t = GetType(); t.Assembly != typeof(Component).Assembly; t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (!Object.IsSerialized(f)) continue;
+                    Type ft = f.FieldType;
+                    object v = f.GetValue(this);
+                    string[] names = null;
+                    if (view != null) view.TryGetValue(f.Name, out names);
+                    if (ft.IsArray && IsFillable(ft.GetElementType()))
+                    {
+                        // An array the code made already keeps its length; its empty slots are filled. The view names them.
+                        Array a = v != null ? (Array)v : Array.CreateInstance(ft.GetElementType(), names != null ? names.Length : 64);
+                        for (int i = 0; i < a.Length; i++)
+                            if (a.GetValue(i) == null) a.SetValue(Blank(names != null && i < names.Length ? names[i] : f.Name + "[" + i + "]", ft.GetElementType(), depth), i);
+                        f.SetValue(this, a);
+                    }
+                    else if (v == null && IsFillable(ft)) f.SetValue(this, Blank(names != null ? names[0] : f.Name, ft, depth));
+                }
+            }
+        }
+
+        static bool IsFillable(Type t)
+        {
+            return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
+        }
+
+        Object Blank(string name, Type type, int depth)
+        {
+            GameObject go = new GameObject(name, false);
+            go.placeholder = true;
+            go.fillDepth = depth + 1;
+            go.transform.SetParentQuiet(transform, false);
+            Object r = type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : (Object)go.AddComponent(type);
+            if (gameObject.inScene) go.EnterScene();
+            return r;
+        }
+    }
+
+    public class Behaviour : Component
+    {
+        internal bool enabledValue = true;
+
+        public bool enabled
+        {
+            get { return enabledValue; }
+            set
+            {
+                if (value == enabledValue) return;
+                enabledValue = value;
+                MonoBehaviour b = this as MonoBehaviour;
+                if (b == null || destroyed || !gameObject.activeInHierarchy || !b.awoken) return;
+                if (value) Player.Enable(b);
+                else Player.Disable(b);
+            }
+        }
+
+        public bool isActiveAndEnabled { get { return enabledValue && !destroyed && gameObject.activeInHierarchy; } }
+    }
+}
