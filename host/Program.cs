@@ -1,6 +1,6 @@
 // The host: does what Unity does at start. It loads the first scene (the GameMain object), runs the frames at about
 // 30 a second, and takes commands from stdin: frames N, click PATH, input PATH TEXT, show [PATH], quit.
-// PATH is the object path from the scene root, e.g. ReadyLinkPtScene/btns[3].
+// PATH is the object path from the scene root, e.g. ReadyLinkPtScene/btns[3]; name#k is the k-th child of that name.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -146,9 +146,12 @@ public static class Program
             Transform t = root;
             for (int i = 1; i < names.Length && t != null; i++)
             {
+                // name#k: the k-th (from 0) active child of that name, for the items a list spawns from one prefab.
+                string[] nk = names[i].Split('#');
+                int k = nk.Length > 1 ? int.Parse(nk[1]) : 0;
                 Transform next = null;
                 foreach (Transform child in t)
-                    if (next == null && child.name == names[i] && child.gameObject.activeSelf) next = child;
+                    if (next == null && child.name == nk[0] && child.gameObject.activeSelf && k-- == 0) next = child;
                 t = next;
             }
             if (t != null) return t.gameObject;

@@ -1,8 +1,8 @@
 /// <summary>
-/// GameMain.evt event ids of the campaign page.
+/// GameMain.evt event ids of the campaign page: the reply codes (request code + 2000) they handle.
 /// </summary>
 public enum EventDefine
 {
-	ResetEctypeAtkNum = 91001,
-	Resp_SweepEctype = 91002,
+	ResetEctypeAtkNum = 2065,
+	Resp_SweepEctype = 2063,
 }

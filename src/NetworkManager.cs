@@ -63,13 +63,16 @@ public class NetworkManager : UnitySingleton<NetworkManager>
     }
 
     /// <summary>
-    /// Connects the channel and, for the login channel, sends the login request. The chat channel
-    /// goes to the same server as the login channel.
+    /// Connects the channel and, for the login channel, sends the login request with the platform
+    /// token and listens for the login replies. The chat channel goes to the same server as the
+    /// login channel.
     /// </summary>
     public void LinkServer(NetType netType)
     {
         GameMain.Instance.evt.RemoveListener(NetConst.NetError, OnNetError);
         GameMain.Instance.evt.AddListener(NetConst.NetError, OnNetError);
+        GameMain.Instance.evt.RemoveListener(5000, OnServerError);
+        GameMain.Instance.evt.AddListener(5000, OnServerError);
         isAllopatric = false;
         NetChanelUnit unit = GetUnit(netType);
         Close(unit);
@@ -98,8 +101,42 @@ public class NetworkManager : UnitySingleton<NetworkManager>
 
         if (netType == NetType.login)
         {
-            SendMessage(NetType.login, new LoginMsg());
+            GameMain.Instance.evt.RemoveListener(2001, OnLoginResponse);
+            GameMain.Instance.evt.AddListener(2001, OnLoginResponse);
+            GameMain.Instance.evt.RemoveListener(2010, OnRoleResponse);
+            GameMain.Instance.evt.AddListener(2010, OnRoleResponse);
+            LoginMsg msg = new LoginMsg();
+            msg.data.token = Singleton<RoleModel>.Instance.token;
+            msg.data.uname = Singleton<RoleModel>.Instance.unameDebugServer;
+            SendMessage(NetType.login, msg);
         }
+    }
+
+    /// <summary>
+    /// The login reply carries the account and its roles; the server list panel then shows the role list.
+    /// </summary>
+    void OnLoginResponse(object bytes)
+    {
+        Singleton<DataPool>.Instance.loginVo = Parse<com.torlebex.xxjn.proto.LoginResponse>(bytes);
+        Messenger.Broadcast(NotiConst.gameState_start_selectRole.ToString());
+    }
+
+    /// <summary>
+    /// The picked role's info (the reply to RoleInfoPacket) becomes the account info. While logging in, the
+    /// role's cache is asked for next; its last part (2015) ends the login.
+    /// </summary>
+    void OnRoleResponse(object bytes)
+    {
+        com.torlebex.xxjn.proto.RoleResponse ack = Parse<com.torlebex.xxjn.proto.RoleResponse>(bytes);
+        DataPool pool = Singleton<DataPool>.Instance;
+        if (ack.roler == null) return;
+        pool.acountInfo = ack.roler;
+        pool.roleId = ack.roler.rolerId;
+        pool.roleCreateTime = ack.role_create_time;
+        if (Singleton<GameStateManager>.Instance.fsm.curStateName != GameStateManager.LevelState.readyLinkGameServer.ToString()
+            || pool.cachePackerVec.Count > 0) return;
+        pool.cachePackerVec.Add(new CachePacket());
+        GameMain.Instance.Send(pool.cachePackerVec[0]);
     }
 
     public void SendMessage(NetType netType, BasePacket pkt)
@@ -184,6 +221,15 @@ public class NetworkManager : UnitySingleton<NetworkManager>
         if (!Singleton<SceneMgr>.Instance.current) return;
         GameObject go = GameTools.AddChild(Singleton<SceneMgr>.Instance.current.gameObject, UI.systemPanelPath + "/" + UI.commonReconnectPath);
         go.GetComponent<common_reconnect>().netType = (NetType)netType;
+    }
+
+    /// <summary>
+    /// An error reply (event 5000 from the logic handlers) shows the error code's text as a tip.
+    /// </summary>
+    void OnServerError(object error)
+    {
+        if (Singleton<SceneMgr>.Instance.current)
+            Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText((int)error));
     }
 
     NetChanelUnit GetUnit(NetType netType)

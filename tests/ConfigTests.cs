@@ -1,3 +1,6 @@
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
 using Xunit;
 
 [Collection("Player")]
@@ -38,5 +41,50 @@ public class ConfigTests
         Assert.Equal(20, a.score);
         Assert.Equal(20, e.score);
         Assert.Null(atk.GetStaticDataVoById(4));
+    }
+
+    // GameMain's start loads the login tables; mStart fills every pool from Resources, resolving
+    // text cells through cfg_errcode, and then loads the nine plot files in the background.
+    [Fact]
+    public void StartFillsEveryTable()
+    {
+        Player.Reset();
+        GameMain.Instance = new GameObject("GameMain").AddComponent<GameMain>();
+        StaticDataPool.LoadLoginDataText();
+        StaticDataPool.mStart();
+        for (int i = 0; i < 600 && !PlotNodeManager.Instance.InitData("6202"); i++)
+        {
+            Player.Step();
+            Thread.Sleep(1);
+        }
+
+        foreach (FieldInfo field in typeof(StaticDataPool).GetFields(BindingFlags.Public | BindingFlags.Static))
+        {
+            // configMedicalOpenPool is declared but never loaded.
+            if (field.Name != "configMedicalOpenPool")
+                Assert.True(field.GetValue(null) != null, field.Name);
+        }
+        Assert.True(PlotNodeManager.Instance.InitData("1205"));
+        Assert.Equal("Aria", StaticDataPool.configHeroPool.GetConfigHeroVo(3101).name);
+        Assert.Null(StaticDataPool.configHeroPool.GetConfigHeroVo(9999));
+        Assert.Equal(1000, GameTools.GetConstForClientValue(13));
+        Assert.Equal(-1, GameTools.GetConstForClientValue(9999));
+    }
+
+    // An item's value2 cell holds quoted JSON: the quotes are cut and the JSON parses on demand.
+    [Fact]
+    public void ItemJsonCellParses()
+    {
+        StaticDataPool.configErrorCodePool = new ConfigErrorCodePool();
+        StaticDataPool.configErrorCodePool.AddData(FixTool.LoadData("Data/cfg_errcode"));
+        ConfigItemPool pool = new ConfigItemPool();
+        pool.AddData(FixTool.LoadData("Data/cfg_item"));
+
+        ConfigItemVo gift = pool.GetConfigItemVo(10106);
+        Assert.Equal("Supply Gift", gift.name);
+        Assert.StartsWith("{", gift.value2);
+        Assert.Equal(1000, gift.Value2Json["gold"].AsInt);
+        Assert.Equal(10102, gift.Value2Json["items"][0]["id"].AsInt);
+        Assert.Null(pool.GetConfigItemVo(99999));
     }
 }

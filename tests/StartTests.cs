@@ -47,6 +47,9 @@ public class StartTests
         object reply = null;
         GameMain.Instance.evt.AddListener(2017, r => reply = r);
 
+        // No platform login before: the login request has no token, so an empty body.
+        Singleton<RoleModel>.Instance.token = null;
+        Singleton<RoleModel>.Instance.unameDebugServer = null;
         net.LinkServer(NetType.login);
         BinaryReader client = new BinaryReader(server.AcceptTcpClient().GetStream());
         Assert.Equal(new byte[] { 0, 0, 0, 4, 0, 0, 0, 1 }, client.ReadBytes(8));

@@ -74,16 +74,18 @@ public static class GameServer
 
         Console.WriteLine("stand-in game server: account http 127.0.0.1:" + accountPort + ", server list http 127.0.0.1:" + listPort
             + ", game socket 127.0.0.1:" + gamePort + ", replies " + Path.GetFullPath(repliesDir));
-        Console.WriteLine("stdin: send CODE FILE");
+        Console.WriteLine("stdin: send CODE FILE [ERROR]");
 
         string line;
         while ((line = Console.ReadLine()) != null)
         {
             string[] parts = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             int code;
-            if (parts.Length != 3 || parts[0] != "send" || !int.TryParse(parts[1], out code))
+            int error = 0;
+            if (parts.Length < 3 || parts.Length > 4 || parts[0] != "send" || !int.TryParse(parts[1], out code)
+                || (parts.Length == 4 && !int.TryParse(parts[3], out error)))
             {
-                Console.WriteLine("usage: send CODE FILE");
+                Console.WriteLine("usage: send CODE FILE [ERROR]");
                 continue;
             }
             byte[] body = Load(parts[2]);
@@ -92,8 +94,8 @@ public static class GameServer
             lock (clients)
             {
                 foreach (NetworkStream stream in clients)
-                    Send(stream, code, body);
-                Console.WriteLine("game: pushed " + code + " (" + body.Length + " bytes) to " + clients.Count + " client(s)");
+                    Send(stream, code, body, error);
+                Console.WriteLine("game: pushed " + code + " error " + error + " (" + body.Length + " bytes) to " + clients.Count + " client(s)");
             }
         }
         // No stdin (started in the background): keep serving.
@@ -164,11 +166,15 @@ public static class GameServer
     }
 
     /// <summary>
-    /// One game server, this program's socket, in both lists SelectServerData keeps (wsServers, gameSever), and no notice
-    /// (NoticeData reads "notice": id, title, content). ranking "2" marks it recommended, state 0 lets it be entered.
+    /// The server list from replies/getservers.json where there is one; else one game server, this program's socket, in
+    /// both lists SelectServerData keeps (wsServers, gameSever), and no notice (NoticeData reads "notice": id, title,
+    /// content). ranking "2" marks it recommended, state 0 lets it be entered.
     /// </summary>
     static string ServerList()
     {
+        string file = Path.Combine(repliesDir, "getservers.json");
+        if (File.Exists(file))
+            return File.ReadAllText(file).Trim();
         string server = "{\"sId\":1,\"sName\":\"127.0.0.1:" + gamePort + "\",\"ip\":\"127.0.0.1\",\"port\":" + gamePort
             + ",\"state\":0,\"ranking\":\"2\"}";
         return "{\"wsServers\":[" + server + "],\"gameSever\":[" + server + "],\"notice\":[]}";
@@ -238,12 +244,12 @@ public static class GameServer
         return (b[at] << 24) | (b[at + 1] << 16) | (b[at + 2] << 8) | b[at + 3];
     }
 
-    static void Send(NetworkStream stream, int code, byte[] body)
+    static void Send(NetworkStream stream, int code, byte[] body, int error = 0)
     {
         byte[] frame = new byte[12 + body.Length];
         WriteInt(frame, 0, 8 + body.Length);
         WriteInt(frame, 4, code);
-        WriteInt(frame, 8, 0);
+        WriteInt(frame, 8, error);
         Array.Copy(body, 0, frame, 12, body.Length);
         lock (stream)
         {

@@ -92,7 +92,8 @@ namespace UnityEngine
                             if (a.GetValue(i) == null) a.SetValue(Blank(names != null && i < names.Length ? names[i] : f.Name + "[" + i + "]", ft.GetElementType(), depth), i);
                         f.SetValue(this, a);
                     }
-                    else if (v == null && IsFillable(ft)) f.SetValue(this, Blank(names != null ? names[0] : f.Name, ft, depth));
+                    // A view's empty list for a field: the prefab leaves it empty (the code sets it).
+                    else if (v == null && IsFillable(ft) && (names == null || names.Length > 0)) f.SetValue(this, Blank(names != null ? names[0] : f.Name, ft, depth));
                 }
             }
         }
@@ -108,6 +109,7 @@ namespace UnityEngine
             go.placeholder = true;
             go.fillDepth = depth + 1;
             go.transform.SetParentQuiet(transform, false);
+            go.AddViewComponents();
             Object r = type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : (Object)go.AddComponent(type);
             if (gameObject.inScene) go.EnterScene();
             return r;

@@ -79,6 +79,18 @@ namespace UnityEngine
             foreach (Transform child in go.transform.children) Collect(child.gameObject, list);
         }
 
+        // A view's "+name" entry lists the game's scripts that the prefab's object of that name carries.
+        internal void AddViewComponents()
+        {
+            Dictionary<string, string[]> v = null;
+            for (Transform p = m_transform; p != null && v == null; p = p.parent) v = p.gameObject.view;
+            string[] types;
+            if (v == null || !v.TryGetValue("+" + name, out types)) return;
+            foreach (string typeName in types)
+                foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                    if (a.GetType(typeName) != null && GetComponent(typeName) == null) AddComponent(a.GetType(typeName));
+        }
+
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
         public Component AddComponent(Type componentType)

@@ -1,7 +1,7 @@
 // Stand-in for Unity's Resources and TextAsset (the engine is not rebuilt here): text assets are read from
 // <Player.ResourcesRoot>/<path>.txt|.json|.bytes; a prefab no file holds is a blank placeholder GameObject (its
-// <path>.view.json, where there is one, names the objects its fields hold), and a sprite, texture, clip or material is a
-// blank object of its type.
+// <path>.view.json, where there is one, names the objects its fields hold and, under "+object", the scripts an object
+// carries), and a sprite, texture, clip or material is a blank object of its type.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -74,6 +74,7 @@ namespace UnityEngine
                 string viewFile = Path.Combine(Player.ResourcesRoot, path + ".view.json");
                 if (File.Exists(viewFile))
                     go.view = System.Text.Json.JsonSerializer.Deserialize<Dictionary<string, string[]>>(File.ReadAllText(viewFile));
+                go.AddViewComponents();
                 if (type == typeof(Object) || type == typeof(GameObject)) return go;
                 return go.GetComponent(type);
             }

@@ -85,6 +85,7 @@ namespace UnityEngine
             go.placeholder = true;
             go.fillDepth = gameObject.fillDepth;
             go.transform.SetParentQuiet(this, false);
+            go.AddViewComponents();
             if (gameObject.inScene) go.EnterScene();
             return go.transform;
         }

@@ -32,7 +32,7 @@ namespace com.lorlatra.battlemodule
 
         public static class JsonLogic
         {
-            /// <summary>配置里的敌方阵型：[{"pos":服务器位置,"soulId":机娘id}, ...]。</summary>
+            /// <summary>配置里的敌方阵型：[{"pos":服务器位置,"id":机娘id}, ...]。</summary>
             public static List<ReadyFightModel.MatrixUnit> parseSouls(string json)
             {
                 List<ReadyFightModel.MatrixUnit> list = new List<ReadyFightModel.MatrixUnit>();
@@ -40,7 +40,7 @@ namespace com.lorlatra.battlemodule
                 if (array == null)
                     return list;
                 for (int i = 0; i < array.Count; i++)
-                    list.Add(new ReadyFightModel.MatrixUnit() { pos = array[i]["pos"].AsInt, soulId = array[i]["soulId"].AsInt });
+                    list.Add(new ReadyFightModel.MatrixUnit() { pos = array[i]["pos"].AsInt, soulId = array[i]["id"].AsInt });
                 return list;
             }
         }
