@@ -13,12 +13,12 @@ public static class Program
 {
     // The scene table: per Unity scene, the first-commit components its objects hold for the code to go on (each on
     // an object of its own; the art of the scene is missing, so each object is a placeholder). PlatformScene holds
-    // the GameMain object.
+    // the GameMain object; fight_LogicV2 also holds the UI camera the end state turns back on.
     static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>()
     {
         { "PreLoadScene", new[] { "LoadingPanelV2" } },
         { "Main", new[] { "TriggerGameState" } },
-        { "fight_LogicV2", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurLevelManager" } },
+        { "fight_LogicV2", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurLevelManager", "UnityEngine.Camera" } },
         { "startPlot", new[] { "TriggerGameState", "CurNewBattleGuideManager" } },
         { "BossScene_Logic", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurBossManager" } },
         { "guild_fight", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurGuildFightManager" } },
@@ -39,7 +39,7 @@ public static class Program
         if (!scenes.TryGetValue(scene, out list)) return;
         foreach (string typeName in list)
         {
-            Type type = typeof(GameMain).Assembly.GetType(typeName);
+            Type type = typeof(GameMain).Assembly.GetType(typeName) ?? typeof(Camera).Assembly.GetType(typeName);
             if (type == null)
             {
                 Debug.LogError("scene " + scene + ": " + typeName + " is not in the build");

@@ -526,10 +526,8 @@ namespace com.lorlatra.battlemodule
             GameMain.Instance.StartCoroutine(GridReSort(shipGrid, () => { ShowShipInfo(); }));
         }
 
-        static int dbgN;
         public ReadyFightScene_MotherShipGrid SpawnMotherShipIcon(long dbId)
         {
-            if (++dbgN == 40) System.Console.WriteLine("DBGSTACK " + System.Environment.StackTrace);
             string ShipPath = DragItem.battlePrePath + "/" + DragItem.ReadyFightScene_MotherShipGrid;
             GameObject shipIcon = GameTools.AddChild(shipGrid.gameObject, ShipPath);
             UnityEngine.Debug.Log("生成母舰dbid为" + dbId + "的母舰头像");
