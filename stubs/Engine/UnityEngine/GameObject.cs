@@ -79,12 +79,16 @@ namespace UnityEngine
             foreach (Transform child in go.transform.children) Collect(child.gameObject, list);
         }
 
-        // A view's "+name" entry lists the game's scripts that the prefab's object of that name carries.
+        // A view's "+name" entry lists the game's scripts that the prefab's object of that name carries, its "/name"
+        // entry the children that object holds (a grid's items).
         internal void AddViewComponents()
         {
             Dictionary<string, string[]> v = null;
             for (Transform p = m_transform; p != null && v == null; p = p.parent) v = p.gameObject.view;
             string[] types;
+            if (v != null && v.TryGetValue("/" + name, out types) && m_transform.childCount == 0)
+                foreach (string child in types)
+                    m_transform.NewBlankChild(child);
             if (v == null || !v.TryGetValue("+" + name, out types)) return;
             foreach (string typeName in types)
                 foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())

@@ -79,7 +79,7 @@ namespace UnityEngine
             return children[index];
         }
 
-        Transform NewBlankChild(string name)
+        internal Transform NewBlankChild(string name)
         {
             GameObject go = new GameObject(name, false);
             go.placeholder = true;
