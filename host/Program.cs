@@ -137,7 +137,7 @@ public static class Program
     }
 
     // By name, child by child, so that nothing is made up on a placeholder.
-    static GameObject Find(string path)
+    public static GameObject Find(string path)
     {
         string[] names = path.Trim('/').Split('/');
         foreach (Transform root in Roots())

@@ -1,84 +1,11 @@
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // Jobs 5-7 of issue 13: the switch to the Main scene, the hub's panels, a request from the hub and its reply.
 public class MainJobsTests
 {
-    TcpListener server;
-    BinaryReader client;
-
-    // The host's scene table for the two scenes gamsStart loads.
-    static void LoadScene(string scene)
-    {
-        System.Type type = scene == "PreLoadScene" ? typeof(LoadingPanelV2) : typeof(TriggerGameState);
-        Component c = (Component)Object.Instantiate(Resources.Load(scene + "/" + type.Name, type));
-        if (c is TriggerGameState) ((TriggerGameState)c).levelName = scene;
-    }
-
-    static byte[] Bytes(object message)
-    {
-        MemoryStream ms = new MemoryStream();
-        ProtoBuf.Serializer.Serialize(ms, message);
-        return ms.ToArray();
-    }
-
-    static void Reply(int code, object message, int error = 0)
-    {
-        UnitySingleton<LoginNetLogicHandler>.Instance.HandleLogic(code, error, Bytes(message));
-    }
-
-    // From the login scene: link the game socket, pick the role (2010) and take its cache (2015) as the server
-    // sends them; the cache switches to gamsStart, which loads "Main" through "PreLoadScene".
-    MainUI EnterMainScene()
-    {
-        // Leave the scene of the test before, as a scene switch would.
-        if (Singleton<SceneMgr>.Instance.current) Singleton<SceneMgr>.Instance.current.ReleaseScene();
-        Player.Reset();
-        Player.SceneLoader = LoadScene;
-        GameObject main = new GameObject("GameMain");
-        main.AddComponent<DebugManager>();
-        main.AddComponent<GameMain>();
-        Player.Step(30 * 3);
-        server = new TcpListener(IPAddress.Loopback, 0);
-        server.Start();
-        NetworkManager net = UnitySingleton<NetworkManager>.Instance;
-        net.login_channel_unit.ip = "127.0.0.1";
-        net.login_channel_unit.port = ((IPEndPoint)server.LocalEndpoint).Port;
-        Singleton<GameStateManager>.Instance.SwitchState(GameStateManager.LevelState.readyLinkGameServer);
-        client = new BinaryReader(server.AcceptTcpClient().GetStream());
-
-        Reply(2010, new RoleResponse() { roler = new Roler() { rolerId = 10086, guideStep = 5 } });
-        CacheResponse cache = new CacheResponse() { tm = 1767230000 };
-        cache.cache.Add(new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 12, vipLv = 3, exp = 50, is_active = 1 } });
-        cache.cache.Add(new CacheUnit() { optType = 1, ship = new CacheShip() { id = 7, shipId = 19501, level = 1, skillFieldUnlock = { 1, 0, 0 }, skillId = { 0, 0, 0 }, equipId = { 0, 0, 0, 0 } } });
-        cache.cache.Add(new CacheUnit() { optType = 1, ectype = new CacheEctype() { ectypeId = 101, star = 3 } });
-        Reply(2015, cache);
-        Player.Step(30 * 5);
-        return (MainUI)Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.MainUI2];
-    }
-
-    void Close()
-    {
-        UnitySingleton<NetworkManager>.Instance.Release();
-        server.Stop();
-    }
-
-    static GameObject HubButton(string name)
-    {
-        PanelUnit hub = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.MainUI2];
-        return System.Array.Find(hub.basePanel.btns, b => b.name == name);
-    }
-
-    static string LastTip()
-    {
-        TipsPanel[] tips = Singleton<SceneMgr>.Instance.current.GetComponentsInChildren<TipsPanel>();
-        return tips.Length == 0 ? null : tips[tips.Length - 1].txtDesc.text;
-    }
-
     // Job 5: the cache ends the login, the state turns to gamsStart, the Main scene registers its 183 panels and
     // MainUI shows the role's name, level, VIP and id.
     [Fact]
@@ -149,18 +76,6 @@ public class MainJobsTests
         Close();
     }
 
-    static int ReadRequest(BinaryReader client, int code)
-    {
-        while (true)
-        {
-            byte[] head = client.ReadBytes(8);
-            int length = (head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3];
-            int read = (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7];
-            client.ReadBytes(length - 4);
-            if (read == code) return read;
-        }
-    }
-
     // Job 7: the mail button sends the mail-list request (110) on the game socket; its reply (2110) ends the wait and
     // its handler fills the mail model and opens the mail panel on the newest mail.
     [Fact]
@@ -168,7 +83,7 @@ public class MainJobsTests
     {
         EnterMainScene();
         UICamera.Click(HubButton("mailB"));
-        Assert.Equal(110, ReadRequest(client, 110));
+        ReadRequest(110);
         Assert.True(UnitySingleton<NetworkManager>.Instance.isWaiting);
 
         GetMailListResponse mails = new GetMailListResponse();
