@@ -289,19 +289,17 @@ public class UIWrapContent : MonoBehaviour
         WrapContent();
     }
 
-    /// <summary>Gives each child the data index of its place; children outside minIndex..maxIndex are left as they are.</summary>
+    /// <summary>Gives each child the data index of its place (nothing scrolls here, so no child wraps past minIndex..maxIndex;
+    /// the callback hides the children past the data).</summary>
     public void WrapContent()
     {
         bool horizontal = Horizontal;
         for (int i = 0; i < transform.childCount; i++)
         {
             Transform t = transform.GetChild(i);
-            int realIndex = horizontal ? Mathf.RoundToInt(t.localPosition.x / itemSize) : Mathf.RoundToInt(-t.localPosition.y / itemSize);
-            if (minIndex == maxIndex || (minIndex <= realIndex && realIndex <= maxIndex))
-            {
-                if (onInitializeItem != null)
-                    onInitializeItem(t.gameObject, i, realIndex);
-            }
+            int realIndex = horizontal ? Mathf.RoundToInt(t.localPosition.x / itemSize) : Mathf.RoundToInt(t.localPosition.y / itemSize);
+            if (onInitializeItem != null)
+                onInitializeItem(t.gameObject, i, realIndex);
         }
     }
 }

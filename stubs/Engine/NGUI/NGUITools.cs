@@ -58,6 +58,13 @@ public static partial class NGUITools
 
     public static T FindInParents<T>(Transform trans) where T : Component
     {
+        // The nearest parent that holds one; a placeholder makes one only when none does.
+        for (Transform t = trans; t != null; t = t.parent)
+        {
+            T[] held = t.gameObject.GetComponents<T>();
+            if (held.Length > 0)
+                return held[0];
+        }
         for (Transform t = trans; t != null; t = t.parent)
         {
             T comp = t.GetComponent<T>();

@@ -83,7 +83,8 @@ namespace UnityEngine
                     Type ft = f.FieldType;
                     object v = f.GetValue(this);
                     string[] names = null;
-                    if (view != null) view.TryGetValue(f.Name, out names);
+                    // "object.field" names what the field of a script on that object holds, before "field" for all.
+                    if (view != null && !view.TryGetValue(gameObject.name + "." + f.Name, out names)) view.TryGetValue(f.Name, out names);
                     if (ft.IsArray && IsFillable(ft.GetElementType()))
                     {
                         // An array the code made already keeps its length; its empty slots are filled. The view names them.
@@ -105,12 +106,16 @@ namespace UnityEngine
 
         Object Blank(string name, Type type, int depth)
         {
+            // A view's name with '/' is a path under this object, and a name one of its children has is that child:
+            // one object of the prefab that several fields hold (a grid's items as buttons too).
+            Transform old = name.Contains("/") ? transform.Find(name) : transform.FindQuiet(name);
+            if (old != null) return type == typeof(GameObject) ? old.gameObject : type == typeof(Transform) ? old : (Object)old.gameObject.GetComponent(type);
             GameObject go = new GameObject(name, false);
             go.placeholder = true;
             go.fillDepth = depth + 1;
             go.transform.SetParentQuiet(transform, false);
             go.AddViewComponents();
-            Object r = type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : (Object)go.AddComponent(type);
+            Object r = type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : (Object)go.GetComponent(type);
             if (gameObject.inScene) go.EnterScene();
             return r;
         }

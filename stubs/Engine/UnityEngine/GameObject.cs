@@ -93,6 +93,15 @@ namespace UnityEngine
             foreach (string typeName in types)
                 foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
                     if (a.GetType(typeName) != null && GetComponent(typeName) == null) AddComponent(a.GetType(typeName));
+            // Its "name.member" entries: values the prefab gives those scripts (a scroll view's movement); the objects
+            // their fields hold are named in FillFields.
+            foreach (KeyValuePair<string, string[]> e in v)
+                if (e.Key.StartsWith(name + "."))
+                    foreach (Component c in components)
+                    {
+                        FieldInfo m = c.GetType().GetField(e.Key.Substring(name.Length + 1));
+                        if (m != null && !typeof(Object).IsAssignableFrom(m.FieldType) && !m.FieldType.IsArray) m.SetValue(c, m.FieldType.IsEnum ? Enum.Parse(m.FieldType, e.Value[0]) : Convert.ChangeType(e.Value[0], m.FieldType));
+                    }
         }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
