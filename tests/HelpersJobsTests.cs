@@ -6,37 +6,12 @@ using System.Net.Sockets;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
+using static TestGame;
 
 // Jobs 57-58 of issue 14: the config tables as the game's start loads them, and the GameTools/DataPool helpers
 // that read them (texts, constants, costs, rewards, time, hero stats).
 public class HelpersJobsTests
 {
-    static void LoadScene(string scene)
-    {
-        Type type = scene == "PreLoadScene" ? typeof(LoadingPanelV2) : typeof(TriggerGameState);
-        Component c = (Component)UnityEngine.Object.Instantiate(Resources.Load(scene + "/" + type.Name, type));
-        if (c is TriggerGameState) ((TriggerGameState)c).levelName = scene;
-    }
-
-    static GameObject StartGame()
-    {
-        if (Singleton<SceneMgr>.Instance.current) Singleton<SceneMgr>.Instance.current.ReleaseScene();
-        Player.Reset();
-        Player.SceneLoader = LoadScene;
-        GameObject main = new GameObject("GameMain");
-        main.AddComponent<DebugManager>();
-        main.AddComponent<GameMain>();
-        Player.Step(30 * 3);
-        return main;
-    }
-
-    static void Reply(int code, object message)
-    {
-        MemoryStream ms = new MemoryStream();
-        ProtoBuf.Serializer.Serialize(ms, message);
-        UnitySingleton<LoginNetLogicHandler>.Instance.HandleLogic(code, 0, ms.ToArray());
-    }
-
     // Reads the client's frames (length, code, body) until one with this code.
     static int ReadRequest(BinaryReader client, int code)
     {
@@ -50,23 +25,12 @@ public class HelpersJobsTests
         }
     }
 
-    static GameObject Btn(PanelUnit panel, string name)
-    {
-        return Array.Find(panel.basePanel.btns, b => b.name == name);
-    }
-
-    static T Last<T>() where T : Component
-    {
-        T[] all = Singleton<SceneMgr>.Instance.current.GetComponentsInChildren<T>();
-        return all.Length == 0 ? null : all[all.Length - 1];
-    }
-
     // Job 57: the game's start fills the pools from Resources, one Vo per data row in file order and by id; text
     // cells resolve through cfg_errcode, which loads first; an id no table holds gives null.
     [Fact]
     public void Job57_StartLoadsEachTableInFileOrderAndById()
     {
-        StartGame();
+        Start();
         List<ConfigHeroVo> heroes = StaticDataPool.configHeroPool.GetList();
         Assert.Equal(new[] { 3101, 5103, 6202 }, new[] { heroes[0].id, heroes[1].id, heroes[2].id });
         Assert.Same(heroes[1], StaticDataPool.configHeroPool.GetConfigHeroVo(5103));
@@ -111,7 +75,7 @@ public class HelpersJobsTests
     [Fact]
     public void Job58_MoneyBarShowsTextsCostsAndTimeFromTheTables()
     {
-        StartGame();
+        Start();
         TcpListener server = new TcpListener(IPAddress.Loopback, 0);
         server.Start();
         NetworkManager net = UnitySingleton<NetworkManager>.Instance;
