@@ -83,7 +83,8 @@ namespace UnityEngine
                     Type ft = f.FieldType;
                     object v = f.GetValue(this);
                     string[] names = null;
-                    if (view != null) view.TryGetValue(f.Name, out names);
+                    // "object.field" names the field of one object only, where several carry the same script.
+                    if (view != null && !view.TryGetValue(gameObject.name + "." + f.Name, out names)) view.TryGetValue(f.Name, out names);
                     if (ft.IsArray && IsFillable(ft.GetElementType()))
                     {
                         // An array the code made already keeps its length; its empty slots are filled. The view names them.
@@ -110,7 +111,8 @@ namespace UnityEngine
             go.fillDepth = depth + 1;
             go.transform.SetParentQuiet(transform, false);
             go.AddViewComponents();
-            Object r = type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : (Object)go.AddComponent(type);
+            // GetComponent: a script the view put on the object already is the one the field holds (a placeholder adds it else).
+            Object r = type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : (Object)go.GetComponent(type);
             if (gameObject.inScene) go.EnterScene();
             return r;
         }

@@ -90,9 +90,13 @@ namespace UnityEngine
                 foreach (string child in types)
                     m_transform.NewBlankChild(child);
             if (v == null || !v.TryGetValue("+" + name, out types)) return;
+            // A script the view names has its fields filled as a prefab's own root would (a tab or list item of a panel).
+            int depth = fillDepth;
+            fillDepth = 0;
             foreach (string typeName in types)
                 foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
                     if (a.GetType(typeName) != null && GetComponent(typeName) == null) AddComponent(a.GetType(typeName));
+            fillDepth = depth;
         }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
