@@ -115,6 +115,7 @@ namespace UnityEngine
             go.fillDepth = depth + 1;
             go.transform.SetParentQuiet(transform, false);
             go.AddViewComponents();
+            // GetComponent: a script the view put on the object already is the one the field holds (a placeholder adds it else).
             Object r = type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : (Object)go.GetComponent(type);
             if (gameObject.inScene) go.EnterScene();
             return r;
