@@ -269,7 +269,7 @@ public class UIWrapContent : MonoBehaviour
         SortBasedOnScrollMovement();
     }
 
-    /// <summary>Orders the children by their place along the scroll direction, lines them up one itemSize apart and fills each.</summary>
+    /// <summary>Orders the children by their place along the scroll direction, lines them up one itemSize apart and fills them.</summary>
     public void SortBasedOnScrollMovement()
     {
         bool horizontal = Horizontal;
@@ -285,9 +285,8 @@ public class UIWrapContent : MonoBehaviour
             Transform t = list[i];
             t.SetSiblingIndex(i);
             t.localPosition = horizontal ? new Vector3(i * itemSize, 0f, 0f) : new Vector3(0f, -i * itemSize, 0f);
-            // As NGUI's UpdateItem: every child is handed its index, so a list may hide the slots past its data.
-            if (onInitializeItem != null) onInitializeItem(t.gameObject, i, i);
         }
+        WrapContent();
     }
 
     /// <summary>Gives each child the data index of its place (nothing scrolls here, so no child wraps past minIndex..maxIndex;
