@@ -52,10 +52,10 @@ public class ConfigHeroVo
 		if (arr != null)
 		{
 			this.id = int.Parse(arr[0]);
-			// Text cells hold a text id of cfg_errcode.
+			// Text cells hold a text id of cfg_errcode; ability_description holds the five values of the ability chart.
 			this.name = GameTools.GetErrCodeText(int.Parse(arr[1]));
 			this.desc = GameTools.GetErrCodeText(int.Parse(arr[2]));
-			this.ability_description = GameTools.GetErrCodeText(int.Parse(arr[3]));
+			this.ability_description = arr[3];
 			this.manu_word = GameTools.GetErrCodeText(int.Parse(arr[4]));
 			this.type = int.Parse(arr[5]);
 			this.quality = int.Parse(arr[6]);

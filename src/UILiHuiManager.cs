@@ -69,11 +69,10 @@ public class UILiHuiManager
         showUnit.liHui = parent.GetChild(parent.childCount - 1).gameObject;
     }
 
-    /// <summary>穿着 fashion 时装的立绘(记为该机娘选中的时装)。</summary>
+    /// <summary>fashion 为机娘的爆衣状态(1 = 爆衣),选中的时装由 SaveHeroSelectFashion 另记。</summary>
     public void SpawnJiNiangLiHui(GameObject root, int soulId, UI_LiHui_Source ui_lihui_source, int fashion)
     {
-        SaveHeroSelectFashion(soulId, fashion);
-        SpawnJiNiangLiHui(root, soulId, ui_lihui_source, false);
+        SpawnJiNiangLiHui(root, soulId, ui_lihui_source, fashion == 1);
     }
 
     public void ShowGetSoul(GameObject root, int soulId)
