@@ -71,4 +71,90 @@ public class HeroMoreJobsTests
         Assert.Equal(502, ReadRequest<FashionSoulRequest>(56).rsId);
         Close();
     }
+
+    static CacheUnit Item(long id, int itemId, int num)
+    {
+        return new CacheUnit() { optType = 1, item = new CacheItem() { id = id, itemId = itemId, num = num } };
+    }
+
+    static void Intimacy(params IntimacySoulInfo[] souls)
+    {
+        AppointmentInfoResponse info = new AppointmentInfoResponse() { result = 1 };
+        info.intimacysoulinfo.AddRange(souls);
+        Reply(2397, info);
+    }
+
+    const string Date = "MainScene/datadetailPanel(Clone)";
+
+    static string Text(string path)
+    {
+        return Program.Find(path).GetComponent<UILabel>().text;
+    }
+
+    // Job 19: the hub's yuehuiB lists the heroes of the intimacy reply (2397); a hero opens its date with a line of
+    // cfg_date_dialogue; a gift (398) raises intimacy (2398), and at cfg_date_soul's 100 the next level unlocks for one
+    // 10103 (399, 2399).
+    [Fact]
+    public void DatingGivesAGiftAndUnlocksTheNextLevel()
+    {
+        EnterMainScene(Item(803, 32106, 1), Item(805, 10103, 2));
+        Intimacy(new IntimacySoulInfo() { soul_id = 3101, intimacy = 80, intimacy_lv = 1 }, new IntimacySoulInfo() { soul_id = 5103, intimacy_lv = 1 });
+        UICamera.Click(HubButton("yuehuiB"));
+        Player.Step(2);
+        Assert.Equal("Brina", Text("MainScene/dataPanel(Clone)/gridparent/5103/name"));
+        Click("MainScene/dataPanel(Clone)/gridparent/3101");
+        Player.Step(5);
+        Assert.Equal("80/100", Text(Date + "/LeftPanel/sliderbg/Label_Score"));
+        Assert.Contains(Text(Date + "/LeftPanel/levelbg/dialog/dialogLabel"), new[] { "Nice to see you, captain.", "Shall we walk along the pier?" });
+
+        Click(Date + "/item1");
+        UseIntimacyItemRequest gift = ReadRequest<UseIntimacyItemRequest>(398);
+        Assert.Equal(new[] { 3101, 32106, 1 }, new[] { gift.soul_id, gift.item_id, gift.item_num });
+        Reply(2398, new UseIntimacyItemResponse() { result = 1, soul_id = 3101, item_id = 32106, intimacy = 100 });
+        Player.Step(40);
+        Assert.Equal("100/100", Text(Date + "/LeftPanel/sliderbg/Label_Score"));
+
+        Click(Date + "/level2");
+        Assert.Equal("x1", Text(Date + "/jiesuo/bg/itembg/costNum"));
+        Click(Date + "/useritem");
+        UnLockIntimacyLvRequest unlock = ReadRequest<UnLockIntimacyLvRequest>(399);
+        Assert.Equal(new[] { 3101, 2 }, new[] { unlock.soul_id, unlock.intimacy_lv });
+        Reply(2399, new UnLockIntimacyLvResponse() { result = 1, intimacy_lv = 2, intimacy = 100 });
+        Assert.Equal("Unlocked.", LastTip());
+        Assert.Equal("Intimacy Lv 2", Text(Date + "/LeftPanel/sliderbg/leveltext"));
+        Assert.Equal("100/200", Text(Date + "/LeftPanel/sliderbg/Label_Score"));
+        Close();
+    }
+
+    // A stack of gifts opens the count dialog at the items needed to fill the level (100 lacking at 50 each: 2 of 4);
+    // levels unlock only one after another and with the intimacy full; a gift or unlock item not held offers the shop.
+    [Fact]
+    public void DatingGiftCountsAndUnlockRules()
+    {
+        EnterMainScene(Item(804, 32206, 4));
+        Intimacy(new IntimacySoulInfo() { soul_id = 3101, intimacy_lv = 1 });
+        UICamera.Click(HubButton("yuehuiB"));
+        Player.Step(2);
+        Click("MainScene/dataPanel(Clone)/gridparent/3101");
+        Click(Date + "/level3");
+        Assert.Equal("Unlock the level before it first.", LastTip());
+        Click(Date + "/level2");
+        Assert.Equal("Not enough intimacy to unlock this level.", LastTip());
+        Click(Date + "/item1");
+        Assert.Equal("Not enough items. Go to the shop?", Last<ConfirmPanel>().txtDesc.text);
+
+        Click(Date + "/item2");
+        Assert.Equal("2", Text(Date + "/useall/panelFrameBg/exchangeStrip/exchangeNum"));
+        Click(Date + "/reduceNumBtn");
+        Click(Date + "/useritemBtn");
+        UseIntimacyItemRequest gift = ReadRequest<UseIntimacyItemRequest>(398);
+        Assert.Equal(new[] { 32206, 1 }, new[] { gift.item_id, gift.item_num });
+        Reply(2398, new UseIntimacyItemResponse() { result = 1, soul_id = 3101, item_id = 32206, intimacy = 100 });
+        Click(Date + "/item2");
+        Assert.Equal("Intimacy is full: unlock the next level.", LastTip());
+        Click(Date + "/level2");
+        Click(Date + "/useritem");
+        Assert.Equal(2, Singleton<SceneMgr>.Instance.current.GetComponentsInChildren<ConfirmPanel>().Length);
+        Close();
+    }
 }

@@ -58,6 +58,13 @@ public static partial class NGUITools
 
     public static T FindInParents<T>(Transform trans) where T : Component
     {
+        // A T that an object on the way holds comes first: a placeholder's GetComponent would make one on the spot.
+        for (Transform t = trans; t != null; t = t.parent)
+        {
+            T[] comps = t.GetComponents<T>();
+            if (comps.Length > 0)
+                return comps[0];
+        }
         for (Transform t = trans; t != null; t = t.parent)
         {
             T comp = t.GetComponent<T>();
