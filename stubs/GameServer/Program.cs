@@ -186,7 +186,8 @@ public static class GameServer
 
     /// <summary>
     /// Frames: 4-byte big-endian length of the rest, 4-byte big-endian code, (to the client only) 4-byte big-endian error,
-    /// then the protobuf body. Request C is answered with C + 2000, error 0 and the body from replies/C+2000.json.
+    /// then the protobuf body. Request C is answered with C + 2000, error 0 and the body from replies/C+2000.json; a
+    /// replies/C+2000.cache.json is pushed as a cache packet (2015) just before.
     /// </summary>
     static void Serve(TcpClient client)
     {
@@ -209,6 +210,13 @@ public static class GameServer
                 Print(body, 0, body.Length, "  ", sb);
                 Console.Write(sb.ToString());
 
+                // The changed units the server pushes ahead of its answer (a cache packet, 2015), where a file gives them.
+                string cacheFile = Path.Combine(repliesDir, (code + 2000) + ".cache.json");
+                if (File.Exists(cacheFile))
+                {
+                    Send(stream, 2015, Load(cacheFile) ?? new byte[0]);
+                    Console.WriteLine("game: push 2015 (from " + cacheFile + ")");
+                }
                 string file = Path.Combine(repliesDir, (code + 2000) + ".json");
                 byte[] reply = File.Exists(file) ? Load(file) : null;
                 Send(stream, code + 2000, reply ?? new byte[0]);

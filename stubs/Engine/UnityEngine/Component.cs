@@ -71,9 +71,10 @@ namespace UnityEngine
         // components of those placeholders are filled in turn, down to Player.placeholderDepth.
         internal void FillFields(int depth)
         {
-            if (depth >= Player.placeholderDepth) return;
             Dictionary<string, string[]> view = null;
             for (Transform p = transform; p != null && view == null; p = p.parent) view = p.gameObject.view;
+            // An object whose scripts the view names is part of the prefab: its fields are filled at any depth.
+            if (depth >= Player.placeholderDepth && (view == null || !view.ContainsKey("+" + gameObject.name))) return;
             // Only the game's own classes: a stand-in component's fields are its own business.
             for (Type t = GetType(); t.Assembly != typeof(Component).Assembly; t = t.BaseType)
             {
@@ -92,6 +93,13 @@ namespace UnityEngine
                             if (a.GetValue(i) == null) a.SetValue(Blank(names != null && i < names.Length ? names[i] : f.Name + "[" + i + "]", ft.GetElementType(), depth), i);
                         f.SetValue(this, a);
                     }
+                    // Unity's serializer leaves no list field null: a list is at least empty; the view names its items.
+                    else if (v == null && ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsFillable(ft.GetGenericArguments()[0]))
+                    {
+                        System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
+                        if (names != null) foreach (string n in names) list.Add(Blank(n, ft.GetGenericArguments()[0], depth));
+                        f.SetValue(this, list);
+                    }
                     // A view's empty list for a field: the prefab leaves it empty (the code sets it).
                     else if (v == null && IsFillable(ft) && (names == null || names.Length > 0)) f.SetValue(this, Blank(names != null ? names[0] : f.Name, ft, depth));
                 }
@@ -105,10 +113,12 @@ namespace UnityEngine
 
         Object Blank(string name, Type type, int depth)
         {
-            GameObject go = new GameObject(name, false);
+            // A view's name "a/b" puts the object under the prefab's object a.
+            Transform under = name.LastIndexOf('/') > 0 ? transform.Find(name.Substring(0, name.LastIndexOf('/'))) : transform;
+            GameObject go = new GameObject(name.Substring(name.LastIndexOf('/') + 1), false);
             go.placeholder = true;
             go.fillDepth = depth + 1;
-            go.transform.SetParentQuiet(transform, false);
+            go.transform.SetParentQuiet(under, false);
             go.AddViewComponents();
             Object r = type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : (Object)go.AddComponent(type);
             if (gameObject.inScene) go.EnterScene();

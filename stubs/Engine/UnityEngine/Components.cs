@@ -53,7 +53,8 @@ namespace UnityEngine
 
         public Material material
         {
-            get { return materials.Length > 0 ? materials[0] : sharedMaterial; }
+            // The renderer's own copy of its shared material (a blank one where the art is missing), as Unity hands out.
+            get { if (materials.Length == 0) materials = new Material[] { new Material(sharedMaterial) }; return materials[0]; }
             set { materials = new Material[] { value }; }
         }
     }
