@@ -73,6 +73,76 @@ public class SocialJobsTests
         Close();
     }
 
+    static FriendInfoUnit Friend(long id, string name, int level, int power)
+    {
+        return new FriendInfoUnit() { id = id, avatarId = 19501, name = name, level = level, battlePower = power };
+    }
+
+    static FriendBar[] Bars(PANEL_ID id)
+    {
+        Player.Step(3);
+        return Panel(id).basePanel.grid[0].GetComponentsInChildren<FriendBar>();
+    }
+
+    // Job 28: the friend button opens the list tab (272), strongest first; a delete (273) takes the friend off;
+    // the requests tab (274) passes one (275); the add tab (276) applies to one (271); a search sends the typed
+    // name (277), not the prompt, and a search for nobody shows its tip.
+    [Fact]
+    public void FriendsAreListedDeletedPassedAddedAndSearched()
+    {
+        EnterMainScene();
+        UICamera.Click(HubButton("friendB"));
+        ReadRequest(272);
+        GetFriendListResponse friends = new GetFriendListResponse() { friendNum = 2 };
+        friends.unit.Add(Friend(20001, "Cid", 30, 9000));
+        friends.unit.Add(Friend(20002, "Dee", 25, 12000));
+        Reply(2272, friends);
+        FriendBar[] bars = Bars(PANEL_ID.FriendPanel_FriendListPanel);
+        Assert.Equal(new[] { "Dee", "Cid" }, System.Array.ConvertAll(bars, b => b.nameLabel.text));
+        Assert.Equal("[00ff10]2/10[-]", Panel(PANEL_ID.FriendPanel_FriendListPanel).basePanel.label[1].text);
+
+        UICamera.Click(bars[1].deleteBtn);
+        Assert.Equal(20001L, ReadRequest<DelFriendRequest>(273).id);
+        Reply(2273, new DelFriendResponse() { friendId = 20001 });
+        Assert.Equal(new[] { "Dee" }, System.Array.ConvertAll(Bars(PANEL_ID.FriendPanel_FriendListPanel), b => b.nameLabel.text));
+        Assert.Equal("[00ff10]1/10[-]", Panel(PANEL_ID.FriendPanel_FriendListPanel).basePanel.label[1].text);
+
+        Click("MainScene/friendPanel(Clone)/shenqing");
+        Assert.False(Panel(PANEL_ID.FriendPanel_FriendListPanel).isVisable);
+        ReadRequest(274);
+        GetApplyForFriendListResponse applies = new GetApplyForFriendListResponse() { applyNum = 2 };
+        applies.unit.Add(Friend(20003, "Eve", 14, 3000));
+        applies.unit.Add(Friend(20004, "Fay", 9, 1500));
+        Reply(2274, applies);
+        Assert.Equal(2, Bars(PANEL_ID.FriendPanel_ApplyFriendPanel).Length);
+        Click("MainScene/makefriendPanel(Clone)/grid/clearList(Clone)#0/pass");
+        Assert.Equal(20003L, ReadRequest<PassApplyForFriendRequest>(275).id);
+        Reply(2275, new PassApplyForFriendResponse() { friendState = FriendResponS.HY_ADD, friendId = 20003 });
+        Assert.Equal(new[] { "Fay" }, System.Array.ConvertAll(Bars(PANEL_ID.FriendPanel_ApplyFriendPanel), b => b.nameLabel.text));
+
+        Click("MainScene/friendPanel(Clone)/tianjia");
+        ReadRequest(276);
+        GetAddFriendListResponse others = new GetAddFriendListResponse() { friendNum = 2 };
+        others.unit.Add(Friend(20005, "Gus", 11, 2100));
+        others.unit.Add(Friend(20006, "Hal", 13, 2600));
+        Reply(2276, others);
+        Assert.Equal("Hal", Bars(PANEL_ID.FriendPanel_AddFriendPanel)[0].nameLabel.text);
+        Click("MainScene/haoyoushengqingPanel(Clone)/grid/applicationList(Clone)#0/apply");
+        Assert.Equal(20006L, ReadRequest<AddFriendRequest>(271).id);
+        Reply(2271, new AddFriendResponse() { friendState = FriendResponS.HY_ADD, friendId = 20006 });
+        Assert.Equal("[00ff10]3/10[-]", Panel(PANEL_ID.FriendPanel_AddFriendPanel).basePanel.label[1].text);
+
+        Click("MainScene/haoyoushengqingPanel(Clone)/find");
+        Click("MainScene/findPanel(Clone)/confirm");
+        Assert.Equal("Content #4014", Panel(PANEL_ID.FriendPanel_SearchFriendPanel).basePanel.label[0].text);
+        Panel(PANEL_ID.FriendPanel_SearchFriendPanel).basePanel.label[0].text = "Nobody";
+        Click("MainScene/findPanel(Clone)/confirm");
+        Assert.Equal("Nobody", ReadRequest<SearchFriendRequest>(277).nameOrRoleId);
+        Reply(2277, new SearchFriendResponse() { friendState = FriendResponS.HY_NO_ROLE });
+        Assert.Equal("Notice #4008", LastTip());
+        Close();
+    }
+
     static string Subject(int i)
     {
         return Panel(PANEL_ID.MainScene_MailPanel).mRoot.transform.Find("scrollView/grid").GetChild(i).GetComponent<MailItem>().subJect.text;
