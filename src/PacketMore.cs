@@ -15,7 +15,7 @@ public class CreateRolePacket : BasePacket
 public class ChatMsg : BasePacket
 {
     public com.torlebex.xxjn.proto.ChatRequest data = new com.torlebex.xxjn.proto.ChatRequest();
-    public ChatMsg() { pktType = 5; }
+    public ChatMsg() { pktType = 41; }
 }
 public class GetChatCache : BasePacket
 {

@@ -6,7 +6,7 @@ public class PktTypeDefine
 {
     public const int CPktType_Login = 1;
     public const int CPktType_CreateRole = 2;
-    public const int CPktType_Chat = 5;
+    public const int CPktType_Chat = 41;
     public const int CPktType_GetChatCache = 6;
     public const int CPktType_RoleInfo = 10;
     public const int CPktType_BindingGoogleOrFB = 11;

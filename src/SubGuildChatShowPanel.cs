@@ -81,7 +81,7 @@ public class SubGuildChatShowPanel : MonoBehaviour , ISubChatShowPanel
             GameObject go = GameTools.AddChildInitialize(table.gameObject, dragItemPath);
             // PopOneGuild supplies the unit for the new bar, so each signal takes one message from
             // the model.
-            go.GetComponent<ChatBar>().InitModel(Singleton<ChatModel>.Instance.PopOneGuild());
+            go.GetComponent<ChatBar>().InitModel(new object[] { Singleton<ChatModel>.Instance.PopOneGuild() });
             table.Reposition();
         }
     }

@@ -64,7 +64,7 @@ public class SubNotificationChatShowPanel : MonoBehaviour , ISubChatShowPanel
             Debug.Log( " OnAddMail " + chatType + " message " + Singleton<ChatModel>.Instance.PopOneNotification().message );
             string dragItemPath = FixTool.GetArrStringToString(UI.DragItem.prePath, "/", UI.DragItem.chatItem);
             GameObject go = GameTools.AddChildInitialize(table.gameObject, dragItemPath);
-            go.GetComponent<ChatBar>().InitModel(Singleton<ChatModel>.Instance.PopOneNotification());
+            go.GetComponent<ChatBar>().InitModel(new object[] { Singleton<ChatModel>.Instance.PopOneNotification() });
             table.Reposition();
             scorView.SetDragAmount(1f, 1f, false);
         }

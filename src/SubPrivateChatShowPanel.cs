@@ -96,7 +96,7 @@ public class SubPrivateChatShowPanel : MonoBehaviour , ISubChatShowPanel
             {
                 string dragItemPath = FixTool.GetArrStringToString(UI.DragItem.prePath, "/", UI.DragItem.chatItem);
                 GameObject go = GameTools.AddChildInitialize(table.gameObject, dragItemPath);
-                go.GetComponent<ChatBar>().InitModel(unit);
+                go.GetComponent<ChatBar>().InitModel(new object[] { unit });
                 table.Reposition();
             }
             else

@@ -65,7 +65,7 @@ public class SubWorldChatShowPanel : MonoBehaviour , ISubChatShowPanel
             string dragItemPath = FixTool.GetArrStringToString(UI.DragItem.prePath, "/", UI.DragItem.chatItem);
             GameObject go =  GameTools.AddChildInitialize(table.gameObject, dragItemPath);
             // PopOneWorld takes one message from the model for each add signal.
-            go.GetComponent<ChatBar>().InitModel(Singleton<ChatModel>.Instance.PopOneWorld());
+            go.GetComponent<ChatBar>().InitModel(new object[] { Singleton<ChatModel>.Instance.PopOneWorld() });
             table.Reposition(); 
         }
 

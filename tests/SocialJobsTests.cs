@@ -143,6 +143,72 @@ public class SocialJobsTests
         Close();
     }
 
+    // The chat channel links on its first send, to the login channel's address: a listener of its own takes it.
+    static System.IO.BinaryReader ChatLink(string sendButton)
+    {
+        NetworkManager net = UnitySingleton<NetworkManager>.Instance;
+        System.Net.Sockets.TcpListener chat = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        chat.Start();
+        int port = net.login_channel_unit.port;
+        net.login_channel_unit.port = ((System.Net.IPEndPoint)chat.LocalEndpoint).Port;
+        Click("MainScene/liaotianjiemian(Clone)/" + sendButton);
+        net.login_channel_unit.port = port;
+        System.IO.BinaryReader reader = new System.IO.BinaryReader(chat.AcceptTcpClient().GetStream());
+        chat.Stop();
+        return reader;
+    }
+
+    static void Push(ChatUnit unit)
+    {
+        UnitySingleton<ChatNetLogicHandler>.Instance.HandleLogic(2042, 0, Bytes(unit));
+    }
+
+    // Job 27: a world message is sent on the chat channel (41) with its bad words masked, the reply 2041 clears the
+    // input and the cooldown refuses a second send; pushes (2042) fill the world list, the private unread dot and
+    // the own guild only; an empty message and a private message with nobody picked show their tips.
+    [Fact]
+    public void ChatSendsMaskedTextAndPushesFillTheChannels()
+    {
+        EnterMainScene(new CacheUnit() { optType = 1, roler = new CacheRoler() { level = 12, union_id = 77 } });
+        UICamera.Click(HubButton("liaotianB"));
+        mChatPanel chat = (mChatPanel)Panel(PANEL_ID.ChatPanel);
+        Click("MainScene/liaotianjiemian(Clone)/World_send");
+        Assert.Equal("Text #1081", LastTip());
+
+        chat.basePanel.inputs[0].value = "hello badword1";
+        System.IO.BinaryReader link = ChatLink("World_send");
+        byte[] head = link.ReadBytes(8);
+        Assert.Equal(41, head[7]);
+        ChatRequest sent = ProtoBuf.Serializer.Deserialize<ChatRequest>(new System.IO.MemoryStream(link.ReadBytes(head[3] - 4)));
+        Assert.Equal("hello ********", sent.message);
+        UnitySingleton<ChatNetLogicHandler>.Instance.HandleLogic(2041, 0, new byte[0]);
+        Assert.Equal("", chat.basePanel.inputs[0].value);
+        chat.basePanel.inputs[0].value = "again";
+        Click("MainScene/liaotianjiemian(Clone)/World_send");
+        Assert.Equal("Text #1082", LastTip());
+
+        Push(new ChatUnit() { type = ChatType.CHAT_WORLD, fromRole = new ChatRole() { rid = 20001, name = "Cid" }, tm = 1767230000, message = "Fair winds" });
+        ChatBar line = chat.mRoot.transform.Find("shows/world").GetComponent<SubWorldChatShowPanel>().table.GetComponentInChildren<ChatBar>();
+        Assert.StartsWith("Name #8050: ", line.txtName.text);
+        Assert.EndsWith(" Cid Fair winds", line.txtName.text);
+
+        Push(new ChatUnit() { type = ChatType.CHAT_PRIVATE, fromRole = new ChatRole() { rid = 20002, name = "Dee" }, message = "Hi Ann" });
+        Assert.True(chat.basePanel.normal_sprite[0].gameObject.activeSelf);
+        Push(new ChatUnit() { type = ChatType.CHAT_GUILD, fromRole = new ChatRole() { rid = 20003 }, union_id = 78, message = "not ours" });
+        Assert.Equal(0, Singleton<ChatModel>.Instance.notReadGuildMsgCount);
+        Push(new ChatUnit() { type = ChatType.CHAT_GUILD, fromRole = new ChatRole() { rid = 20004 }, union_id = 77, message = "ours" });
+        Assert.True(chat.basePanel.normal_sprite[1].gameObject.activeSelf);
+        Assert.Equal(4, Singleton<ChatModel>.Instance.allMag.Count);
+
+        Click("MainScene/liaotianjiemian(Clone)/tabs/siliaoB");
+        chat.basePanel.inputs[2].value = "hi";
+        Singleton<ChatModel>.Instance.privateVo = null;
+        Click("MainScene/liaotianjiemian(Clone)/Private_send");
+        Assert.Equal("Text #1083", LastTip());
+        Assert.False(chat.basePanel.normal_sprite[0].gameObject.activeSelf);
+        Close();
+    }
+
     static string Subject(int i)
     {
         return Panel(PANEL_ID.MainScene_MailPanel).mRoot.transform.Find("scrollView/grid").GetChild(i).GetComponent<MailItem>().subJect.text;
