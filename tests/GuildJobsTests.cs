@@ -77,4 +77,68 @@ public class GuildJobsTests
         Assert.Equal("Leader", Text("MainScene/Guild_mine_Panel(Clone)/Sprite/guildInfo/zhiwei"));
         Close();
     }
+
+    // Job 30: a leader's guild opens on its own panel; a member is promoted through the operate panel and the confirm
+    // panel; the join rule refuses a level below 15; a leader with members left cannot dissolve; the gold donation is
+    // spent for today (its button is off), the diamond one goes out and its reply shows what it gave.
+    [Fact]
+    public void ManageMembersRuleDissolveAndDonate()
+    {
+        EnterAtLevel15(new CacheUnit() { optType = 2, roler = new CacheRoler() { union_id = 9100, union_job = 1, union_last_gold_donate_time = 1767230000 } });
+        UICamera.Click(HubButton("familyB"));
+        Assert.True(Panel(PANEL_ID.Guild_mine_Panel).isVisable);
+        ReadRequest(241);
+        Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 1, emblem_id = 1, mem_job = 1, member_num = 3, member_maxNum = "30", limit_level = 10 });
+
+        Click("MainScene/Guild_mine_Panel(Clone)/guildMember");
+        ReadRequest(246);
+        GetUnionMemberListReponse members = new GetUnionMemberListReponse();
+        members.unit.Add(new UnionMemberUnit() { id = 10086, name = "Ann", job = 1, level = 15 });
+        members.unit.Add(new UnionMemberUnit() { id = 20001, name = "Bram", job = 4, level = 14, offline_time = 1767200000 });
+        Reply(2246, members);
+        Player.Step(3);
+        const string Bram = "MainScene/Guild_Member_Panel(Clone)/grid/chengyuanlist(Clone)#1";
+        Assert.Null(Program.Find("MainScene/Guild_Member_Panel(Clone)/grid/chengyuanlist(Clone)#0/caozuo"));
+        Assert.Equal("Member", Text(Bram + "/jobLab"));
+        Click(Bram + "/caozuo");
+        Assert.Equal(20001, ReadRequest<GetRoleInfoRequest>(270).id);
+        Reply(2270, new GetRoleInfoResponse() { unit = new FriendInfoUnit() { id = 20001, name = "Bram", friendState = 3 } });
+        Click("MainScene/OperateListPanel(Clone)/jiangzhi");
+        Assert.Equal("Bram holds the lowest rank already.", LastTip());
+        Click("MainScene/OperateListPanel(Clone)/shengzhi");
+        Player.Step(1);
+        Assert.Equal("Make Bram Elite?", Text("MainScene/ConfirmPanelV2(Clone)/txtDesc"));
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        OperateMemberJobRequest operate = ReadRequest<OperateMemberJobRequest>(248);
+        Assert.Equal(new long[] { 20001, 1 }, new long[] { operate.id, operate.operate });
+        Assert.False(Panel(PANEL_ID.Guild_Member_Operate_panel).isVisable);
+        Reply(2248, new OperateMemberJobReponse() { operate = 1, unit = { new UnionMemberUnit() { id = 20001, job = 3 } } });
+        Player.Step(3);
+        Assert.Equal("Elite", Text(Bram + "/jobLab"));
+        Click("MainScene/Guild_Member_Panel(Clone)/guanbi");
+
+        const string Guanli = "MainScene/Guild_guanli_Panel(Clone)";
+        Click("MainScene/Guild_mine_Panel(Clone)/guildGuanli");
+        Assert.Equal("Dissolve the guild", Text(Guanli + "/exitOrDismiss"));
+        Click(Guanli + "/changeLevel");
+        Player.Step(1);
+        Program.Find("MainScene/comInputPan(Clone)/normalInput").GetComponent<UIInput>().value = "5";
+        Click("MainScene/comInputPan(Clone)/okBtn");
+        Assert.Equal("The level limit runs from 15 to 100.", LastTip());
+        Click(Guanli + "/dissolveGuild");
+        Player.Step(1);
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        Assert.Equal("Members remain: the guild cannot be dissolved.", LastTip());
+        Click(Guanli + "/guanbi");
+
+        Click("MainScene/Guild_mine_Panel(Clone)/guildGongxian");
+        const string Donate = "MainScene/Guild_Activity_Panel(Clone)";
+        Assert.Equal("Donated today already.", Text(Donate + "/goldState"));
+        Click(Donate + "/donateDiamond");
+        Assert.Equal(2, ReadRequest<MemberDonateRequest>(254).type);
+        Reply(2254, new MemberDonateReponse() { type = 2, reward = new CommonReward() { gold = 500 } });
+        Assert.Equal("Guild money +2000, contribution +2.", LastTip());
+        ReadRequest(241);
+        Close();
+    }
 }
