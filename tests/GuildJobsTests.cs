@@ -22,6 +22,12 @@ public class GuildJobsTests
         return new SimpleUnionUnit() { id = id, name = name, member_num = members, member_maxNum = 30, level = 2, owner_name = "Bram", state = state, limit_level = 20 };
     }
 
+    static CacheSoul Soul(long id, int soulId, int level, int battleState = 0)
+    {
+        return new CacheSoul() { id = id, soulId = soulId, level = level, battleState = battleState, equips = "0,0,0,0,0,0", quality = 1,
+            skill_lv_1 = 1, skill_lv_2 = 1, skill_lv_3 = 1, skill_lv_4 = 1, skill_lv_5 = 1 };
+    }
+
     static string Text(string path)
     {
         return Program.Find(path).GetComponent<UILabel>().text;
@@ -139,6 +145,63 @@ public class GuildJobsTests
         Reply(2254, new MemberDonateReponse() { type = 2, reward = new CommonReward() { gold = 500 } });
         Assert.Equal("Guild money +2000, contribution +2.", LastTip());
         ReadRequest(241);
+        Close();
+    }
+
+    // Job 31: the defence tab asks for the own guild's defence (no guild id) and fills the player's slots from the
+    // reply; a hero already defending is refused, another is sent into the empty slot; a finished watch is collected
+    // and a running one recalled after the confirm, each reply clearing its slot.
+    [Fact]
+    public void DefenceHeroesSendCollectAndRecall()
+    {
+        EnterAtLevel15(new CacheUnit() { optType = 1, soul = Soul(501, 3101, 10) },
+            new CacheUnit() { optType = 1, soul = Soul(502, 5103, 8) },
+            new CacheUnit() { optType = 1, soul = Soul(503, 6202, 5, 3) },
+            new CacheUnit() { optType = 2, roler = new CacheRoler() { union_id = 9100, union_job = 1 } });
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(241);
+        Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 2, emblem_id = 1 });
+        Click("MainScene/GuildPanel(Clone)/guildResDef");
+        Assert.Null(ReadRequest<GetGuildDefenceSoulsRequest>(402)._guild_id);
+        GetGuildDefenceSoulsResponse defence = new GetGuildDefenceSoulsResponse() { guild_name = "Sea Wolves", guild_icon = 2, guild_crystal = 5400 };
+        defence.defence_soul.Add(new DefenceSoul() { pid = 501, sid = 3101, level = 10, end_time = 1767220000, role_id = 10086, reward_gold = 800 });
+        defence.defence_soul.Add(new DefenceSoul() { pid = 7001, sid = 5103, level = 12, end_time = 1767260000, role_id = 20001 });
+        defence.defence_soul.Add(new DefenceSoul() { pid = 503, sid = 6202, level = 5, end_time = 1767250000, role_id = 10086 });
+        Reply(2402, defence);
+        Player.Step(3);
+        const string Def = "MainScene/guild_def_pan(Clone)";
+        Assert.Equal(new[] { "Collect", "Recall", "Send a hero" },
+            new[] { Text(Def + "/slot[0]/BtnNameLab"), Text(Def + "/slot[1]/BtnNameLab"), Text(Def + "/slot[2]/BtnNameLab") });
+        Assert.Equal("Celes", Text(Def + "/slot[1]/nameLabel"));
+        Assert.Equal(3, Program.Find(Def + "/defenders").transform.childCount);
+
+        Click(Def + "/slot[2]/dispatchBtn");
+        Player.Step(2);
+        Click("MainScene/jiniangjiemian(Clone)/soulGrid/6202");
+        Assert.Equal("This hero defends already.", LastTip());
+        Click("MainScene/jiniangjiemian(Clone)/soulGrid/5103");
+        Assert.Equal(502, ReadRequest<AddDefenceSoulRequest>(401).pid);
+        Assert.False(Panel(PANEL_ID.Guild_ResDef_Choose_Hero_Panel).isVisable);
+        AddDefenceSoulResponse added = new AddDefenceSoulResponse();
+        added.defence_soul.AddRange(defence.defence_soul);
+        added.defence_soul.Add(new DefenceSoul() { pid = 502, sid = 5103, level = 8, end_time = 1767260000, role_id = 10086 });
+        Reply(2401, added);
+        Assert.Equal("Brina", Text(Def + "/slot[2]/nameLabel"));
+        Assert.Equal(502, Singleton<GuildModel>.Instance.resDefSoulDic[2].pid);
+
+        Click(Def + "/slot[0]/dispatchBtn");
+        Assert.Equal(501, ReadRequest<GetRewardDefenceSoulRequest>(404).pid);
+        Reply(2404, new GetRewardDefenceSoulResponse() { reward_gold = 800 });
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Assert.Equal("Send a hero", Text(Def + "/slot[0]/BtnNameLab"));
+        Assert.False(Singleton<GuildModel>.Instance.resDefSoulDic.ContainsKey(0));
+
+        Click(Def + "/slot[1]/dispatchBtn");
+        Player.Step(1);
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        Assert.Equal(503, ReadRequest<CancelDefenceSoulRequest>(403).pid);
+        Reply(2403, new CancelDefenceSoulResponse());
+        Assert.Equal("Send a hero", Text(Def + "/slot[1]/BtnNameLab"));
         Close();
     }
 }

@@ -84,16 +84,18 @@ namespace UnityEngine
                     object v = f.GetValue(this);
                     string[] names = null;
                     if (view != null) view.TryGetValue(f.Name, out names);
+                    // An object the view names is part of the prefab: the fields of its components count from the top again.
+                    int d = names != null ? -1 : depth;
                     if (ft.IsArray && IsFillable(ft.GetElementType()))
                     {
                         // An array the code made already keeps its length; its empty slots are filled. The view names them.
                         Array a = v != null ? (Array)v : Array.CreateInstance(ft.GetElementType(), names != null ? names.Length : 64);
                         for (int i = 0; i < a.Length; i++)
-                            if (a.GetValue(i) == null) a.SetValue(Blank(names != null && i < names.Length ? names[i] : f.Name + "[" + i + "]", ft.GetElementType(), depth), i);
+                            if (a.GetValue(i) == null) a.SetValue(Blank(names != null && i < names.Length ? names[i] : f.Name + "[" + i + "]", ft.GetElementType(), d), i);
                         f.SetValue(this, a);
                     }
                     // A view's empty list for a field: the prefab leaves it empty (the code sets it).
-                    else if (v == null && IsFillable(ft) && (names == null || names.Length > 0)) f.SetValue(this, Blank(names != null ? names[0] : f.Name, ft, depth));
+                    else if (v == null && IsFillable(ft) && (names == null || names.Length > 0)) f.SetValue(this, Blank(names != null ? names[0] : f.Name, ft, d));
                 }
             }
         }
