@@ -13,12 +13,12 @@ public static class Program
 {
     // The scene table: per Unity scene, the first-commit components its objects hold for the code to go on (each on
     // an object of its own; the art of the scene is missing, so each object is a placeholder). PlatformScene holds
-    // the GameMain object; fight_LogicV2 also holds the UI camera the end state turns back on.
+    // the GameMain object; fight_LogicV2 also holds the UI camera the end state turns back on, and a UI root (the formation finds its camera under it).
     static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>()
     {
         { "PreLoadScene", new[] { "LoadingPanelV2" } },
         { "Main", new[] { "TriggerGameState" } },
-        { "fight_LogicV2", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurLevelManager", "UnityEngine.Camera" } },
+        { "fight_LogicV2", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurLevelManager", "UnityEngine.Camera", "UIRoot" } },
         { "startPlot", new[] { "TriggerGameState", "CurNewBattleGuideManager" } },
         { "BossScene_Logic", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurBossManager" } },
         { "guild_fight", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurGuildFightManager" } },
@@ -91,7 +91,8 @@ public static class Program
     {
         string[] parts = command.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
         if (parts.Length == 0) return true;
-        GameObject go = parts.Length > 1 ? Find(parts[1]) : null;
+        // click and show take the rest of the line as PATH: some names hold spaces.
+        GameObject go = parts.Length > 1 ? Find(parts[0] == "input" ? parts[1] : command.Substring(parts[0].Length).Trim()) : null;
         switch (parts[0])
         {
             case "quit":

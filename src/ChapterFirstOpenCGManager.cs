@@ -266,7 +266,7 @@ public class ChapterFirstOpenCGManager : UnityNormalSingleton<ChapterFirstOpenCG
         gold.transform.localPosition = spawnPos;
         gold.name = curEctype.ectypeId + "";
         EctypeItem ectypeItem = gold.GetComponent<EctypeItem>();
-        ectypeItem.InitModel(curEctype);
+        ectypeItem.InitModel((object)new object[] { curEctype });
         ectypeItem.lineEffect.Add(lineEffect);
         ectypeItem.selectItemSignal += curFuBen.OnClickLevelHandler;
         curFuBen.levels.Add(ectypeItem);

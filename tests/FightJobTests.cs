@@ -18,7 +18,7 @@ public class FightJobTests
     static void LoadScene(string scene)
     {
         System.Type[] types = scene == "PreLoadScene" ? new[] { typeof(LoadingPanelV2) }
-            : scene == "fight_LogicV2" ? new[] { typeof(TriggerGameState), typeof(CurLevelManager), typeof(Camera) } : new[] { typeof(TriggerGameState) };
+            : scene == "fight_LogicV2" ? new[] { typeof(TriggerGameState), typeof(CurLevelManager), typeof(Camera), typeof(UIRoot) } : new[] { typeof(TriggerGameState) };
         foreach (System.Type type in types)
         {
             Component c = (Component)Object.Instantiate(Resources.Load(scene + "/" + type.Name, type));
@@ -79,7 +79,7 @@ public class FightJobTests
     }
 
     // From the ectype fight button's model (ectype 101, easy) through the ready scene: the enemy line-up request (66)
-    // and its reply, a fight click on an empty formation (tip 1053), two souls placed, the fight click and the
+    // and its reply, a fight click on an empty formation (tip 1053), two souls placed by taps on the list, the fight click and the
     // confirmation asked for below the level's minimum, the attack request (61) and its reply (2061) carrying both
     // sides, the ship fight, and the carrier result panel's button that starts the armies' fight.
     void RunToFight(int seconds)
@@ -117,20 +117,21 @@ public class FightJobTests
         SelectHeroPanel panel = (SelectHeroPanel)Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.SelectHeroPanel];
         UICamera.Click(panel.startFightBtn);
         Assert.Equal(GameTools.GetErrCodeText(1053), Singleton<SceneMgr>.Instance.current.GetComponentInChildren<TipsPanel>().txtDesc.text);
-        PersistentModel formation = DataPool.shareFightData.persistentData;
-        formation.SetMatrixUnit(0, 0, 501, 3101);
-        formation.SetMatrixUnit(1, 0, 502, 5103);
+        // A tap on a soul of the list places it on the first free place of the formation.
+        HeroShipListPanel list = panel.heroListView.GetComponent<HeroShipListPanel>();
+        UICamera.Click(list.heroGirds.Find(g => g.dbId == 501).gameObject);
+        UICamera.Click(list.heroGirds.Find(g => g.dbId == 502).gameObject);
         UICamera.Click(panel.startFightBtn);
         Player.Step();
         ConfirmPanel confirm = Singleton<SceneMgr>.Instance.current.GetComponentInChildren<ConfirmPanel>();
         Assert.Equal(GameTools.GetErrCodeText(8019) + GameTools.GetErrCodeText(8020), confirm.txtDesc.text);
         UICamera.Click(confirm.btnOK);
         AtkEctypeRequest atk = ReadRequest<AtkEctypeRequest>(61);
-        Assert.Equal((101, 1, "501,502,0,0,0,0,0,0,0", 7L), (atk.ectypeId, atk.diff, atk.matrix, atk.rsId));
+        Assert.Equal((101, 1, "0,0,0,0,502,0,0,501,0", 7L), (atk.ectypeId, atk.diff, atk.matrix, atk.rsId));
 
         Battle btl = new Battle() { seconds = seconds, atker = new BattleRole() { ship = new ShipUnit() { id = 19501, level = 1, morale = 50 } }, defer = enemy };
-        btl.atker.unit.Add(new BattleUnit() { pos = 0, soulId = 3101 });
-        btl.atker.unit.Add(new BattleUnit() { pos = 1, soulId = 5103 });
+        btl.atker.unit.Add(new BattleUnit() { pos = 7, soulId = 3101 });
+        btl.atker.unit.Add(new BattleUnit() { pos = 4, soulId = 5103 });
         Reply(2061, new AtkEctypeResponse() { battle = btl });
         Assert.Equal("ShipFight", CurLevelStateManagerV2.Instance.fsm.curStateName);
         PanelUnit carrier = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.CarrierBattleResultsPanel];
@@ -188,7 +189,7 @@ public class FightJobTests
 
         Assert.Equal(CurLevelManager.ToEndSource.timeOut, CurLevelManager.current.curToEndSource);
         Assert.Equal(0, finish.leftSeconds);
-        Assert.Equal(new[] { 0, 1 }, finish.leftAtk.ConvertAll(h => h.pos).ToArray());
+        Assert.Equal(new[] { 7, 4 }, finish.leftAtk.ConvertAll(h => h.pos).ToArray());
         Assert.Equal(new[] { 1 }, finish.leftDef.ConvertAll(h => h.pos).ToArray());
     }
 

@@ -149,6 +149,9 @@ public class UICamera : MonoBehaviour
         currentTouch.current = go;
         hoveredObject = go;
         lastWorldPosition = go.transform.position;
+        // A tap: the touch presses the object, is let go on it, then clicks it.
+        Notify(go, "OnPress", true);
+        Notify(go, "OnPress", false);
         Notify(go, "OnClick", null);
         currentTouch = null;
         current = null;

@@ -54,6 +54,7 @@ namespace UnityEngine
 
         public void CopyPropertiesFromMaterial(Material mat)
         {
+            if (mat == null) return;  // the art is missing: no material to copy from
             shader = mat.shader;
             color = mat.color;
             mainTexture = mat.mainTexture;

@@ -92,6 +92,13 @@ namespace UnityEngine
                             if (a.GetValue(i) == null) a.SetValue(Blank(names != null && i < names.Length ? names[i] : f.Name + "[" + i + "]", ft.GetElementType(), depth), i);
                         f.SetValue(this, a);
                     }
+                    // A List field the view names: the prefab's objects of those names, in order.
+                    else if (v == null && names != null && ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsFillable(ft.GetGenericArguments()[0]))
+                    {
+                        System.Collections.IList l = (System.Collections.IList)Activator.CreateInstance(ft);
+                        foreach (string n in names) l.Add(Blank(n, ft.GetGenericArguments()[0], depth));
+                        f.SetValue(this, l);
+                    }
                     // A view's empty list for a field: the prefab leaves it empty (the code sets it).
                     else if (v == null && IsFillable(ft) && (names == null || names.Length > 0)) f.SetValue(this, Blank(names != null ? names[0] : f.Name, ft, depth));
                 }

@@ -30,7 +30,7 @@ namespace com.lorlatra.battlemodule
         public BingZhongType type = BingZhongType.ALL;
         public bool isDriverByLocal;
         public bool isToSaveJJCMatrix;
-        public bool isClickOrDragHero;
+        public bool isClickOrDragHero = true;  // taps and drags on the hero list are allowed until a drag starts
         public int mapIndex;
         public int initEnergy;
 
