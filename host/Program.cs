@@ -14,10 +14,11 @@ public static class Program
     // The scene table: per Unity scene, the first-commit components its objects hold for the code to go on (each on
     // an object of its own; the art of the scene is missing, so each object is a placeholder). PlatformScene holds
     // the GameMain object; fight_LogicV2 also holds the UI camera the end state turns back on.
+    // Main also holds the UI root 2DUI, a plain object that the code finds by name.
     static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>()
     {
         { "PreLoadScene", new[] { "LoadingPanelV2" } },
-        { "Main", new[] { "TriggerGameState" } },
+        { "Main", new[] { "TriggerGameState", "2DUI" } },
         { "fight_LogicV2", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurLevelManager", "UnityEngine.Camera" } },
         { "startPlot", new[] { "TriggerGameState", "CurNewBattleGuideManager" } },
         { "BossScene_Logic", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurBossManager" } },
@@ -40,6 +41,11 @@ public static class Program
         foreach (string typeName in list)
         {
             Type type = typeof(GameMain).Assembly.GetType(typeName) ?? typeof(Camera).Assembly.GetType(typeName);
+            if (type == null && typeName == "2DUI")
+            {
+                new GameObject(typeName);  // the UI root, which the code finds by name
+                continue;
+            }
             if (type == null)
             {
                 Debug.LogError("scene " + scene + ": " + typeName + " is not in the build");
@@ -91,6 +97,8 @@ public static class Program
     {
         string[] parts = command.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
         if (parts.Length == 0) return true;
+        // click and show take the rest of the line as the path: the game names some objects with spaces.
+        if (parts.Length > 2 && (parts[0] == "click" || parts[0] == "show")) parts[1] = parts[1] + " " + parts[2];
         GameObject go = parts.Length > 1 ? Find(parts[1]) : null;
         switch (parts[0])
         {

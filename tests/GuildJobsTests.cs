@@ -1,3 +1,4 @@
+using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
@@ -202,6 +203,85 @@ public class GuildJobsTests
         Assert.Equal(503, ReadRequest<CancelDefenceSoulRequest>(403).pid);
         Reply(2403, new CancelDefenceSoulResponse());
         Assert.Equal("Send a hero", Text(Def + "/slot[1]/BtnNameLab"));
+        Close();
+    }
+
+    // Job 32: the war tab lists the guilds to raid; the captain sponsors an attack on one, cannot start without heroes,
+    // taps a hero into the first place and joins with it; the start reply builds the fight (enemy matrix from the
+    // defence souls, map 17) and the guild_fight scene; its fight panel asks the server to load, the pushes start the
+    // clock and move the crystals, the end push opens the result, whose button goes back to the Main scene.
+    [Fact]
+    public void ResourceWarAttackAndFight()
+    {
+        EnterAtLevel15(new CacheUnit() { optType = 1, soul = Soul(501, 3101, 10) },
+            new CacheUnit() { optType = 2, roler = new CacheRoler() { union_id = 9100, union_job = 1 } });
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(241);
+        Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 2, emblem_id = 1 });
+        Click("MainScene/GuildPanel(Clone)/guildResWar");
+        ReadRequest(400);
+        GetMainResponse main = new GetMainResponse() { start_hour = 0, end_hour = 24, can_attack = 3 };
+        main.guilds.Add(new WarGuild() { id = 9201, name = "Iron Tide", icon = 1, crystal = 3000, level = 3 });
+        Reply(2400, main);
+        Player.Step(2);
+        const string War = "MainScene/guild_res_war_pan1(Clone)";
+        Assert.Equal("Iron Tide", Text(War + "/guild[4]/name1"));
+        Click(War + "/guild[4]");
+        Assert.Equal(9201, ReadRequest<GetGuildDefenceSoulsRequest>(402).guild_id);
+
+        const string Info = "MainScene/guild_atc_pan(Clone)";
+        Click(Info + "/defender/sponsorAttBtn");
+        Assert.Equal(9201, ReadRequest<ReadyWarResponse>(405).war_id);
+        Reply(2405, new ReadyWarResponse() { war_id = 10086, guild_id = 9201, name = "Iron Tide", icon = 1, crystal = 3000, level = 3,
+            attack_roles = { new AttackRole() { role_id = 10086, role_name = "Ann" } } });
+        Player.Step(2);
+        Assert.Equal("x1", Text(Info + "/attackers"));
+        Click(Info + "/attakBtn");
+        Assert.Equal("Choose your heroes first.", LastTip());
+
+        Click(Info + "/attackRoles/GuildResWarAtkItem(Clone)");
+        Player.Step(2);
+        const string Select = "MainScene/guild_res_war_heroSelect(Clone)";
+        Click(Select + "/mGrid/501 : 3101 :  Aria");
+        Assert.Equal(501, Singleton<GuildModel>.Instance.tempPkDatas[0].dbID);
+        Click(Select + "/startFightBtn");
+        JoinReadyWarRequest join = ReadRequest<JoinReadyWarRequest>(406);
+        Assert.Equal(new long[] { 10086, 501 }, new long[] { join.war_id, join.attack_soul_ids[0] });
+        Reply(2406, new PushAttackRoleJoin() { role = new AttackRole() { role_id = 10086, role_name = "Ann",
+            souls = { new AttackSoul() { pid = 501, sid = 3101, level = 10, role_id = 10086 } } } });
+
+        Click(Info + "/attakBtn");
+        ReadRequest(409);
+        PushWarReady ready = new PushWarReady() { def_crystal = 3000 };
+        ready.def_souls.Add(new WarSoul() { pid = 7001, sid = 5103, role_id = 20501, role_name = "Gus" });
+        ready.atk_souls.Add(new WarSoul() { pid = 501, sid = 3101, role_id = 10086, role_name = "Ann" });
+        ready.def_pos.Add(new WarPos() { idx = 2, soul_pid = 7001 });
+        ready.atk_pos.Add(new WarPos() { idx = 0, soul_pid = 501 });
+        Reply(2409, ready);
+        ReadyFightModel fight = DataPool.shareFightData.readyFightModel;
+        Assert.Equal(17, fight.mapIndex);
+        Assert.Equal(new[] { 5103, 2 }, new[] { fight.enemyMatrix[0].soulId, fight.enemyMatrix[0].pos });
+        Assert.Equal("GuildResWar", Singleton<GameStateManager>.Instance.fsm.curStateName);
+        Player.Step(200);
+        Assert.IsType<GuildReadyFightScene>(Singleton<SceneMgr>.Instance.current);
+        Assert.True(Panel(PANEL_ID.GuildResWarFightPanel).isVisable);
+        ReadRequest(410);
+        Reply(2410, new ClientLoadedResponse() { cur_ready_role_num = 1, max_role_num = 1 });
+
+        const string Fight = "GuildReadyFightScene/GuildFightPanel(Clone)";
+        Assert.Equal(new[] { "Sea Wolves", "Iron Tide" }, new[] { Text(Fight + "/leftView/guildName"), Text(Fight + "/rightView/guildName") });
+        Reply(2412, new PushAllClientLoaded() { end_time = 1767230000 + 300 });
+        Assert.True(Program.Find(Fight + "/time").GetComponent<TimeWarch>().enabled);
+        Reply(2414, new PushWarCrystal() { side = 1, cur_num = 400 });
+        Assert.Equal("400/0", Text(Fight + "/leftView/CrystalNum"));
+        Reply(2416, new PushWarEnd() { best_role_name = "Ann", best_role_kill = 3, self_kill = 3, reward_gold = 900, reward_crystal = 400 });
+        Assert.Equal(GuildFightCurLevelState.end, CurGuildFightManager.current.curLevelState);
+        const string Result = "GuildReadyFightScene/guild_res_war_results(Clone)";
+        Assert.Equal(new[] { "Ann", "900", "400" }, new[] { Text(Result + "/mvpName"), Text(Result + "/getGoldNum"), Text(Result + "/getCrystalNum") });
+        Click(Result + "/sureBtn");
+        Player.Step(200);
+        Assert.Equal("gamsStart", Singleton<GameStateManager>.Instance.fsm.curStateName);
+        Assert.IsType<MainScene>(Singleton<SceneMgr>.Instance.current);
         Close();
     }
 }

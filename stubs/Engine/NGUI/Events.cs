@@ -138,7 +138,8 @@ public class UICamera : MonoBehaviour
             go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
     }
 
-    /// <summary>Stand-in only: a click on the object, as the camera makes it from a touch that lands on it and is let go.</summary>
+    /// <summary>Stand-in only: a click on the object, as the camera makes it from a touch that lands on it and is let go
+    /// (OnPress true, OnPress false, then OnClick).</summary>
     public static void Click(GameObject go)
     {
         if (!go.activeInHierarchy || !Touchable(go))
@@ -149,6 +150,8 @@ public class UICamera : MonoBehaviour
         currentTouch.current = go;
         hoveredObject = go;
         lastWorldPosition = go.transform.position;
+        Notify(go, "OnPress", true);
+        Notify(go, "OnPress", false);
         Notify(go, "OnClick", null);
         currentTouch = null;
         current = null;

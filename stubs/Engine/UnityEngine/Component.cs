@@ -74,6 +74,14 @@ namespace UnityEngine
             if (depth >= Player.placeholderDepth) return;
             Dictionary<string, string[]> view = null;
             for (Transform p = transform; p != null && view == null; p = p.parent) view = p.gameObject.view;
+            // A view's "=name" entry lists the bool fields the prefab turns on in the scripts of the object of that name.
+            string[] flags;
+            if (view != null && view.TryGetValue("=" + gameObject.name, out flags))
+                foreach (string flag in flags)
+                {
+                    FieldInfo fi = GetType().GetField(flag);
+                    if (fi != null && fi.FieldType == typeof(bool)) fi.SetValue(this, true);
+                }
             // Only the game's own classes: a stand-in component's fields are its own business.
             for (Type t = GetType(); t.Assembly != typeof(Component).Assembly; t = t.BaseType)
             {
