@@ -85,6 +85,60 @@ public class GuildJobsTests
         Close();
     }
 
+    // The refusals and removals the guild replies carry: a failed search and an empty random list only tip; a member
+    // (job 3) sees "leave" where a leader sees "dissolve", and leaving sends the exit request, whose reply clears the
+    // guild name and shows the list; a kick reply drops the member's row and asks for the guild again.
+    [Fact]
+    public void RefusedSearchesLeavingAndKicking()
+    {
+        EnterAtLevel15();
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(242);
+        Program.Find(NoGuild + "/searchInput").GetComponent<UIInput>().value = "Nobody";
+        Click(NoGuild + "/search");
+        Assert.Equal("Nobody", ReadRequest<SearchUnionRequest>(245).name_or_id);
+        Reply(2245, new SearchUnionReponse() { result = UnionResult.UNION_FAILURE });
+        Assert.Equal("No guild goes by that name.", LastTip());
+        Assert.False(Panel(PANEL_ID.Guild_Search_Result_Panel).isVisable);
+        Click(NoGuild + "/randomGuild");
+        ReadRequest(255);
+        Reply(2255, new GetRandomUnionListReponse());
+        Assert.Equal("No other guilds are looking for members.", LastTip());
+        Assert.False(Panel(PANEL_ID.Guild_RandomList_Panel).isVisable);
+        Close();
+
+        EnterAtLevel15(new CacheUnit() { optType = 2, roler = new CacheRoler() { union_id = 9100, union_job = 3 } });
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(241);
+        Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 1, emblem_id = 1, member_num = 2 });
+        Click("MainScene/Guild_mine_Panel(Clone)/guildMember");
+        ReadRequest(246);
+        GetUnionMemberListReponse members = new GetUnionMemberListReponse();
+        members.unit.Add(new UnionMemberUnit() { id = 10086, name = "Ann", job = 3 });
+        members.unit.Add(new UnionMemberUnit() { id = 20001, name = "Bram", job = 4 });
+        Reply(2246, members);
+        Player.Step(3);
+        Reply(2248, new OperateMemberJobReponse() { operate = 0, unit = { new UnionMemberUnit() { id = 20001 } } });
+        Assert.Single(Singleton<GuildModel>.Instance.memberList);
+        ReadRequest(241);
+        Player.Step(3);
+        Assert.Null(Program.Find("MainScene/Guild_Member_Panel(Clone)/grid/chengyuanlist(Clone)#1"));
+        Click("MainScene/Guild_Member_Panel(Clone)/guanbi");
+
+        Click("MainScene/Guild_mine_Panel(Clone)/guildGuanli");
+        Assert.Equal("Leave the guild", Text("MainScene/Guild_guanli_Panel(Clone)/exitOrDismiss"));
+        Click("MainScene/Guild_guanli_Panel(Clone)/dissolveGuild");
+        Player.Step(1);
+        Assert.Equal("Leave the guild?", Text("MainScene/ConfirmPanelV2(Clone)/txtDesc"));
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        ReadRequest(256);
+        Reply(2256, new ExitUnionReponse());
+        Assert.Equal("", Singleton<DataPool>.Instance.roleInfo.union_name);
+        Assert.True(Panel(PANEL_ID.Guild_noJoin_Panel).isVisable);
+        Assert.False(Panel(PANEL_ID.Guild_guanli_Panel).isVisable);
+        Close();
+    }
+
     // Job 30: a leader's guild opens on its own panel; a member is promoted through the operate panel and the confirm
     // panel; the join rule refuses a level below 15; a leader with members left cannot dissolve; the gold donation is
     // spent for today (its button is off), the diamond one goes out and its reply shows what it gave.
@@ -146,6 +200,58 @@ public class GuildJobsTests
         Reply(2254, new MemberDonateReponse() { type = 2, reward = new CommonReward() { gold = 500 } });
         Assert.Equal("Guild money +2000, contribution +2.", LastTip());
         ReadRequest(241);
+        Close();
+    }
+
+    // Job 30, messages and invitations: a leader sees an application with its accept and reject buttons; accepting
+    // asks for the list again (result 1), a rejected one leaves the list; an invitation goes out by name and its reply
+    // closes the panel. A member below vice leader sees no buttons and cannot invite.
+    [Fact]
+    public void ApplicationsAndInvitations()
+    {
+        EnterAtLevel15(new CacheUnit() { optType = 2, roler = new CacheRoler() { union_id = 9100, union_job = 1 } });
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(241);
+        Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 1, emblem_id = 1 });
+        Click("MainScene/GuildPanel(Clone)/guildMessage");
+        ReadRequest(244);
+        GetUnionMessageListResponse messages = new GetUnionMessageListResponse();
+        messages.unit.Add(new MessageUnit() { id = 55, role_id = 20003, union_or_role_name = "Dora", message_type = 1, message_create_time = 1767220000 });
+        messages.unit.Add(new MessageUnit() { id = 56, role_id = 20004, union_or_role_name = "Edda", message_type = 1, message_create_time = 1767210000 });
+        Reply(2244, messages);
+        Player.Step(3);
+        const string Item = "MainScene/Guild_Message_Panel(Clone)/grid/messager(Clone)";
+        Assert.Equal("Dora asks to join.", Text(Item + "#0/messagerLab1"));
+        Click(Item + "#0/tongyiBtn");
+        HandleApplyMessageRequest agree = ReadRequest<HandleApplyMessageRequest>(253);
+        Assert.Equal(new long[] { 55, 1 }, new long[] { agree.message_id, agree.is_agree });
+        Reply(2253, new HandleApplyMessageResponse() { message_id = 55, result = 1 });
+        ReadRequest(244);
+        Click(Item + "#1/rejectBtn");
+        Assert.Equal(0, ReadRequest<HandleApplyMessageRequest>(253).is_agree);
+        Reply(2253, new HandleApplyMessageResponse() { message_id = 56 });
+        Player.Step(3);
+        Assert.Single(Singleton<GuildModel>.Instance.messageList);
+        Assert.Equal("Dora asks to join.", Text(Item + "/messagerLab1"));
+
+        Click("MainScene/GuildPanel(Clone)/myConsortia");
+        ReadRequest(241);
+        Click("MainScene/Guild_mine_Panel(Clone)/guildInvite");
+        Program.Find("MainScene/guildInvitePanel(Clone)/nameInput").GetComponent<UIInput>().value = "Finn";
+        Click("MainScene/guildInvitePanel(Clone)/sureBtn");
+        Assert.Equal("Finn", ReadRequest<InviteRoleRequest>(247).name_or_id);
+        Reply(2247, new InviteRoleReponse());
+        Assert.Equal("The invitation is sent.", LastTip());
+        Assert.False(Panel(PANEL_ID.Guild_Invite_Panel).isVisable);
+
+        Reply(2015, new CacheResponse() { cache = { new CacheUnit() { optType = 2, roler = new CacheRoler() { union_job = 4 } } } });
+        Click("MainScene/Guild_mine_Panel(Clone)/guildInvite");
+        Assert.Equal("Only the leader and vice leader can do that.", LastTip());
+        Click("MainScene/GuildPanel(Clone)/guildMessage");
+        ReadRequest(244);
+        Reply(2244, messages);
+        Player.Step(3);
+        Assert.Null(Program.Find(Item + "/tongyiBtn"));
         Close();
     }
 
