@@ -1,3 +1,4 @@
+using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
@@ -84,6 +85,60 @@ public class GuildJobsTests
         Close();
     }
 
+    // The refusals and removals the guild replies carry: a failed search and an empty random list only tip; a member
+    // (job 3) sees "leave" where a leader sees "dissolve", and leaving sends the exit request, whose reply clears the
+    // guild name and shows the list; a kick reply drops the member's row and asks for the guild again.
+    [Fact]
+    public void RefusedSearchesLeavingAndKicking()
+    {
+        EnterAtLevel15();
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(242);
+        Program.Find(NoGuild + "/searchInput").GetComponent<UIInput>().value = "Nobody";
+        Click(NoGuild + "/search");
+        Assert.Equal("Nobody", ReadRequest<SearchUnionRequest>(245).name_or_id);
+        Reply(2245, new SearchUnionReponse() { result = UnionResult.UNION_FAILURE });
+        Assert.Equal("No guild goes by that name.", LastTip());
+        Assert.False(Panel(PANEL_ID.Guild_Search_Result_Panel).isVisable);
+        Click(NoGuild + "/randomGuild");
+        ReadRequest(255);
+        Reply(2255, new GetRandomUnionListReponse());
+        Assert.Equal("No other guilds are looking for members.", LastTip());
+        Assert.False(Panel(PANEL_ID.Guild_RandomList_Panel).isVisable);
+        Close();
+
+        EnterAtLevel15(new CacheUnit() { optType = 2, roler = new CacheRoler() { union_id = 9100, union_job = 3 } });
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(241);
+        Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 1, emblem_id = 1, member_num = 2 });
+        Click("MainScene/Guild_mine_Panel(Clone)/guildMember");
+        ReadRequest(246);
+        GetUnionMemberListReponse members = new GetUnionMemberListReponse();
+        members.unit.Add(new UnionMemberUnit() { id = 10086, name = "Ann", job = 3 });
+        members.unit.Add(new UnionMemberUnit() { id = 20001, name = "Bram", job = 4 });
+        Reply(2246, members);
+        Player.Step(3);
+        Reply(2248, new OperateMemberJobReponse() { operate = 0, unit = { new UnionMemberUnit() { id = 20001 } } });
+        Assert.Single(Singleton<GuildModel>.Instance.memberList);
+        ReadRequest(241);
+        Player.Step(3);
+        Assert.Null(Program.Find("MainScene/Guild_Member_Panel(Clone)/grid/chengyuanlist(Clone)#1"));
+        Click("MainScene/Guild_Member_Panel(Clone)/guanbi");
+
+        Click("MainScene/Guild_mine_Panel(Clone)/guildGuanli");
+        Assert.Equal("Leave the guild", Text("MainScene/Guild_guanli_Panel(Clone)/exitOrDismiss"));
+        Click("MainScene/Guild_guanli_Panel(Clone)/dissolveGuild");
+        Player.Step(1);
+        Assert.Equal("Leave the guild?", Text("MainScene/ConfirmPanelV2(Clone)/txtDesc"));
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        ReadRequest(256);
+        Reply(2256, new ExitUnionReponse());
+        Assert.Equal("", Singleton<DataPool>.Instance.roleInfo.union_name);
+        Assert.True(Panel(PANEL_ID.Guild_noJoin_Panel).isVisable);
+        Assert.False(Panel(PANEL_ID.Guild_guanli_Panel).isVisable);
+        Close();
+    }
+
     // Job 30: a leader's guild opens on its own panel; a member is promoted through the operate panel and the confirm
     // panel; the join rule refuses a level below 15; a leader with members left cannot dissolve; the gold donation is
     // spent for today (its button is off), the diamond one goes out and its reply shows what it gave.
@@ -148,6 +203,58 @@ public class GuildJobsTests
         Close();
     }
 
+    // Job 30, messages and invitations: a leader sees an application with its accept and reject buttons; accepting
+    // asks for the list again (result 1), a rejected one leaves the list; an invitation goes out by name and its reply
+    // closes the panel. A member below vice leader sees no buttons and cannot invite.
+    [Fact]
+    public void ApplicationsAndInvitations()
+    {
+        EnterAtLevel15(new CacheUnit() { optType = 2, roler = new CacheRoler() { union_id = 9100, union_job = 1 } });
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(241);
+        Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 1, emblem_id = 1 });
+        Click("MainScene/GuildPanel(Clone)/guildMessage");
+        ReadRequest(244);
+        GetUnionMessageListResponse messages = new GetUnionMessageListResponse();
+        messages.unit.Add(new MessageUnit() { id = 55, role_id = 20003, union_or_role_name = "Dora", message_type = 1, message_create_time = 1767220000 });
+        messages.unit.Add(new MessageUnit() { id = 56, role_id = 20004, union_or_role_name = "Edda", message_type = 1, message_create_time = 1767210000 });
+        Reply(2244, messages);
+        Player.Step(3);
+        const string Item = "MainScene/Guild_Message_Panel(Clone)/grid/messager(Clone)";
+        Assert.Equal("Dora asks to join.", Text(Item + "#0/messagerLab1"));
+        Click(Item + "#0/tongyiBtn");
+        HandleApplyMessageRequest agree = ReadRequest<HandleApplyMessageRequest>(253);
+        Assert.Equal(new long[] { 55, 1 }, new long[] { agree.message_id, agree.is_agree });
+        Reply(2253, new HandleApplyMessageResponse() { message_id = 55, result = 1 });
+        ReadRequest(244);
+        Click(Item + "#1/rejectBtn");
+        Assert.Equal(0, ReadRequest<HandleApplyMessageRequest>(253).is_agree);
+        Reply(2253, new HandleApplyMessageResponse() { message_id = 56 });
+        Player.Step(3);
+        Assert.Single(Singleton<GuildModel>.Instance.messageList);
+        Assert.Equal("Dora asks to join.", Text(Item + "/messagerLab1"));
+
+        Click("MainScene/GuildPanel(Clone)/myConsortia");
+        ReadRequest(241);
+        Click("MainScene/Guild_mine_Panel(Clone)/guildInvite");
+        Program.Find("MainScene/guildInvitePanel(Clone)/nameInput").GetComponent<UIInput>().value = "Finn";
+        Click("MainScene/guildInvitePanel(Clone)/sureBtn");
+        Assert.Equal("Finn", ReadRequest<InviteRoleRequest>(247).name_or_id);
+        Reply(2247, new InviteRoleReponse());
+        Assert.Equal("The invitation is sent.", LastTip());
+        Assert.False(Panel(PANEL_ID.Guild_Invite_Panel).isVisable);
+
+        Reply(2015, new CacheResponse() { cache = { new CacheUnit() { optType = 2, roler = new CacheRoler() { union_job = 4 } } } });
+        Click("MainScene/Guild_mine_Panel(Clone)/guildInvite");
+        Assert.Equal("Only the leader and vice leader can do that.", LastTip());
+        Click("MainScene/GuildPanel(Clone)/guildMessage");
+        ReadRequest(244);
+        Reply(2244, messages);
+        Player.Step(3);
+        Assert.Null(Program.Find(Item + "/tongyiBtn"));
+        Close();
+    }
+
     // Job 31: the defence tab asks for the own guild's defence (no guild id) and fills the player's slots from the
     // reply; a hero already defending is refused, another is sent into the empty slot; a finished watch is collected
     // and a running one recalled after the confirm, each reply clearing its slot.
@@ -202,6 +309,85 @@ public class GuildJobsTests
         Assert.Equal(503, ReadRequest<CancelDefenceSoulRequest>(403).pid);
         Reply(2403, new CancelDefenceSoulResponse());
         Assert.Equal("Send a hero", Text(Def + "/slot[1]/BtnNameLab"));
+        Close();
+    }
+
+    // Job 32: the war tab lists the guilds to raid; the captain sponsors an attack on one, cannot start without heroes,
+    // taps a hero into the first place and joins with it; the start reply builds the fight (enemy matrix from the
+    // defence souls, map 17) and the guild_fight scene; its fight panel asks the server to load, the pushes start the
+    // clock and move the crystals, the end push opens the result, whose button goes back to the Main scene.
+    [Fact]
+    public void ResourceWarAttackAndFight()
+    {
+        EnterAtLevel15(new CacheUnit() { optType = 1, soul = Soul(501, 3101, 10) },
+            new CacheUnit() { optType = 2, roler = new CacheRoler() { union_id = 9100, union_job = 1 } });
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(241);
+        Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 2, emblem_id = 1 });
+        Click("MainScene/GuildPanel(Clone)/guildResWar");
+        ReadRequest(400);
+        GetMainResponse main = new GetMainResponse() { start_hour = 0, end_hour = 24, can_attack = 3 };
+        main.guilds.Add(new WarGuild() { id = 9201, name = "Iron Tide", icon = 1, crystal = 3000, level = 3 });
+        Reply(2400, main);
+        Player.Step(2);
+        const string War = "MainScene/guild_res_war_pan1(Clone)";
+        Assert.Equal("Iron Tide", Text(War + "/guild[4]/name1"));
+        Click(War + "/guild[4]");
+        Assert.Equal(9201, ReadRequest<GetGuildDefenceSoulsRequest>(402).guild_id);
+
+        const string Info = "MainScene/guild_atc_pan(Clone)";
+        Click(Info + "/defender/sponsorAttBtn");
+        Assert.Equal(9201, ReadRequest<ReadyWarResponse>(405).war_id);
+        Reply(2405, new ReadyWarResponse() { war_id = 10086, guild_id = 9201, name = "Iron Tide", icon = 1, crystal = 3000, level = 3,
+            attack_roles = { new AttackRole() { role_id = 10086, role_name = "Ann" } } });
+        Player.Step(2);
+        Assert.Equal("x1", Text(Info + "/attackers"));
+        Click(Info + "/attakBtn");
+        Assert.Equal("Choose your heroes first.", LastTip());
+
+        Click(Info + "/attackRoles/GuildResWarAtkItem(Clone)");
+        Player.Step(2);
+        const string Select = "MainScene/guild_res_war_heroSelect(Clone)";
+        Click(Select + "/mGrid/501 : 3101 :  Aria");
+        Assert.Equal(501, Singleton<GuildModel>.Instance.tempPkDatas[0].dbID);
+        Click(Select + "/startFightBtn");
+        JoinReadyWarRequest join = ReadRequest<JoinReadyWarRequest>(406);
+        Assert.Equal(new long[] { 10086, 501 }, new long[] { join.war_id, join.attack_soul_ids[0] });
+        Reply(2406, new PushAttackRoleJoin() { role = new AttackRole() { role_id = 10086, role_name = "Ann",
+            souls = { new AttackSoul() { pid = 501, sid = 3101, level = 10, role_id = 10086 } } } });
+
+        Click(Info + "/attakBtn");
+        ReadRequest(409);
+        PushWarReady ready = new PushWarReady() { def_crystal = 3000 };
+        ready.def_souls.Add(new WarSoul() { pid = 7001, sid = 5103, role_id = 20501, role_name = "Gus" });
+        ready.atk_souls.Add(new WarSoul() { pid = 501, sid = 3101, role_id = 10086, role_name = "Ann" });
+        ready.def_pos.Add(new WarPos() { idx = 2, soul_pid = 7001 });
+        ready.atk_pos.Add(new WarPos() { idx = 0, soul_pid = 501 });
+        Reply(2409, ready);
+        ReadyFightModel fight = DataPool.shareFightData.readyFightModel;
+        Assert.Equal(17, fight.mapIndex);
+        Assert.Equal(new[] { 5103, 2 }, new[] { fight.enemyMatrix[0].soulId, fight.enemyMatrix[0].pos });
+        Assert.Equal("GuildResWar", Singleton<GameStateManager>.Instance.fsm.curStateName);
+        Player.Step(200);
+        Assert.IsType<GuildReadyFightScene>(Singleton<SceneMgr>.Instance.current);
+        Assert.True(Panel(PANEL_ID.GuildResWarFightPanel).isVisable);
+        ReadRequest(410);
+        Reply(2410, new ClientLoadedResponse() { cur_ready_role_num = 1, max_role_num = 1 });
+
+        const string Fight = "GuildReadyFightScene/GuildFightPanel(Clone)";
+        Assert.Equal(new[] { "Sea Wolves", "Iron Tide" }, new[] { Text(Fight + "/leftView/guildName"), Text(Fight + "/rightView/guildName") });
+        Reply(2412, new PushAllClientLoaded() { end_time = 1767230000 + 300 });
+        Assert.True(Program.Find(Fight + "/time").GetComponent<TimeWarch>().enabled);
+        Reply(2414, new PushWarCrystal() { side = 1, cur_num = 400 });
+        Assert.Equal("400/0", Text(Fight + "/leftView/CrystalNum"));
+        Reply(2416, new PushWarEnd() { best_role_name = "Ann", best_role_kill = 3, self_kill = 3, reward_gold = 900, reward_crystal = 400 });
+        Assert.Equal(GuildFightCurLevelState.end, CurGuildFightManager.current.curLevelState);
+        const string Result = "GuildReadyFightScene/guild_res_war_results(Clone)";
+        Assert.Equal(new[] { "Ann", "900", "400" }, new[] { Text(Result + "/mvpName"), Text(Result + "/getGoldNum"), Text(Result + "/getCrystalNum") });
+        Click(Result + "/sureBtn");
+        Player.Step(200);
+        Assert.Equal("gamsStart", Singleton<GameStateManager>.Instance.fsm.curStateName);
+        Assert.IsType<MainScene>(Singleton<SceneMgr>.Instance.current);
         Close();
     }
 }

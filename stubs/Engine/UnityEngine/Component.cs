@@ -73,6 +73,14 @@ namespace UnityEngine
         {
             Dictionary<string, string[]> view = null;
             for (Transform p = transform; p != null && view == null; p = p.parent) view = p.gameObject.view;
+            // A view's "=name" entry lists the bool fields the prefab turns on in the scripts of the object of that name.
+            string[] flags;
+            if (view != null && view.TryGetValue("=" + gameObject.name, out flags))
+                foreach (string flag in flags)
+                {
+                    FieldInfo fi = GetType().GetField(flag);
+                    if (fi != null && fi.FieldType == typeof(bool)) fi.SetValue(this, true);
+                }
             // An object whose scripts the view names is part of the prefab: its fields are filled at any depth.
             if (depth >= Player.placeholderDepth && (view == null || !view.ContainsKey("+" + gameObject.name))) return;
             // Only the game's own classes: a stand-in component's fields are its own business.
