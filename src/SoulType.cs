@@ -16,11 +16,11 @@ public enum SoulState
     BATTLE = 2,
 }
 
-/// <summary>DataPool.getHeroAttribute 返回数组里各属性的位置。</summary>
+/// <summary>DataPool.getHeroAttribute 返回数组里各属性每级成长的位置（改造前后的对比，ReformConfirmResult 读 7~10）。</summary>
 public enum HeroAttributeType
 {
-    Hp = 0,
-    Attack = 1,
-    Def = 2,
-    Res = 11,
+    Hp = 7,
+    Attack = 8,
+    Def = 9,
+    Res = 10,
 }

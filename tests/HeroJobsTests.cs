@@ -21,12 +21,12 @@ public class HeroJobsTests
     }
 
     // Ann with gold, Aria (3101, quality 2, level 10) and Brina (5103, quality 1, level 8); fragments: 15 of Aria's,
-    // 45 of Dora's (1205, needs 40), 25 of Brina's; five small EXP potions.
+    // 45 of Dora's (1205, needs 40), 25 of Brina's; five small EXP potions, six common pieces (const 54: 10108).
     static MainUI EnterWithHeroes(int gold = 5000)
     {
         return EnterMainScene(new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 12, vipLv = 3, gold = gold } },
             Soul(501, 3101, 10, 2), Soul(502, 5103, 8, 1),
-            Item(802, 10201, 15), Item(803, 10204, 45), Item(804, 20201, 5), Item(806, 10202, 25));
+            Item(802, 10201, 15), Item(803, 10204, 45), Item(804, 20201, 5), Item(806, 10202, 25), Item(807, 10108, 6));
     }
 
     static string Text(string path)
@@ -96,6 +96,104 @@ public class HeroJobsTests
         Player.Step(1);
         Assert.Equal("Are you sure? #2041", Last<ConfirmPanel>().txtDesc.text);
         Assert.Equal(0, ((MainScene_SoulPanel)Panel(PANEL_ID.MainScene_SoulPanel)).nowCreateSoul);
+        Close();
+    }
+
+    // The server's cache push that sets fields of a heroine (optType 2).
+    static void SetSoul(CacheSoul changed)
+    {
+        CacheResponse set = new CacheResponse();
+        set.cache.Add(new CacheUnit() { optType = 2, soul = changed });
+        Reply(2015, set);
+    }
+
+    // Job 13, level up: a click on a potion sends 53 (one potion for the heroine) and holds further sends; the reply
+    // after the cache's new level and EXP frees the sends and shows them.
+    [Fact]
+    public void PotionLevelsTheHeroUp()
+    {
+        EnterWithHeroes();
+        OpenHero("3101");
+        MainScene_HeroDetailPanel detail = (MainScene_HeroDetailPanel)Panel(PANEL_ID.MainScene_HeroDetailPanel);
+        Assert.True(detail.isVisable);
+        Assert.Equal("Aria", detail.heroName.text);
+        Assert.Equal("5", Text(Detail + "tabs/LevelUpView/yaoshui/num"));
+        Assert.Equal("Single exp #504: 100", Text(Detail + "tabs/LevelUpView/yaoshui/singleExp"));
+
+        Click(Detail + "tabs/LevelUpView/yaoshui/button");
+        UpSoulLvRequest up = ReadRequest<UpSoulLvRequest>(53);
+        Assert.Equal(new long[] { 501, 804, 1 }, new long[] { up.rsId, up.id, up.num });
+        Assert.False(detail.bSendOk);
+        Click(Detail + "tabs/LevelUpView/yaoshui/button");  // held until the reply
+
+        SetSoul(new CacheSoul() { id = 501, level = 11, exp = 40 });
+        Reply(2053, new UpSoulLvResponse());
+        Assert.True(detail.bSendOk);
+        Assert.Equal("txtLevel:11", detail.progressTxt.text);
+        Assert.Equal("Text #210311", Text(Detail + "tabs/LevelUpView/desLab"));
+        Click(Detail + "tabs/LevelUpView/yaoshui/button");
+        Assert.Equal(804, ReadRequest<UpSoulLvRequest>(53).id);  // the next one, not the held one
+        Close();
+    }
+
+    // Job 13, remould: too few fragments (8036), then Brina's remould for 1000 gold sends 55 and its reply shows the
+    // stats before and after; at the top quality the button only tips 8035.
+    [Fact]
+    public void RemouldRaisesQualityWithFragmentsAndGold()
+    {
+        EnterWithHeroes();
+        OpenHero("3101");
+        Click(Detail + "Reform");
+        Assert.Equal("15 / 20", Text(Detail + "tabs/ReformView/sliderLab"));
+        Click(Detail + "tabs/ReformView/reformB");
+        Assert.Equal("Notice #8036", LastTip());
+        Click(Detail + "fanghuiB");
+        Player.Step(1);
+        Click(Souls + "5103");
+        Click(Detail + "Reform");
+        Assert.Equal("25 / 10", Text(Detail + "tabs/ReformView/sliderLab"));
+
+        Click(Detail + "tabs/ReformView/reformB");
+        Player.Step(1);
+        Assert.Equal("Are you sure? #8037: Brina 1000", Last<ConfirmPanel>().txtDesc.text);
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        Assert.Equal(502, ReadRequest<RemouldSoulRequest>(55).id);
+        ReformConfirmResult result = (ReformConfirmResult)Panel(PANEL_ID.ReformConfirmResult);
+        SetSoul(new CacheSoul() { id = 502, quality = 2 });
+        Reply(2055, new RemouldSoulResponse());
+        Assert.True(result.isVisable);
+        Assert.Equal(new[] { "Init hp #3103: 50", "  \u007F60", "Init atk #3104: 5", "  \u007F6" },
+            new[] { result.initHp.text, result.curHp.text, result.initAtk.text, result.curAtk.text });  // cfg_soul growth at quality 1 and 2
+        Assert.Equal("level2", ((MainScene_HeroDetailPanel)Panel(PANEL_ID.MainScene_HeroDetailPanel)).basePanel.normal_sprite[0].spriteName);
+
+        SetSoul(new CacheSoul() { id = 502, quality = 5 });
+        Click(Detail + "tabs/ReformView/reformB");
+        Assert.Equal("Notice #8035", LastTip());
+        Close();
+    }
+
+    // Job 13, strengthening (detail tab): with the heroine's and the common pieces of cfg_strengthening it asks, sends
+    // 923, and the reply after the cache's new strength tips 3243 and names her +1; quality 1 allows none.
+    [Fact]
+    public void StrengtheningSpendsPiecesUpToTheQualityCap()
+    {
+        EnterWithHeroes();
+        OpenHero("3101");
+        Click(Detail + "Detail");
+        Click(Detail + "tabs/AttributeInfoView/btnStrengthening");
+        Player.Step(1);
+        Assert.Equal("Text #3242", Last<ConfirmPanel>().txtDesc.text);
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        Assert.Equal(501, ReadRequest<StrengtheningRequest>(923).soulDbId);
+        SetSoul(new CacheSoul() { id = 501, strength = 1 });
+        Reply(2923, new StrengtheningResponse());
+        Assert.Equal("Notice #3243", LastTip());
+        Assert.Equal("Aria +1", ((MainScene_HeroDetailPanel)Panel(PANEL_ID.MainScene_HeroDetailPanel)).heroName.text);
+        Assert.Equal("1", Text(Detail + "tabs/AttributeInfoView/labStrengtheningLevelNum"));
+
+        // Quality 2 allows one: the next press only tips.
+        Click(Detail + "tabs/AttributeInfoView/btnStrengthening");
+        Assert.Equal("txtJiaguBeforeGaizao", LastTip());
         Close();
     }
 }
