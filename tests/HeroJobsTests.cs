@@ -36,7 +36,7 @@ public class HeroJobsTests
 
     static void OpenHero(string soulId)
     {
-        UICamera.Click(HubButton("jiniangB"));
+        if (!Panel(PANEL_ID.MainScene_SoulPanel).isVisable) UICamera.Click(HubButton("jiniangB"));
         Player.Step(2);
         Click(Souls + soulId);
         Player.Step(2);
@@ -194,6 +194,50 @@ public class HeroJobsTests
         // Quality 2 allows one: the next press only tips.
         Click(Detail + "tabs/AttributeInfoView/btnStrengthening");
         Assert.Equal("txtJiaguBeforeGaizao", LastTip());
+        Close();
+    }
+
+    static void OpenSkills(string soulId)
+    {
+        OpenHero(soulId);
+        Click(Detail + "Skill");
+        Player.Step(3);  // the skill items spawn over frames
+    }
+
+    // Job 14: the skill tab lists her four skills; the button of skill 1 sends 58 (heroine, skill index) and the
+    // reply after the cache's new skill level shows it.
+    [Fact]
+    public void SkillButtonLevelsTheSkillUp()
+    {
+        EnterWithHeroes();
+        OpenSkills("3101");
+        string slash = Detail + "tabs/HeroSkillView/grid/jineng1/";
+        Assert.Equal(new[] { "Slash", "Lv.1", "1000", "Skill Piece" },
+            new[] { Text(slash + "lableName"), Text(slash + "level"), Text(slash + "goldLabel"), Text(slash + "reqItemName") });
+        Click(slash + "update_or_unlock_btn");
+        SoulSkillUpRequest up = ReadRequest<SoulSkillUpRequest>(58);
+        Assert.Equal(new long[] { 501, 1 }, new long[] { up.soulId, up.skillIdx });
+
+        SetSoul(new CacheSoul() { id = 501, skill_lv_1 = 2 });
+        Reply(2058, new SoulSkillUpResponse());
+        Assert.Equal("Lv.2", Text(slash + "level"));
+        Close();
+    }
+
+    // The next level's row of cfg_skill_value is checked before sending: the heroine's level (1047, Brina is 8 of
+    // 10), then the gold (3228).
+    [Fact]
+    public void SkillLevelUpNeedsTheHeroLevelAndTheGold()
+    {
+        EnterWithHeroes(gold: 100);
+        OpenSkills("5103");
+        Click(Detail + "tabs/HeroSkillView/grid/jineng1/update_or_unlock_btn");
+        Assert.Equal("Notice #1047: 10", LastTip());
+        Click(Detail + "fanghuiB");
+        Player.Step(1);
+        OpenSkills("3101");
+        Click(Detail + "tabs/HeroSkillView/grid/jineng1/update_or_unlock_btn");
+        Assert.Equal("Notice #3228", LastTip());
         Close();
     }
 }
