@@ -107,6 +107,27 @@ public class HeroJobsTests
         Reply(2015, set);
     }
 
+    // The same push written out field by field (tag, value), as a server that also sends the zeros does (protobuf-net
+    // leaves a field at its default out).
+    static void SetSoulFields(params long[] tagValues)
+    {
+        System.Collections.Generic.List<byte> soul = new System.Collections.Generic.List<byte>();
+        for (int i = 0; i < tagValues.Length; i += 2) { Varint(soul, tagValues[i] << 3); Varint(soul, tagValues[i + 1]); }
+        System.Collections.Generic.List<byte> unit = new System.Collections.Generic.List<byte>() { 1 << 3, 2, 2 << 3 | 2 };
+        Varint(unit, soul.Count);
+        unit.AddRange(soul);
+        System.Collections.Generic.List<byte> cache = new System.Collections.Generic.List<byte>() { 1 << 3 | 2 };
+        Varint(cache, unit.Count);
+        cache.AddRange(unit);
+        UnitySingleton<LoginNetLogicHandler>.Instance.HandleLogic(2015, 0, cache.ToArray());
+    }
+
+    static void Varint(System.Collections.Generic.List<byte> to, long v)
+    {
+        for (; v >= 0x80; v >>= 7) to.Add((byte)(v | 0x80));
+        to.Add((byte)v);
+    }
+
     // Job 13, level up: a click on a potion sends 53 (one potion for the heroine) and holds further sends; the reply
     // after the cache's new level and EXP frees the sends and shows them.
     [Fact]
@@ -238,6 +259,54 @@ public class HeroJobsTests
         OpenSkills("3101");
         Click(Detail + "tabs/HeroSkillView/grid/jineng1/update_or_unlock_btn");
         Assert.Equal("Notice #3228", LastTip());
+        Close();
+    }
+
+    // Job 15: Celes (level 32 opens the tab, const 114) prepares a re-roll (920, one left), the pushed values show
+    // coloured by cfg_refactoring_attribute's band, accepting (921) makes them hers, none is left (3110 with the
+    // next level), and the reset (922) clears them; a reset with nothing applied only tips 3189.
+    [Fact]
+    public void RefactorPreparesAcceptsAndResets()
+    {
+        EnterMainScene(new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 12, gold = 5000, diamond = 300 } },
+            Soul(503, 6202, 32, 1));
+        OpenHero("6202");
+        Click(Detail + "Refactoring");
+        string view = Detail + "tabs/HeroRefactorView/";
+        Assert.Equal(new[] { "1", "100~600", "1000" }, new[] { Text(view + "labRefactorSurplusNum"), Text(view + "labLeftRange"), Text(view + "labCostGoldNum") });
+        Click(view + "resetingBtn");
+        Assert.Equal("Notice #3189", LastTip());
+
+        Click(view + "refactoringBtn");
+        Assert.Equal(503, ReadRequest<RefactorPreparedRequest>(920).soulDbId);
+        SetSoul(new CacheSoul() { id = 503, refactor_hp_prepared = 350, refactor_atk_prepared = 60, refactor_def_prepared = 5, refactor_light_resist_prepared = 12 });
+        Reply(2920, new RefactorPreparedResponse());
+        Assert.Equal(new[] { "[00C8FF]350[-]", "[FF8000]60[-]", "[ffffff]5[-]", "[00C800]12[-]" },
+            new[] { Text(view + "labLeftAddNum"), Text(view + "labAttackAddNum"), Text(view + "labDefenseAddNum"), Text(view + "labLightResistanceAddNum") });
+        Assert.NotNull(Program.Find(view + "randomUpBtn"));
+
+        Click(view + "atcUpNum");
+        RefactorRequest accept = ReadRequest<RefactorRequest>(921);
+        Assert.Equal(new long[] { 503, (int)SoulRefactorAttributeType.Refactor_Attack }, new long[] { accept.soulDbId, accept.type });
+        // CacheSoul tags: 1 id, 19 refactor_num, 20-23 prepared, 24-27 applied (hp, atk, def, light resist).
+        SetSoulFields(1, 503, 19, 1, 20, 0, 21, 0, 22, 0, 23, 0, 24, 350, 25, 60, 26, 5, 27, 12);
+        Reply(2921, new RefactorResponse() { type = (int)SoulRefactorAttributeType.Refactor_Attack });
+        Assert.Equal("Notice #3112: 60", LastTip());
+        Assert.Equal("[00ffff] + 60[-]", Text(view + "labAttackNum"));
+        Assert.Null(Program.Find(view + "randomUpBtn"));
+        Assert.Equal("0", Text(view + "labRefactorSurplusNum"));
+        Click(view + "refactoringBtn");
+        Assert.Equal("Notice #3110: 20", LastTip());
+
+        Click(view + "resetingBtn");
+        Player.Step(1);
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        Assert.Equal(503, ReadRequest<RefactorResetRequest>(922).soulDbId);
+        SetSoulFields(1, 503, 19, 0, 24, 0, 25, 0, 26, 0, 27, 0);
+        Reply(2922, new RefactorResetResponse());
+        Assert.Equal("Notice #3191", LastTip());
+        Assert.Equal("[00ffff] + 0[-]", Text(view + "labAttackNum"));
+        Assert.Equal("1", Text(view + "labRefactorSurplusNum"));
         Close();
     }
 }
