@@ -15,18 +15,20 @@ public class HeroJobsTests
             skill_lv_1 = 1, skill_lv_2 = 1, skill_lv_3 = 1, skill_lv_4 = 1, skill_lv_5 = 1 } };
     }
 
-    static CacheUnit Item(long id, int itemId, int num, long owner = 0)
+    static CacheUnit Item(long id, int itemId, int num, long owner = 0, int level = 0)
     {
-        return new CacheUnit() { optType = 1, item = new CacheItem() { id = id, itemId = itemId, num = num, ownerId = owner } };
+        return new CacheUnit() { optType = 1, item = new CacheItem() { id = id, itemId = itemId, num = num, ownerId = owner, level = level } };
     }
 
     // Ann with gold, Aria (3101, quality 2, level 10) and Brina (5103, quality 1, level 8); fragments: 15 of Aria's,
-    // 45 of Dora's (1205, needs 40), 25 of Brina's; five small EXP potions, six common pieces (const 54: 10108).
+    // 45 of Dora's (1205, needs 40), 25 of Brina's; five small EXP potions, six common pieces (const 54: 10108); Aria
+    // wears the blade 801 of suit 1, the bag holds its armour 808, shield 809 and a blade 810 of level 3.
     static MainUI EnterWithHeroes(int gold = 5000)
     {
         return EnterMainScene(new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 12, vipLv = 3, gold = gold } },
-            Soul(501, 3101, 10, 2), Soul(502, 5103, 8, 1),
-            Item(802, 10201, 15), Item(803, 10204, 45), Item(804, 20201, 5), Item(806, 10202, 25), Item(807, 10108, 6));
+            Soul(501, 3101, 10, 2, "801,0,0,0,0,0"), Soul(502, 5103, 8, 1),
+            Item(802, 10201, 15), Item(803, 10204, 45), Item(804, 20201, 5), Item(806, 10202, 25), Item(807, 10108, 6),
+            Item(801, 10001, 1, owner: 501), Item(808, 10002, 1), Item(809, 10003, 1), Item(810, 10001, 1, level: 3));
     }
 
     static string Text(string path)
@@ -111,9 +113,15 @@ public class HeroJobsTests
     // leaves a field at its default out).
     static void SetSoulFields(params long[] tagValues)
     {
+        SetFields(2, tagValues);
+    }
+
+    // unitTag: 2 a heroine, 3 an item.
+    static void SetFields(int unitTag, params long[] tagValues)
+    {
         System.Collections.Generic.List<byte> soul = new System.Collections.Generic.List<byte>();
         for (int i = 0; i < tagValues.Length; i += 2) { Varint(soul, tagValues[i] << 3); Varint(soul, tagValues[i + 1]); }
-        System.Collections.Generic.List<byte> unit = new System.Collections.Generic.List<byte>() { 1 << 3, 2, 2 << 3 | 2 };
+        System.Collections.Generic.List<byte> unit = new System.Collections.Generic.List<byte>() { 1 << 3, 2, (byte)(unitTag << 3 | 2) };
         Varint(unit, soul.Count);
         unit.AddRange(soul);
         System.Collections.Generic.List<byte> cache = new System.Collections.Generic.List<byte>() { 1 << 3 | 2 };
@@ -307,6 +315,54 @@ public class HeroJobsTests
         Assert.Equal("Notice #3191", LastTip());
         Assert.Equal("[00ffff] + 0[-]", Text(view + "labAttackNum"));
         Assert.Equal("1", Text(view + "labRefactorSurplusNum"));
+        Close();
+    }
+
+    // Job 16: the equip tab shows her blade; replace lists the level-3 blade and dresses it (51); one-key install
+    // sends the bag's suit pieces (900), the reply shows the 3-piece suit bonus; the empty slots left have
+    // nothing in the bag (2100); one-key remove (902) empties her.
+    [Fact]
+    public void EquipReplaceOneKeyInstallAndRemove()
+    {
+        EnterWithHeroes();
+        OpenHero("3101");
+        Click(Detail + "Equip");
+        Player.Step(1);
+        string view = Detail + "tabs/EquipInfoView/";
+        Assert.Equal("Iron Blade", Text(view + "cname"));
+        Assert.Equal("Text #2079: 20", Text(view + "equipProps[0]"));
+
+        Click(view + "replaceBtn");
+        Player.Step(5);
+        Assert.Equal("lv.3", Text(view + "replaceGrid/equipReplaceItem(Clone)/levelLab"));
+        Click(view + "replaceGrid/equipReplaceItem(Clone)/installBtn");
+        DressEquipRequest dress = ReadRequest<DressEquipRequest>(51);
+        Assert.Equal(new long[] { 810, 501 }, new long[] { dress.equipDbId, dress.soulDbId });
+        SetSoul(new CacheSoul() { id = 501, equips = "810,0,0,0,0,0" });
+        SetFields(3, 1, 801, 7, 0);
+        SetFields(3, 1, 810, 7, 501);
+        Reply(2051, new DressEquipResponse());
+        Assert.Equal("3", Text(view + "equipGrid/Level"));  // she wears the level-3 blade now
+
+        Click(view + "OneKeyInstallBtn");
+        // The suit's pieces in the bag, not those she wears: the level-0 blade comes back with armour and shield.
+        Assert.Equal(new long[] { 801, 808, 809 }, ReadRequest<OneKeyEquipRequest>(900).equip_db_id.ToArray());
+        SetSoul(new CacheSoul() { id = 501, equips = "801,808,809,0,0,0" });
+        SetFields(3, 1, 810, 7, 0);
+        SetFields(3, 1, 801, 7, 501);
+        SetFields(3, 1, 808, 7, 501);
+        SetFields(3, 1, 809, 7, 501);
+        Reply(2900, new OneKeyEquipResponse());
+        Assert.StartsWith("[ffff00]", Text(view + "suitPro#1"));  // three pieces: the 3-piece tier is reached
+        Assert.StartsWith("[969696]", Text(view + "suitPro#2"));
+        Click(view + "OneKeyInstallBtn");
+        Assert.Equal("Notice #2100", LastTip());
+
+        Click(view + "OneKeyRemoveBtn");
+        Assert.Equal(501, ReadRequest<OneKeyUninstallRequest>(902).soulDbId);
+        SetSoul(new CacheSoul() { id = 501, equips = "0,0,0,0,0,0" });
+        Reply(2902, new OneKeyUninstallResponse());
+        Assert.All(((MainScene_HeroDetailPanel)Panel(PANEL_ID.MainScene_HeroDetailPanel)).model.equipDetails, e => Assert.False(e.hasEquip));
         Close();
     }
 }
