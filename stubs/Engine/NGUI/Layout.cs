@@ -269,7 +269,7 @@ public class UIWrapContent : MonoBehaviour
         SortBasedOnScrollMovement();
     }
 
-    /// <summary>Orders the children by their place along the scroll direction, lines them up one itemSize apart and fills each.</summary>
+    /// <summary>Orders the children by their place along the scroll direction, lines them up one itemSize apart and fills them.</summary>
     public void SortBasedOnScrollMovement()
     {
         bool horizontal = Horizontal;
