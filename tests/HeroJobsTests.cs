@@ -270,15 +270,22 @@ public class HeroJobsTests
         Close();
     }
 
-    // Job 15: Celes (level 32 opens the tab, const 114) prepares a re-roll (920, one left), the pushed values show
+    // Job 15: Celes (level 29 keeps the tab locked, 32 opens it: const 114) prepares a re-roll (920, one left), the pushed values show
     // coloured by cfg_refactoring_attribute's band, accepting (921) makes them hers, none is left (3110 with the
     // next level), and the reset (922) clears them; a reset with nothing applied only tips 3189.
     [Fact]
     public void RefactorPreparesAcceptsAndResets()
     {
         EnterMainScene(new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 12, gold = 5000, diamond = 300 } },
-            Soul(503, 6202, 32, 1));
+            Soul(503, 6202, 29, 1));
         OpenHero("6202");
+        Click(Detail + "Refactoring");  // its collider is off: the lock over it answers
+        Assert.False(Panel(PANEL_ID.MainScene_HeroDetailPanel).basePanel.toggle[5].GetComponent<BoxCollider>().enabled);
+        Click(Detail + "lock");
+        Assert.Equal("Reform opens at soul level 30.", LastTip());  // no heroine of level 30 yet
+        Assert.Null(Program.Find(Detail + "tabs/HeroRefactorView"));
+        SetSoul(new CacheSoul() { id = 503, level = 32 });
+        Click(Detail + "Detail");  // a tab switch looks again
         Click(Detail + "Refactoring");
         string view = Detail + "tabs/HeroRefactorView/";
         Assert.Equal(new[] { "1", "100~600", "1000" }, new[] { Text(view + "labRefactorSurplusNum"), Text(view + "labLeftRange"), Text(view + "labCostGoldNum") });
