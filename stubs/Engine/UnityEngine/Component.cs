@@ -101,7 +101,7 @@ namespace UnityEngine
                         // An array the code made already keeps its length; its empty slots are filled. The view names them.
                         Array a = v != null ? (Array)v : Array.CreateInstance(ft.GetElementType(), names != null ? names.Length : 64);
                         for (int i = 0; i < a.Length; i++)
-                            if (a.GetValue(i) == null) a.SetValue(Blank(names != null && i < names.Length ? names[i] : f.Name + "[" + i + "]", ft.GetElementType(), d), i);
+                            if (a.GetValue(i) == null) a.SetValue(Blank(names != null && i < names.Length ? names[i] : f.Name + "[" + i + "]", ft.GetElementType(), d, a), i);
                         f.SetValue(this, a);
                     }
                     // Unity's serializer leaves no list field null: a list is at least empty; the view names its items.
@@ -117,17 +117,27 @@ namespace UnityEngine
             }
         }
 
+        static bool Holds(Array a, GameObject go)
+        {
+            foreach (object o in a)
+                if (o != null && (o is GameObject ? (GameObject)o : ((Component)o).gameObject) == go) return true;
+            return false;
+        }
+
         static bool IsFillable(Type t)
         {
             return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
         }
 
-        Object Blank(string name, Type type, int depth)
+        Object Blank(string name, Type type, int depth, Array taken = null)
         {
             // A view's name with '/' is a path under this object, and a name one of its children has is that child:
-            // one object of the prefab that several fields hold (a grid's items as buttons too). Else "a/b" puts a new
-            // object b under the prefab's object a.
-            Transform old = name.Contains("/") ? transform.Find(name) : transform.FindQuiet(name);
+            // one object of the prefab that several fields hold (a grid's items as buttons too), but a name repeated
+            // in one array is that many objects. Else "a/b" puts a new object b under the prefab's object a.
+            Transform old = name.Contains("/") ? transform.Find(name) : null;
+            if (old == null && !name.Contains("/"))
+                foreach (Transform c in transform)
+                    if (old == null && c.name == name && (taken == null || !Holds(taken, c.gameObject))) old = c;
             if (old != null) return type == typeof(GameObject) ? old.gameObject : type == typeof(Transform) ? old : (Object)old.gameObject.GetComponent(type);
             Transform under = name.LastIndexOf('/') > 0 ? transform.Find(name.Substring(0, name.LastIndexOf('/'))) : transform;
             GameObject go = new GameObject(name.Substring(name.LastIndexOf('/') + 1), false);
