@@ -157,4 +157,86 @@ public class HeroMoreJobsTests
         Assert.Equal(2, Singleton<SceneMgr>.Instance.current.GetComponentsInChildren<ConfirmPanel>().Length);
         Close();
     }
+
+    const string Entrance = "MainScene/MedicalEntrancePanel(Clone)";
+    const string Medical = "MainScene/MedicalPanel(Clone)";
+
+    static void MedicalList(params OneMedicalInfo[] souls)
+    {
+        SC_MedicalList list = new SC_MedicalList();
+        list.onelist.AddRange(souls);
+        Reply(2600, list);
+    }
+
+    // Job 20: the hub's yiliaoB asks for the medical list (600); its reply (2600) opens the entrance on the first
+    // hero's four chapters; chapter 1 tells its cfg_medical_story lines, then asks cfg_medicalQuestion's question; the
+    // answer (601) and a gold spend (602) raise the rate (2601, 2602) on the bar.
+    [Fact]
+    public void MedicalQuizTellsTheStoryTakesAnAnswerAndASpend()
+    {
+        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { gold = 5000 } });
+        UICamera.Click(HubButton("yiliaoB"));
+        ReadRequest(600);
+        MedicalList(new OneMedicalInfo() { soulId = 3101 }, new OneMedicalInfo() { soulId = 5103, rate = 120 });
+        Player.Step(2);
+        Assert.Equal("hero_frame_limit", Program.Find(Entrance + "/IconGrid/3101").GetComponent<UISprite>().spriteName);
+        Assert.Equal("4", Text(Entrance + "/ChapterGrid/MedicalChapterItem3/title"));
+
+        Click(Entrance + "/ChapterGrid/MedicalChapterItem0");
+        Player.Step(2);
+        Assert.Equal("Captain, my arm still aches after the last sortie.", Text(Medical + "/DecsTxt"));
+        Click(Medical + "/TalkBg");
+        Assert.Equal("Captain", Text(Medical + "/NameTxt"));
+        Click(Medical + "/TalkBg");
+        Assert.Equal("Where does it hurt?", Text(Medical + "/DecsTxt"));
+        Assert.Equal("Nowhere, really", Text(Medical + "/Middle/answer2"));
+        Click(Medical + "/Middle/answer2/1");
+        CS_UseAnswer answer = ReadRequest<CS_UseAnswer>(601);
+        Assert.Equal(new[] { 3101, 1 }, new[] { answer.soulId, answer.answerIndex });
+        Reply(2601, new SC_addRate() { soulId = 3101, rate = 20 });
+        Assert.Equal("20/100", Text(Medical + "/top/rateLabel"));
+        Assert.Equal("x500", Text(Medical + "/Left/itemPos/0/costNumTxt"));
+
+        Click(Medical + "/Left/itemPos/0");
+        CS_UseItem spend = ReadRequest<CS_UseItem>(602);
+        Assert.Equal(new[] { 3101, 0 }, new[] { spend.soulId, spend.costItemIndex });
+        Reply(2602, new SC_addRate() { soulId = 3101, rate = 40 });
+        Player.Step(40);
+        Assert.Equal("40/100", Text(Medical + "/top/rateLabel"));
+        Close();
+    }
+
+    // The rate runs through cfg_medical's chapters (100|100|100 each) to chapter, star and remainder, up to the cured
+    // state (4, 3); cleared chapters give their attrNum; a past quiz sits on the second tab, locked; a later chapter does
+    // not open; a spend not held offers the shop.
+    [Fact]
+    public void MedicalRatesChaptersTabsAndCosts()
+    {
+        EnterMainScene(Item(805, 10103, 2));
+        MedicalManager medical = DataPool.medicalManager;
+        Assert.Equal(new Vector3(1, 2, 50), medical.GetProgressData(3101, 250));
+        Assert.Equal(new Vector3(2, 0, 50), medical.GetProgressData(3101, 350));
+        Assert.Equal(new Vector3(4, 3, 100), medical.GetProgressData(3101, 1300));
+
+        UICamera.Click(HubButton("yiliaoB"));
+        MedicalList(new OneMedicalInfo() { soulId = 3101, rate = 20, timetype = 0 }, new OneMedicalInfo() { soulId = 5103, rate = 350, timetype = 2 });
+        Assert.Equal(1f, medical.GetAttrAddNum(5103));
+        Player.Step(2);
+        Assert.Null(Program.Find(Entrance + "/IconGrid/5103"));
+        Click(Entrance + "/btn_ago");
+        Player.Step(1);
+        Assert.NotNull(Program.Find(Entrance + "/IconGrid/5103"));
+        Assert.Equal("Condition #51887", Text(Entrance + "/ChapterGrid/MedicalChapterItem1/condition2"));
+        Click(Entrance + "/btn_now");
+        Player.Step(1);
+
+        Click(Entrance + "/ChapterGrid/MedicalChapterItem1");
+        Assert.False(Panel(PANEL_ID.MedicalPanel).isVisable);
+        Click(Entrance + "/ChapterGrid/MedicalChapterItem0");
+        Player.Step(2);
+        Assert.Equal("x3", Text(Medical + "/Left/itemPos/1/costNumTxt"));
+        Click(Medical + "/Left/itemPos/1");
+        Assert.Equal("Not enough to spend. Go to the shop?", Last<ConfirmPanel>().txtDesc.text);
+        Close();
+    }
 }
