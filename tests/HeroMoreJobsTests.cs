@@ -239,4 +239,74 @@ public class HeroMoreJobsTests
         Assert.Equal("Not enough to spend. Go to the shop?", Last<ConfirmPanel>().txtDesc.text);
         Close();
     }
+
+    // The strengthen panel as the hero's equipment tab opens it (EquipInfoView's strengthBtn sets the item's dbId).
+    static MainScene_UpgradeEquipPanel Strengthen(long itemDbId)
+    {
+        return (MainScene_UpgradeEquipPanel)GameTools.OpenPanelID(PANEL_ID.MainScene_UpgradeEquipPanel, p => (p as MainScene_UpgradeEquipPanel).itemdbId = itemDbId);
+    }
+
+    const string Upgrade = "MainScene/zhuangbeiqianghuav2(Clone)";
+
+    // Job 17: the Iron Blade (level 1) shows the next level's cfg_equip_strenth cost (2 stones, 200 gold) and, for the
+    // ten button, the levels the stock pays in a row (2: stones 5 of 5, fossils 5 of 6); a single strengthen sends 52
+    // (type 0), ten sends type 1, and the reply 2052 opens the result panel.
+    [Fact]
+    public void StrengthenEquipmentOneAndTen()
+    {
+        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { gold = 5000 } },
+            new CacheUnit() { optType = 1, item = new CacheItem() { id = 801, itemId = 10001, num = 1, level = 1 } }, Item(806, 10107, 5), Item(807, 23101, 6));
+        MainScene_UpgradeEquipPanel panel = Strengthen(801);
+        Assert.True(panel.isVisable);
+        Assert.Equal(new[] { "Iron Blade", "5/2", "x200", "6/2", "Text #2044: 2", "5/5", "x500" },
+            new[] { panel.nameTxt.text, panel.materialNumOne.text, panel.costGoldOne.text, panel.materialNumOne2.text, panel.btnLab.text, panel.materialNumTen1.text, panel.costGoldTen.text });
+
+        UICamera.Click(panel.upgradeBtn);
+        UpEquipLvRequest one = ReadRequest<UpEquipLvRequest>(52);
+        Assert.Equal(801, one.id);
+        Assert.Equal(0, one.type);
+        UICamera.Click(panel.upgradeTenBtn);
+        Assert.Equal(1, ReadRequest<UpEquipLvRequest>(52).type);
+        Reply(2052, new UpEquipLvResponse() { oldLv = 1, newLv = 3, cost = 500 });
+        Player.Step(30);
+        Assert.True(Panel(PANEL_ID.MainScene_UpdateEquipConfimPanel).isVisable);
+        Close();
+    }
+
+    static CacheUnit Equip(long id, int level)
+    {
+        return new CacheUnit() { optType = 1, item = new CacheItem() { id = id, itemId = 10001, num = 1, level = level } };
+    }
+
+    // Too few stones (2 for level 2) or too few of the equipment's second material (23101) give tip 8157 with the
+    // count and send nothing; without gold the confirm offers to buy it.
+    [Fact]
+    public void StrengthenWantsStonesTheSecondMaterialAndGold()
+    {
+        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { gold = 5000 } }, Equip(801, 1), Equip(802, 0), Item(806, 10107, 1));
+        MainScene_UpgradeEquipPanel panel = Strengthen(801);
+        Assert.Equal("1/2", panel.materialNumOne.text);
+        UICamera.Click(panel.upgradeBtn);
+        Assert.Equal("Notice #8157: 2", LastTip());
+        UICamera.Click(panel.cancelBtn);
+        Assert.False(panel.isVisable);
+
+        panel = Strengthen(802);
+        UICamera.Click(panel.upgradeBtn);
+        Assert.Equal("Notice #8157: 1", LastTip());
+        Singleton<DataPool>.Instance.roleInfo.gold = 50;
+        UICamera.Click(panel.upgradeBtn);
+        Assert.Equal("Are you sure? #2041", Last<ConfirmPanel>().txtDesc.text);
+        Close();
+    }
+
+    // Ten at a time stops at cfg_const_client 16's cap (level 10): from level 8 with stock for more, two levels.
+    [Fact]
+    public void StrengthenTenStopsAtTheConstCap()
+    {
+        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { gold = 5000 } }, Equip(801, 8), Item(806, 10107, 100), Item(807, 23101, 100));
+        MainScene_UpgradeEquipPanel panel = Strengthen(801);
+        Assert.Equal(new[] { "Text #2044: 2", "100/19", "x1900" }, new[] { panel.btnLab.text, panel.materialNumTen1.text, panel.costGoldTen.text });
+        Close();
+    }
 }
