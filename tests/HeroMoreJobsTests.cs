@@ -309,4 +309,23 @@ public class HeroMoreJobsTests
         Assert.Equal(new[] { "Text #2044: 2", "100/19", "x1900" }, new[] { panel.btnLab.text, panel.materialNumTen1.text, panel.costGoldTen.text });
         Close();
     }
+
+    // Below role level 3 the hub's yuehuiB and below 5 its yiliaoB only give their tips; a medical list nobody asked
+    // for (the hub's own 600 at login) fills the data and opens nothing.
+    [Fact]
+    public void DatingAndMedicalWaitForTheRoleLevel()
+    {
+        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { level = 2 } });
+        UICamera.Click(HubButton("yuehuiB"));
+        Assert.Equal("Level 3 Enable the Date", LastTip());
+        Assert.False(Panel(PANEL_ID.BookDataPanel).isVisable);
+        UICamera.Click(HubButton("yiliaoB"));
+        Assert.Equal("Level 5 enables Psycho Link", LastTip());
+        Assert.False(DataPool.medicalManager.questOpenPanel);
+
+        MedicalList(new OneMedicalInfo() { soulId = 3101, rate = 20 });
+        Assert.Equal(20, DataPool.medicalManager.GetSoulMedicalData(3101).rate);
+        Assert.False(Panel(PANEL_ID.MedicalEntrancePanel).isVisable);
+        Close();
+    }
 }
