@@ -59,6 +59,9 @@ public static class TestGame
         cache.cache.AddRange(more);
         Reply(2015, cache);
         Player.Step(30 * 5);
+        // The loading panel and the scene switch may take some frames more on a busy machine.
+        for (int i = 0; i < 30 * 20 && !(Singleton<SceneMgr>.Instance.current is MainScene && Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.MainUI2].isVisable); i++)
+            Player.Step(1);
         return (MainUI)Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.MainUI2];
     }
 
