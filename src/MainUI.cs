@@ -1012,6 +1012,7 @@ public class MainUI : PanelUnit
                 GameTools.Open_SubPanel(PANEL_ID.MainScene_MallPanel, PANEL_ID.MainScene_VIPPanel);
                 break;
             case "jianzaoB":
+                GameTools.OpenPanelIDManage(PANEL_ID.MainScene_JianZaoPanel);
                 break;
             case "settingB":
                 GameTools.AddChildInitialize(this.sceneObj.gameObject, UI.SetPanel_RolerHeadK);

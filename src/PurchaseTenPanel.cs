@@ -174,12 +174,14 @@ public class PurchaseTenPanel : MonoBehaviour
             // (1, 2, 3, other), so a type of 8 or 9 reaches BtnClick's last branch.
             switch (type)
             {
+                case (int)e_Jianzao_type.GOLD_TYPE:
                 case 8://铜币
                     tennamilable.SetActive(true);
                     tenfanwuzhilabel.SetActive(false);
                     txtPrice.text = tenCost.ToString();
                        GameTools.ShowMoneyIcon(spMoney, MoneyType.gold);
                     break;
+                case (int)e_Jianzao_type.DIAMOND_TPYE:
                 case 9://钻石
                     tennamilable.SetActive(false);
                     tenfanwuzhilabel.SetActive(true);

@@ -8,9 +8,10 @@ public class ShopJobsTests
 {
     const string Black = "MainScene/MainScene_BlackShopPanel(Clone)/";
 
+    // The label text the host's show prints at this path (an object may carry more than one label).
     static string Text(string path)
     {
-        return Program.Find(path).GetComponent<UILabel>().text;
+        return string.Concat(System.Array.ConvertAll(Program.Find(path).GetComponents<UILabel>(), l => l.text));
     }
 
     static int SentCode()
@@ -93,6 +94,98 @@ public class ShopJobsTests
         Assert.Equal("Use 3 refresh orders to refresh the shop?", Text("MainScene/ConfirmPanelV2(Clone)/txtDesc"));
         Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
         Assert.Equal(1, ReadRequest<GetBlackStoreRequest>(131).type);
+        Close();
+    }
+
+    const string Slot = "MainScene/jianzaoPanel(Clone)/slotMachine/";
+
+    // Ann with this gold and these diamonds (and the units given) opens the summon panel from the hub's jianzaoB: it asks
+    // for the summon state (23); the reply gives a free gold summon, a soul summon free in an hour, an equipment one in two.
+    static void OpenSummon(int gold, int diamond, params CacheUnit[] more)
+    {
+        EnterMainScene(more);
+        Reply(2015, new CacheResponse() { cache = { new CacheUnit() { optType = 2, roler = new CacheRoler() { gold = gold, diamond = diamond } } } });
+        Reply(2173, new GetAllActStateResponse());
+        UICamera.Click(HubButton("jianzaoB"));
+        Player.Step(5);
+        ReplyManuState();
+    }
+
+    static void ReplyManuState()
+    {
+        ReadRequest(23);
+        GetManuResponse manu = new GetManuResponse();
+        manu.unit.Add(new ManuUnit() { manuId = 1, freeNum = 1, freeTm = 0 });
+        manu.unit.Add(new ManuUnit() { manuId = 2, freeTm = 3600, singleNum = 1 });
+        manu.unit.Add(new ManuUnit() { manuId = 3, freeTm = 7200, tenNum = 2 });
+        Reply(2023, manu);
+        Player.Step(5);
+    }
+
+    static ManuResponse Drops(int count)
+    {
+        ManuResponse res = new ManuResponse();
+        res.drop.Add(new ItemDrop() { itemId = 10103, num = 1 });
+        for (int i = 0; i < count; i++)
+            res.drop.Add(new ItemDrop() { itemId = 10101 + i % 4, num = 1 + i });
+        return res;
+    }
+
+    // Job 24: the summon panel shows cfg_manu's prices and the free gold summon; a soul summon (20: manuId 2, num 1) shows
+    // its one result after the reveal, closing it asks for the state again; a gold ten-summon (manuId 1, num 10) shows ten.
+    [Fact]
+    public void SummonOnceAndTenTimesFromTheHub()
+    {
+        OpenSummon(5000, 300);
+        Assert.Equal("Common one price #8111", Text(Slot + "txtCommonOnePrice"));
+        Assert.Equal("900", Text(Slot + "txtCommonTenPrice"));
+        Assert.Equal("200", Text(Slot + "txtAdvanceOnePrice"));
+        Assert.Equal("1800", Text(Slot + "txtAdvanceTenPrice"));
+
+        Click(Slot + "btnAdvanceBuyOne");
+        ManuRequest one = ReadRequest<ManuRequest>(20);
+        Assert.Equal(new[] { 2, 1 }, new[] { one.manuId, one.num });
+        Reply(2020, Drops(1));
+        Player.Step(30 * 7);
+        string result = "MainScene/jianzaoPanel(Clone)/Purchase_onePanel(Clone)/";
+        Assert.Equal("Shop Refresh Order", Text(result + "item/nameLabel"));
+        Assert.Equal("200", Text(result + "txtPrice"));
+        Click(result + "btnClose");
+        Assert.Null(Program.Find(result));
+        ReplyManuState();
+
+        Click(Slot + "btnCommonBuyTen");
+        ManuRequest ten = ReadRequest<ManuRequest>(20);
+        Assert.Equal(new[] { 1, 10 }, new[] { ten.manuId, ten.num });
+        Reply(2020, Drops(10));
+        Player.Step(30 * 15);
+        result = "MainScene/jianzaoPanel(Clone)/Purchase_tenPanel(Clone)/";
+        Assert.Equal("Sweep Ticket", Text(result + "item10/nameLabel"));
+        Assert.Equal("900", Text(result + "txtPrice"));
+        Close();
+    }
+
+    // The summon's costs: a diamond ten-summon above the diamonds held asks to buy diamonds, a paid gold summon above the
+    // gold held asks to buy gold, and neither sends; ten soul summon orders pay a ten-summon in place of diamonds.
+    [Fact]
+    public void SummonsAskForWhatTheRoleLacksOrPayWithOrders()
+    {
+        OpenSummon(100, 300, new CacheUnit() { optType = 1, item = new CacheItem() { id = 806, itemId = 24401, num = 10 } });
+        int sent = SentCode();
+        Click(Slot + "btnEquipBuyTen");
+        Player.Step(1);
+        Assert.Equal("Not enough diamonds. Buy some?", Text("MainScene/ConfirmPanelV2(Clone)/txtDesc"));
+        Click("MainScene/ConfirmPanelV2(Clone)/btnCancel");
+        Click(Slot + "btnCommonBuyTen");
+        Player.Step(1);
+        Assert.Equal("Are you sure? #2041", Text("MainScene/ConfirmPanelV2(Clone)/txtDesc"));
+        Click("MainScene/ConfirmPanelV2(Clone)/btnCancel");
+        Assert.Equal(sent, SentCode());
+
+        Assert.Equal("10/10", Text(Slot + "txtAdvanceTenPrice"));
+        Click(Slot + "btnAdvanceBuyTen");
+        ManuRequest ten = ReadRequest<ManuRequest>(20);
+        Assert.Equal(new[] { 2, 10 }, new[] { ten.manuId, ten.num });
         Close();
     }
 }

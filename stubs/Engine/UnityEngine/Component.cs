@@ -120,7 +120,8 @@ namespace UnityEngine
             go.fillDepth = depth + 1;
             go.transform.SetParentQuiet(under, false);
             go.AddViewComponents();
-            Object r = type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : (Object)go.AddComponent(type);
+            // The script the view gave the object already is the one the field holds (GetComponent adds it where not).
+            Object r = type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : (Object)go.GetComponent(type);
             if (gameObject.inScene) go.EnterScene();
             return r;
         }
