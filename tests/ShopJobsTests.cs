@@ -97,6 +97,48 @@ public class ShopJobsTests
         Close();
     }
 
+    // The arena and tower tabs: each asks for its stock (72, 94), shows its table's rows with the arena medals' or tower
+    // jade's refresh price, and buys a slot behind a confirm (74, 95); the buy reply tips and asks for the stock again.
+    [Fact]
+    public void ArenaAndTowerStoresShowTheirStockAndBuy()
+    {
+        OpenBlackMarket(50, 1, 0);
+        Reply(2015, new CacheResponse() { cache = { new CacheUnit() { optType = 2, roler = new CacheRoler() { arenaScore = 500, jade = 500 } } } });
+        GetArenaStoreResponse stock = new GetArenaStoreResponse() { refreshNum = 0, leftSeconds = 9 };
+        stock.item.Add(new StoreItem() { id = 3, pos = 0, leftNum = 1 });
+        stock.item.Add(new StoreItem() { id = 4, pos = 1, leftNum = 2 });
+
+        Click("MainScene/MainScene_ShopPanel(Clone)/jingjiduihuan");
+        Assert.Equal(0, ReadRequest<GetArenaStoreRequest>(72).type);
+        Reply(2072, stock);
+        Player.Step(10);
+        string arena = "MainScene/MainScene_AreanShopPanel(Clone)/";
+        Assert.Null(Program.Find(Black));
+        Assert.Equal("Refresh: 20 medals", Text(arena + "refreshCost"));
+        Assert.Equal("Reform Stone", Text(arena + "Grid/arenaStoreItem_shu(Clone)0/arenaStoreItem(Clone)1/itemName"));
+        Assert.Equal("Unlimited", Text(arena + "num"));
+        Click(arena + "Grid/arenaStoreItem_shu(Clone)0/arenaStoreItem(Clone)1/buyBtn");
+        Player.Step(1);
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        Assert.Equal(1, ReadRequest<BuyArenaStoreRequest>(74).pos);
+        Reply(2074, new BuyBlackStoreResponse());
+        Assert.Equal("Bought!", LastTip());
+        Assert.Equal(0, ReadRequest<GetArenaStoreRequest>(72).type);
+
+        Click("MainScene/MainScene_ShopPanel(Clone)/yuanzhengduihuan");
+        Assert.Equal(0, ReadRequest<GetTowerStoreRequest>(94).type);
+        Reply(2094, stock);
+        Player.Step(10);
+        string tower = "MainScene/MainScene_TowerShopPanel(Clone)/Grid/towerStoreItem_shu(Clone)0/towerStoreItem(Clone)0/";
+        Assert.Equal("Soul Exp Chip", Text(tower + "itemName"));
+        Assert.Equal("60", Text(tower + "itemPrice"));
+        Click(tower + "buyBtn");
+        Player.Step(1);
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        Assert.Equal(0, ReadRequest<BuyTowerStoreRequest>(95).pos);
+        Close();
+    }
+
     const string Slot = "MainScene/jianzaoPanel(Clone)/slotMachine/";
 
     // Ann with this gold and these diamonds (and the units given) opens the summon panel from the hub's jianzaoB: it asks
