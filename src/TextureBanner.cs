@@ -290,6 +290,7 @@ public class TextureBanner : MonoBehaviour
     /// </summary>
     private void Awake()
     {
+        tlmp = GetComponentInParent<TimeLimitMachinePanel>();
         bgTexture = transform.gameObject.transform.Find("Background").GetComponent<UITexture>();
         endTimeLabel = TransformHelper.FindChild<UILabel>(transform, "ActEndTime/Label");
         bulidScoreLabel = TransformHelper.FindChild<UILabel>(transform, "Buttons/btnBulidScoreReward/Reward_box/Label");

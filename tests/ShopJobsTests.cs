@@ -230,4 +230,52 @@ public class ShopJobsTests
         Assert.Equal(new[] { 2, 10 }, new[] { ten.manuId, ten.num });
         Close();
     }
+
+    // Job 24, limited time: the hub's LimitTimejianzaoB asks for the events (385) and shows the first one's banner; its
+    // score reward below the needed score sends nothing; a ten-summon paid with 10 of the 12 orders (383) shows ten results
+    // and raises the score to 18/10; the score reward (384) then shows its items and takes 10 off the score.
+    [Fact]
+    public void LimitedTimeSummonAndItsScoreReward()
+    {
+        EnterMainScene(new CacheUnit() { optType = 1, item = new CacheItem() { id = 807, itemId = 24401, num = 12 } });
+        UICamera.Click(HubButton("LimitTimejianzaoB"));
+        Player.Step(5);
+        ReadRequest(385);
+        SC_LimitManu limit = new SC_LimitManu() { startTime = 1767200000, endTime = 1767900000 };
+        limit.list.Add(new OneLimitManu() { type = 11, onePrice = 1, tenPrice = 10, itemID = 24401, des = "Aria is back.", name = "Aria's harbor", scoreNeed = 10, curScore = 8, scoreReward = { new ItemDrop() { itemId = 10108, num = 5 } } });
+        limit.list.Add(new OneLimitManu() { type = 12, onePrice = 1, tenPrice = 10, itemID = 24402, des = "Brina sails.", name = "Brina's dock", scoreNeed = 20 });
+        Reply(2385, limit);
+        Player.Step(5);
+        string panel = "MainScene/TimeLimitMachinePanel(Clone)/";
+        string banner = panel + "Main/Texture/Scroll View/Texture_Banner(Clone)/Buttons/";
+        Assert.Equal("Aria is back.", Text(panel + "Texture/Label_ActDes"));
+        Assert.Equal("[b]Aria's harbor", Text(panel + "Right_Anchor/advanced/advancedlabel"));
+        Assert.Equal("12/10", Text(banner + "btnAdvanceBuyTen/tenmoney"));
+        Assert.Equal("8/10", Text(banner + "btnBulidScoreReward/Reward_box/Label"));
+        int sent = SentCode();
+        Click(banner + "btnBulidScoreReward");
+        Assert.Equal(sent, SentCode());
+
+        Click(banner + "btnAdvanceBuyTen");
+        Assert.Equal(383, SentCode());
+        ManuRequest ten = ReadRequest<ManuRequest>(383);
+        Assert.Equal(new[] { 11, 10 }, new[] { ten.manuId, ten.num });
+        Reply(2383, Drops(10));
+        Player.Step(30 * 15);
+        Assert.Equal("Sweep Ticket", Text(panel + "Purchase_tenPanel(Clone)/item10/nameLabel"));
+        Assert.Equal("12/10", Text(panel + "Purchase_tenPanel(Clone)/txtPrice"));
+        Click(panel + "Purchase_tenPanel(Clone)/btnClose");
+        Player.Step(2);
+        Assert.Equal("18/10", Text(banner + "btnBulidScoreReward/Reward_box/Label"));
+
+        Click(banner + "btnBulidScoreReward");
+        Assert.Equal(11, ReadRequest<SC_LimitManuscoreReward>(384).type);
+        ManuResponse reward = new ManuResponse();
+        reward.drop.Add(new ItemDrop() { itemId = 10108, num = 5 });
+        Reply(2384, reward);
+        Player.Step(5);
+        Assert.Equal("5", Text("MainScene/huodewupinjiemian(Clone)/grid/DropItemGridTiny(Clone)/num_property"));
+        Assert.Equal("8/10", Text(banner + "btnBulidScoreReward/Reward_box/Label"));
+        Close();
+    }
 }
