@@ -22,13 +22,16 @@ public class ShipJobsTests
         Reply(2015, cache);
     }
 
-    // Ann with this much gold, ten ship build materials (10105) and ship 7 at this durability; the hub's mujianB opens
+    // Ann with this much gold, skill 30101, ten ship build materials (10105), ship 7 at this durability and the units
+    // given; the hub's mujianB opens
     // the mothership panel on ship 7, whose info view the hide toggle shows.
-    static void OpenShips(int gold, int durable)
+    static void OpenShips(int gold, int durable, params CacheUnit[] more)
     {
-        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { gold = gold, diamond = 300 } },
+        EnterMainScene(new CacheUnit() { optType = 1, shipskill = new CacheShipskill() { id = 901, skillId = 30101, skillLv = 1 } },
+            new CacheUnit() { optType = 2, roler = new CacheRoler() { gold = gold, diamond = 300 } },
             new CacheUnit() { optType = 1, item = new CacheItem() { id = 803, itemId = 10105, num = 10 } },
             new CacheUnit() { optType = 2, ship = new CacheShip() { id = 7, durable = durable } });
+        Push(more);
         UICamera.Click(HubButton("mujianB"));
         Player.Step(30);
         Click("MainScene/mujian(Clone)/yingCangB");
@@ -118,5 +121,89 @@ public class ShipJobsTests
         Assert.Equal("Text #94", LastTip());
         Assert.Equal(sent, SentCode());
         Close();
+    }
+
+    // Job 22: slot 2 of ship 7 is locked; its unlock panel shows the level and cfg_ship_unlock's costs and sends 102
+    // (slot 2 on the wire); the pushed unlock and 2102 close it with tip 8151. Tapping the owned skill 30101 in the skill
+    // grid puts it in the first free open slot (104 sends all three slots). The skill tab's level-up sends 101 with the
+    // skill's id; the pushed level and 2101 show the next level.
+    [Fact]
+    public void UnlockASkillSlotAssignASkillAndLevelItUp()
+    {
+        OpenShips(5000, 1000, new CacheUnit() { optType = 1, item = new CacheItem() { id = 808, itemId = 24501, num = 3 } });
+        Click(Ship + "skillSlot2/colider");
+        Player.Step(5);
+        string unlock = "MainScene/unlockingTipsPanel(Clone)/";
+        Assert.Equal("[00ff00]1[-]/1", Text(unlock + "level_label"));
+        Assert.Equal("1000", Text(unlock + "cost1/num_property"));
+        Click(unlock + "querenB");
+        UnlockShipSkillFieldRequest field = ReadRequest<UnlockShipSkillFieldRequest>(102);
+        Assert.Equal(new long[] { 7, 2 }, new long[] { field.shipDbId, field.skillFieldIndex });
+        Push(new CacheUnit() { optType = 2, ship = new CacheShip() { id = 7, skillFieldUnlock = { 1, 1, 0 } } });
+        Ack(2102);
+        Assert.Equal("Notice #8151: 2", LastTip());
+        Assert.False(Panel(PANEL_ID.ShipSkillSlotUnLockPanel).isVisable);
+        Assert.False(Singleton<ShipModel>.Instance.curSelectShip.skill_slots[1].isLock);
+
+        Click("MainScene/mujian(Clone)/genghuanjinengB");
+        Player.Step(5);
+        Click("MainScene/mujian(Clone)/skillView/skillGrid/heng1(Clone)0/mujianjineng(Clone)0/skillDragItem/button");
+        UseShipskillRequest use = ReadRequest<UseShipskillRequest>(104);
+        Assert.Equal(7, use.rsId);
+        Assert.Equal(new long[] { 901, 0, 0 }, use.skillId.ToArray());
+        Ack(2104);
+        Assert.Equal("Lv.1", Text(Ship + "skillSlot1/level"));
+
+        Click("MainScene/mujianjiemian(Clone)/jineng");
+        Player.Step(10);
+        Click("MainScene/mujianjineng(Clone)/Grid/shipSkillK(Clone)#0/shengjiB");
+        Player.Step(5);
+        string up = "MainScene/shipSkillLevelUpPanel(Clone)/";
+        Assert.Equal("Barrage", Text(up + "labName"));
+        Assert.Equal("[00ff00]3[-] /1", Text(up + "labNeedSuiPian"));
+        Click(up + "sureBtn");
+        UpShipSkillRequest level = ReadRequest<UpShipSkillRequest>(101);
+        Assert.Equal(901, level.skillId);
+        Push(new CacheUnit() { optType = 2, shipskill = new CacheShipskill() { id = 901, skillLv = 2 } });
+        Ack(2101);
+        Assert.Equal("2", Text(up + "labLevelOld"));
+        Assert.Equal("3", Text(up + "labLevelNew"));
+        Close();
+    }
+
+    // The skills' checks: a slot whose ship level is below cfg_ship_unlock's tips 8152; a skill already in a slot tips
+    // 3035; a level-up without ship skill paper tips 94; none of them sends a request.
+    [Fact]
+    public void SkillChecksTipAndSendNothing()
+    {
+        OpenShips(5000, 1000);
+        Push(new CacheUnit() { optType = 2, ship = new CacheShip() { id = 7, skillId = { 901, 0, 0 } } });
+        int sent = SentCode();
+        Click(Ship + "skillSlot3/colider");
+        Player.Step(5);
+        Assert.Equal("[ff0000]1[-]/3", Text("MainScene/unlockingTipsPanel(Clone)/level_label"));
+        Click("MainScene/unlockingTipsPanel(Clone)/querenB");
+        Assert.Equal("Notice #8152", LastTip());
+        Click("MainScene/unlockingTipsPanel(Clone)/quitBtn");
+
+        Click("MainScene/mujian(Clone)/genghuanjinengB");
+        Player.Step(5);
+        Click("MainScene/mujian(Clone)/skillView/skillGrid/heng1(Clone)0/mujianjineng(Clone)0/skillDragItem/button");
+        Assert.Equal("Notice #3035", LastTip());
+
+        Click("MainScene/mujianjiemian(Clone)/jineng");
+        Player.Step(10);
+        Click("MainScene/mujianjineng(Clone)/Grid/shipSkillK(Clone)#0/shengjiB");
+        Player.Step(5);
+        Click("MainScene/shipSkillLevelUpPanel(Clone)/sureBtn");
+        Assert.Equal("Text #94", LastTip());
+        Assert.Equal(sent, SentCode());
+        Close();
+    }
+
+    // The label text the host's show prints at this path (an object may carry more than one label).
+    static string Text(string path)
+    {
+        return string.Concat(System.Array.ConvertAll(Program.Find(path).GetComponents<UILabel>(), l => l.text));
     }
 }
