@@ -201,6 +201,46 @@ public class ShipJobsTests
         Close();
     }
 
+    // Job 23: in the equipment tab, slot 1 of ship 7 (high power) lists the two spare Gun Mounts; dressing one sends 107
+    // (slot 1 on the wire, isDress 1); the pushed owner and 2107 close the list and the slot shows the mount's energy and
+    // space; the list opened again offers to take it off, which sends 107 with isDress 0. Slot 2 has nothing that fits:
+    // tip 8131.
+    [Fact]
+    public void DressAndUndressShipEquipment()
+    {
+        OpenShips(5000, 1000, new CacheUnit() { optType = 1, shipEquipItem = new CacheShipEquipItem() { id = 951, itemId = 20001 } },
+            new CacheUnit() { optType = 1, shipEquipItem = new CacheShipEquipItem() { id = 952, itemId = 20001 } });
+        Click("MainScene/mujianjiemian(Clone)/zhuangbei");
+        Player.Step(10);
+        string slots = "MainScene/mujianzhuangpeiPanel(Clone)/zhuangPeiView/";
+        int sent = SentCode();
+        Click(slots + "equip2");
+        Assert.Equal("Notice #8131", LastTip());
+        Assert.Equal(sent, SentCode());
+
+        Click(slots + "equip1");
+        Player.Step(5);
+        string list = "MainScene/mujianzhuangbeitipsPanel(Clone)/";
+        Assert.Equal("Gun Mount", Text(list + "labName"));
+        Assert.Equal("Num #3041: 2", Text(list + "Grid/ShipEquipSelectGrid(Clone)/labNumShipEquip"));
+        Click(list + "Bg/dress");
+        DressShipEquipRequest dress = ReadRequest<DressShipEquipRequest>(107);
+        Assert.Equal(new long[] { 7, 1, 951, 1 }, new long[] { dress.shipDbId, dress.latticeIndex, dress.equipDbId, dress.isDress });
+        Push(new CacheUnit() { optType = 2, shipEquipItem = new CacheShipEquipItem() { id = 951, ownerId = 7 } },
+            new CacheUnit() { optType = 2, ship = new CacheShip() { id = 7, equipId = { 951, 0, 0, 0 } } });
+        Ack(2107);
+        Assert.False(Panel(PANEL_ID.ShipEquipUsePanel).isVisable);
+        Assert.Equal("Space #3079: 10", Text(slots + "equip1/spaceLabel"));
+        Assert.Equal("10/100", Text(slots + "space/space_compare"));
+
+        Click(slots + "equip1");
+        Player.Step(5);
+        Click(list + "Bg/delete");
+        DressShipEquipRequest undress = ReadRequest<DressShipEquipRequest>(107);
+        Assert.Equal(new long[] { 1, 951, 0 }, new long[] { undress.latticeIndex, undress.equipDbId, undress.isDress });
+        Close();
+    }
+
     // The label text the host's show prints at this path (an object may carry more than one label).
     static string Text(string path)
     {
