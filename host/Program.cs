@@ -91,6 +91,8 @@ public static class Program
     {
         string[] parts = command.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
         if (parts.Length == 0) return true;
+        // A path may hold spaces ("Scroll View"): but for input's text, it is the rest of the line.
+        if (parts.Length > 2 && parts[0] != "input") parts = new[] { parts[0], parts[1] + " " + parts[2] };
         GameObject go = parts.Length > 1 ? Find(parts[1]) : null;
         switch (parts[0])
         {

@@ -275,6 +275,7 @@ public class ship_zhizao_equip_2dArrayView : MonoBehaviour
     {
         btnTwoTitle.ForEach(t => t.SetActive(false));
         SetTwoTitleBtnState(shipEquipType);
+        this.shipEquipTwoTitleType = Singleton<ShipModel>.Instance.curZhiZaoShowEquipTwoTitleType;
     }
 
     /// <summary>

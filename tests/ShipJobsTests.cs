@@ -241,6 +241,41 @@ public class ShipJobsTests
         Close();
     }
 
+    // Job 23, crafting: the build tab's low-power list shows the Gun Mount (two held) and the Heavy Gun Mount made of two;
+    // picking the heavy one and its craft button opens the recipe (components 2/2, 2000 gold); crafting sends 108 with its
+    // id and 2108 tips 3120 with its name. With too little gold the recipe's craft button is off and sends nothing.
+    [Fact]
+    public void CraftShipEquipmentFromItsParts()
+    {
+        CacheUnit[] parts = { new CacheUnit() { optType = 1, shipEquipItem = new CacheShipEquipItem() { id = 951, itemId = 20001 } },
+            new CacheUnit() { optType = 1, shipEquipItem = new CacheShipEquipItem() { id = 952, itemId = 20001 } } };
+        string tab = "MainScene/mujianzhizaoPanel(Clone)/", recipe = "MainScene/hechengTipsPanel(Clone)/groupView/";
+        foreach (int gold in new[] { 1500, 5000 })
+        {
+            OpenShips(gold, 1000, parts);
+            Click("MainScene/mujianjiemian(Clone)/zhizao");
+            Player.Step(10);
+            Click(tab + "lowerPower");
+            Player.Step(10);
+            Assert.Equal("Num #3041: 2", Text(tab + "ScrollView/Table/shipequipclass(Clone)/grid/ShipEquipItem_HeCheng(Clone)#0/numText"));
+            Click(tab + "ScrollView/Table/shipequipclass(Clone)/grid/ShipEquipItem_HeCheng(Clone)#1");
+            Assert.Equal("Heavy Gun Mount", Text(tab + "equipName"));
+            Click(tab + "heChengBtn");
+            Player.Step(10);
+            Assert.Equal("[00ff00]2[-]/2", Text(recipe + "shipEquipList/ShipEquipItem_Num(Clone)/curNumShow"));
+            Assert.Equal("2000", Text(recipe + "gold"));
+            Assert.Equal(gold >= 2000, Program.Find(recipe + "hechengBtn").GetComponent<UIButton>().isEnabled);
+            if (gold < 2000)
+                Close();
+        }
+        Click(recipe + "hechengBtn");
+        Assert.Equal(20002, ReadRequest<MakeShipEquipRequest>(108).equipId);
+        Ack(2108);
+        Assert.Equal("Notice #3120: Heavy Gun Mount", LastTip());
+        Assert.False(Panel(PANEL_ID.ShipSingleEquipZhiZaoPanel).isVisable);
+        Close();
+    }
+
     // The label text the host's show prints at this path (an object may carry more than one label).
     static string Text(string path)
     {
