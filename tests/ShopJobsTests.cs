@@ -139,6 +139,43 @@ public class ShopJobsTests
         Close();
     }
 
+    // The Mars and morra tabs: each asks for its stock (122, 218) and shows its table's rows; with metal a Mars buy goes
+    // behind a confirm (123); with too few morra points the morra refresh only tips and a buy still asks the server (219).
+    [Fact]
+    public void MarsAndMorraStoresShowTheirStockAndBuy()
+    {
+        OpenBlackMarket(50, 1, 0);
+        Reply(2015, new CacheResponse() { cache = { new CacheUnit() { optType = 2, roler = new CacheRoler() { gundamMetal = 500, fist_money = 10 } } } });
+        GetMarsStoreResponse mars = new GetMarsStoreResponse() { refreshNum = 0, leftSeconds = 12 };
+        mars.item.Add(new StoreItem() { id = 2, pos = 0, leftNum = 1 });
+        Click("MainScene/MainScene_ShopPanel(Clone)/huoxingkeji");
+        ReadRequest(122);
+        Reply(2122, mars);
+        Player.Step(10);
+        string item = "MainScene/MainScene_huoxingkejiPanel(Clone)/Grid/huoxingkejiStoreItem_shu(Clone)0/huoxingkejiStoreItem(Clone)0/";
+        Assert.Equal("Sweep Ticket", Text(item + "itemName"));
+        Click(item + "buyBtn");
+        Player.Step(1);
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        Assert.Equal(0, ReadRequest<BuyMarsStoreRequest>(123).pos);
+
+        GetFistStoreResponse fist = new GetFistStoreResponse() { refreshNum = 0, leftSeconds = 18 };
+        fist.item.Add(new StoreItem() { id = 3, pos = 1, leftNum = 1 });
+        Click("MainScene/MainScene_ShopPanel(Clone)/morraStore");
+        ReadRequest(218);
+        Reply(2218, fist);
+        Player.Step(10);
+        string morra = "MainScene/MainScene_MorraStorePanel(Clone)/";
+        Assert.Equal("Soul Exp Chip", Text(morra + "Grid/morraStoreItem_shu(Clone)0/morraStoreItem(Clone)0/itemName"));
+        int sent = SentCode();
+        Click(morra + "refreshBtn");
+        Assert.Equal("Not enough points to refresh.", LastTip());
+        Assert.Equal(sent, SentCode());
+        Click(morra + "Grid/morraStoreItem_shu(Clone)0/morraStoreItem(Clone)0/buyBtn");
+        Assert.Equal(1, ReadRequest<BuyFistStoreRequest>(219).pos);
+        Close();
+    }
+
     const string Slot = "MainScene/jianzaoPanel(Clone)/slotMachine/";
 
     // Ann with this gold and these diamonds (and the units given) opens the summon panel from the hub's jianzaoB: it asks
