@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 21-23 of issue 20: the mothership hub from MainUI's mujianB: build, upgrade and repair a ship.
+// Jobs 21-23 of issue 20: the mothership hub from MainUI's mujianB: build, upgrade and repair a ship; its skills; its equipment.
 public class ShipJobsTests
 {
     const string Ship = "MainScene/mujian(Clone)/shipInfoView/";
