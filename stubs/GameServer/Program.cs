@@ -187,7 +187,7 @@ public static class GameServer
     /// <summary>
     /// Frames: 4-byte big-endian length of the rest, 4-byte big-endian code, (to the client only) 4-byte big-endian error,
     /// then the protobuf body. Request C is answered with C + 2000, error 0 and the body from replies/C+2000.json; a
-    /// replies/C+2000.cache.json is pushed as a cache packet (2015) just before.
+    /// replies/C+2000.cache.json is pushed as a cache packet (2015) just before; a request whose field 1 is V may have its own C+2000.V.json.
     /// </summary>
     static void Serve(TcpClient client)
     {
@@ -218,6 +218,11 @@ public static class GameServer
                     Console.WriteLine("game: push 2015 (from " + cacheFile + ")");
                 }
                 string file = Path.Combine(repliesDir, (code + 2000) + ".json");
+                // A request whose field 1 is a number V (a list's type) is answered from <C+2000>.V.json where there is one.
+                int at = 1;
+                ulong v;
+                if (body.Length > 1 && body[0] == 8 && ReadVarint(body, ref at, body.Length, out v) && File.Exists(Path.Combine(repliesDir, (code + 2000) + "." + v + ".json")))
+                    file = Path.Combine(repliesDir, (code + 2000) + "." + v + ".json");
                 byte[] reply = File.Exists(file) ? Load(file) : null;
                 Send(stream, code + 2000, reply ?? new byte[0]);
                 Console.WriteLine("game: reply " + (code + 2000) + " (" + (reply == null ? "empty" : reply.Length + " bytes from " + file) + ")");

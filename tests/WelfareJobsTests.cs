@@ -1,0 +1,153 @@
+using com.torlebex.xxjn.proto;
+using TaskUI;
+using UnityEngine;
+using Xunit;
+using static TestGame;
+
+// Jobs 45-47 of issue 27: sign-in, welfare gifts, tasks and achievements.
+public class WelfareJobsTests
+{
+    const string QianDao = "MainScene/qiandaojiemian(Clone)/";
+
+    // The hub's fuliB opens the welfare panel, which asks for the tab states (354); the sign-in tab is the third.
+    static void OpenWelfareTab(int tab, GetFuLiActStateResponse states = null)
+    {
+        UICamera.Click(HubButton("fuliB"));
+        ReadRequest(354);
+        Reply(2354, states ?? new GetFuLiActStateResponse());
+        Player.Step();
+        Click("MainScene/bonusPanel(Clone)/Grid/selects[" + tab + "]");
+    }
+
+    static CacheUnit Roler(CacheRoler roler)
+    {
+        return new CacheUnit() { optType = 2, roler = roler };
+    }
+
+    // Job 45: the sign button sends 130 (type 0); the cache the server pushes marks the day signed, the labels and
+    // the button turn to make-up, and the popup shows the day's reward; a make-up costs diamonds after a confirm
+    // and sends type 1.
+    [Fact]
+    public void SignInMarksTheDayAndAMakeUpCostsDiamonds()
+    {
+        EnterMainScene(Roler(new CacheRoler() { diamond = 300 }));
+        OpenWelfareTab(2);
+        QianDaoPanel panel = Last<QianDaoPanel>();
+        Assert.Equal("Today status #3057", panel.labTodayStatus.text);
+        Assert.Equal(5, panel.grid.transform.childCount);
+
+        Click(QianDao + "btnRetroact");
+        Assert.Equal(0, ReadRequest<SignInRequest>(130).type);
+        Reply(2015, new CacheResponse() { cache = { Roler(new CacheRoler() { signInDays = 1, signIned = 1, signInBuDays = 2 }) } });
+        Reply(2130, new SignInResponse());
+        Assert.True(RoleModel.Instance.signIned);
+        Assert.Equal("Month status #3058: 1", panel.labMonthStatus.text);
+        Assert.Equal("Text #3066", panel.btnName.text);
+        Assert.Equal(SignInVo.SignInState.signIn, panel.grid.transform.GetChild(0).GetComponent<SignItem>().signInState);
+        Assert.Equal(SignInVo.SignInState.signBu, panel.grid.transform.GetChild(2).GetComponent<SignItem>().signInState);
+        Vip_QianDaoPanel popup = (Vip_QianDaoPanel)Panel(PANEL_ID.WEALPANEL_VipQianDao);
+        Assert.True(popup.isVisable);
+        Assert.Equal(QianDao_HuoDeState.signNoVip, popup.state);
+        Assert.Equal(new object[] { BoxRewardType.gold, 500 }, (object[])popup.reward);
+
+        Click(QianDao + "btnRetroact");
+        ConfirmPanel confirm = Last<ConfirmPanel>();
+        Assert.Equal("Make up a missed day for 10 diamonds?", confirm.txtDesc.text);
+        Player.Step();
+        UICamera.Click(confirm.btnOK);
+        Assert.Equal(1, ReadRequest<SignInRequest>(130).type);
+        Close();
+    }
+
+    // The popup doubles the reward on a VIP day the role's VIP reaches (day 5 asks VIP 1, Ann has 3) and names the
+    // VIP the day asks otherwise; with too few diamonds a make-up only tips (10) and sends nothing.
+    [Fact]
+    public void VipDaysDoubleTheRewardAndAMakeUpNeedsDiamonds()
+    {
+        EnterMainScene(Roler(new CacheRoler() { signInDays = 4, signInBuDays = 1, diamond = 5 }));
+        OpenWelfareTab(2);
+        Click(QianDao + "btnRetroact");
+        ReadRequest(130);
+        Reply(2015, new CacheResponse() { cache = { Roler(new CacheRoler() { signInDays = 5, signIned = 1 }) } });
+        Vip_QianDaoPanel popup = (Vip_QianDaoPanel)Panel(PANEL_ID.WEALPANEL_VipQianDao);
+        Assert.Equal(QianDao_HuoDeState.signWithVIP, popup.state);
+        Assert.True(popup.basePanel.view[2].activeSelf);
+
+        RoleModel.Instance.vipLv = 0;
+        Reply(2015, new CacheResponse() { cache = { Roler(new CacheRoler() { signInDays = 5 }) } });
+        Assert.Equal(QianDao_HuoDeState.signNoVip, popup.state);
+        Assert.Equal(1, popup.needVipLevel);
+
+        Click(QianDao + "btnRetroact");
+        Assert.Equal("Notice #10", LastTip());
+        Assert.Null(Last<ConfirmPanel>());
+        Close();
+    }
+
+    const string Daily = "MainScene/MainScene_DailyTaskPanel(Clone)/scrollView/grid/";
+
+    static GetTaskListResponse Tasks(int type, params int[] idNumMax)
+    {
+        GetTaskListResponse list = new GetTaskListResponse() { type = type };
+        for (int i = 0; i < idNumMax.Length; i += 3)
+            list.unit.Add(new TaskUnit() { id = idNumMax[i], num = idNumMax[i + 1], max_num = idNumMax[i + 2] });
+        return list;
+    }
+
+    // Job 47: renwuB opens the tasks on the daily list (140 type 0) and asks for the achievements (140 type 1); a
+    // done task is listed first with its claim button, a claim (141) shows the reward and asks for the list again.
+    [Fact]
+    public void DailyTasksListDoneFirstAndAClaimShowsTheReward()
+    {
+        EnterMainScene();
+        UICamera.Click(HubButton("renwuB"));
+        Assert.Equal(0, ReadRequest<GetTaskListRequest>(140).type);
+        Assert.Equal(1, ReadRequest<GetTaskListRequest>(140).type);
+        Reply(2140, Tasks(0, 2, 1, 4, 1, 2, 2));
+        Reply(2140, Tasks(1, 1, 2, 2));
+        Player.Step(2);
+        DailyTaskItem[] items = Panel(PANEL_ID.MainScene_DailyTaskPanel).mRoot.GetComponentsInChildren<DailyTaskItem>();
+        Assert.Equal(2, items.Length);
+        Assert.Equal(new[] { "Daily Task 1", "2/2", "Daily Task 2", "1/4" },
+            new[] { items[0].taskName.text, items[0].numNow.text, items[1].taskName.text, items[1].numNow.text });
+        Assert.True(items[0].getBtn.activeSelf);
+        Assert.False(items[1].getBtn.activeSelf);
+        Assert.True(items[1].forwardBtn.activeSelf);
+
+        Click(Daily + "DailyTaskItem(Clone)#0/getBtn");
+        RecTaskRequest claim = ReadRequest<RecTaskRequest>(141);
+        Assert.Equal(new[] { 0, 1 }, new[] { claim.type, claim.id });
+        Reply(2141, new RecTaskResponse() { reward = new CommonReward() { gold = 500 } });
+        Assert.Equal(0, ReadRequest<GetTaskListRequest>(140).type);
+        Player.Step();
+        Assert.Equal("500", Program.Find("MainScene/huodewupinjiemian(Clone)/grid/DropItemGridTiny(Clone)/num_property").GetComponent<UILabel>().text);
+        Close();
+    }
+
+    // An achievement tab lists its category only (cfg_task type_top); an unfinished one greys its claim button,
+    // so a tap on it sends nothing; the daily list ignores the achievements' reply.
+    [Fact]
+    public void AchievementsListTheirCategoryAndGreyUnfinishedClaims()
+    {
+        EnterMainScene();
+        UICamera.Click(HubButton("renwuB"));
+        ReadRequest(140);
+        ReadRequest(140);
+        Reply(2140, Tasks(1, 2, 1, 4, 3, 6, 6));
+        Player.Step(2);
+        Assert.Empty(Panel(PANEL_ID.MainScene_DailyTaskPanel).mRoot.GetComponentsInChildren<DailyTaskItem>());
+
+        Click("MainScene/MainScene_TaskPanel(Clone)/topBG/Grid/jiniangchengjiu");
+        Assert.Equal(1, ReadRequest<GetTaskListRequest>(140).type);
+        Reply(2140, Tasks(1, 2, 1, 4, 3, 6, 6));
+        Player.Step(2);
+        ArchiveItem[] items = Panel(PANEL_ID.MainScene_ArchivePanel2).mRoot.GetComponentsInChildren<ArchiveItem>();
+        Assert.Single(items);
+        Assert.Equal("Task 2", items[0].taskName.text);
+        Assert.False(items[0].getBtn.GetComponent<Collider>().enabled);
+        Assert.False(UnitySingleton<NetworkManager>.Instance.isWaiting);
+        UICamera.Click(items[0].getBtn);
+        Assert.False(UnitySingleton<NetworkManager>.Instance.isWaiting);
+        Close();
+    }
+}
