@@ -84,6 +84,67 @@ public class WelfareJobsTests
         Close();
     }
 
+    const string Online = "MainScene/bonus_onlineGiftPan(Clone)/";
+
+    // Job 46, online gift (the welfare panel's first tab): the role's current gift (cache onlineId 1, no time left)
+    // can be claimed (172); the reply shows its reward and the list turns to the next gift, which counts down; the
+    // final prize before its turn only tips (3031).
+    [Fact]
+    public void OnlineGiftIsClaimedAndTheNextCountsDown()
+    {
+        EnterMainScene(Roler(new CacheRoler() { onlineId = 1, onlineLeftSecs = 0 }));
+        OpenWelfareTab(0);
+        Player.Step(2);
+        OnlineGiftItem[] items = Last<OnlineGiftPanel>().grid.GetComponentsInChildren<OnlineGiftItem>();
+        Assert.Equal(2, items.Length);
+        Assert.True(items[0].btnGet.GetComponent<Collider>().enabled);
+        Assert.False(items[1].btnGet.GetComponent<Collider>().enabled);
+
+        Click(Online + "btnFinal");
+        Assert.Equal("Notice #3031", LastTip());
+
+        UICamera.Click(items[0].btnGet);
+        ReadRequest(172);
+        Reply(2015, new CacheResponse() { cache = { Roler(new CacheRoler() { onlineId = 2, onlineLeftSecs = 240 }) } });
+        Reply(2172, new RecOnlineGiftResponse());
+        Player.Step(2);
+        Assert.Equal("1000", Program.Find("MainScene/huodewupinjiemian(Clone)/grid/DropItemGridTiny(Clone)/num_property").GetComponent<UILabel>().text);
+        items = Last<OnlineGiftPanel>().grid.GetComponentsInChildren<OnlineGiftItem>();
+        Assert.Equal("Time condition #3030: 4", items[0].labTimeCondition.text);
+        Assert.True(items[0].time.gameObject.activeSelf);
+        Assert.False(items[0].btnGet.activeSelf);
+        Close();
+    }
+
+    // Job 46, free energy supply (second tab, 138): closed hours show when it opens; open and not taken, the button
+    // counts down to the next poll and a tap tips and claims (139), whose reply asks for the state again; once taken
+    // the button hides.
+    [Fact]
+    public void FreeEnergyShowsItsStateAndIsClaimed()
+    {
+        EnterMainScene();
+        OpenWelfareTab(1);
+        ReadRequest(138);
+        PanelUnit supply = Panel(PANEL_ID.WEALPANEL_BuGei);
+        Reply(2138, new GetFreeEnergyResponse() { tmZone = 0, nextAt = 18 });
+        Assert.True(supply.basePanel.view[0].activeSelf);
+        Assert.False(supply.basePanel.view[1].activeSelf);
+        Assert.Equal("Text #8174: 18", supply.basePanel.label[0].text);
+
+        Reply(2138, new GetFreeEnergyResponse() { tmZone = 1, reced = 0, leftSeconds = 3600 });
+        Player.Step();
+        Assert.True(supply.basePanel.view[1].activeSelf);
+        Assert.StartsWith("Text #8172: 00:59:5", supply.basePanel.label[1].text);
+        Click("MainScene/bujizhan(Clone)/lingqubujiB");
+        Assert.Equal("Notice #8173", LastTip());
+        ReadRequest(139);
+        UnitySingleton<LoginNetLogicHandler>.Instance.HandleLogic(2139, 0, new byte[0]);
+        ReadRequest(138);
+        Reply(2138, new GetFreeEnergyResponse() { tmZone = 1, reced = 1 });
+        Assert.False(supply.basePanel.btns[0].activeSelf);
+        Close();
+    }
+
     const string Daily = "MainScene/MainScene_DailyTaskPanel(Clone)/scrollView/grid/";
 
     static GetTaskListResponse Tasks(int type, params int[] idNumMax)
