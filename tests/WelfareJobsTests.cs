@@ -145,6 +145,66 @@ public class WelfareJobsTests
         Close();
     }
 
+    static GetLevelRewardResponse Bought(params int[] buy)
+    {
+        GetLevelRewardResponse list = new GetLevelRewardResponse();
+        for (int i = 0; i < buy.Length; i++) list.role_buy.Add(new RoleBuy() { entry_id = i + 1, buy = buy[i] });
+        return list;
+    }
+
+    // Job 46, 7-day and level rewards: their tabs show only when the state reply flags them; each lists what can be
+    // claimed first, then what is not reached (greyed: a tap sends nothing), then what is claimed; a claim (358, 356)
+    // shows the reward and moves the row to the end.
+    [Fact]
+    public void SevenDayAndLevelRewardsListByStateAndAreClaimed()
+    {
+        EnterMainScene(Roler(new CacheRoler() { level = 15 }));
+        OpenWelfareTab(0);
+        BonusPanel bonus = (BonusPanel)Panel(PANEL_ID.BonusPanel);
+        Assert.False(bonus.group.selects[3].gameObject.activeSelf);
+        Assert.False(bonus.group.selects[4].gameObject.activeSelf);
+        Reply(2354, new GetFuLiActStateResponse() { seven_reward = 1, level_reward = 1 });
+        Assert.True(bonus.group.selects[3].gameObject.activeSelf);
+        Assert.True(bonus.group.selects[4].gameObject.activeSelf);
+
+        Player.Step();
+        Click("MainScene/bonusPanel(Clone)/Grid/selects[3]");
+        Player.Step();
+        ReadRequest(357);
+        GetSevenLandRewardResponse days = new GetSevenLandRewardResponse() { land_days = 2 };
+        days.role_buy.AddRange(Bought(1, 0, 0).role_buy);
+        Reply(2357, days);
+        Player.Step(2);
+        SevenDaysItem[] seven = Last<SevenDaysPanel>().grid.GetComponentsInChildren<SevenDaysItem>();
+        Assert.Equal(new[] { 2, 3, 1 }, System.Array.ConvertAll(seven, i => i.cfgSevenDays.id));
+        Assert.False(seven[1].btnGet.GetComponent<Collider>().enabled);
+        Assert.True(seven[2].btnFinal.activeSelf);
+        UICamera.Click(seven[1].btnGet);
+        Assert.False(UnitySingleton<NetworkManager>.Instance.isWaiting);
+        UICamera.Click(seven[0].btnGet);
+        Assert.Equal(2, ReadRequest<SevenLandRewardRequest>(358).entry_id);
+        Reply(2358, new SevenLandRewardResponse());
+        Player.Step(2);
+        Assert.Equal(new[] { 3, 1, 2 }, System.Array.ConvertAll(Last<SevenDaysPanel>().grid.GetComponentsInChildren<SevenDaysItem>(), i => i.cfgSevenDays.id));
+
+        Click("MainScene/huodewupinjiemian(Clone)");
+        Click("MainScene/bonusPanel(Clone)/Grid/selects[4]");
+        Player.Step();
+        ReadRequest(355);
+        Reply(2355, Bought(0, 0, 1, 0));
+        Player.Step(2);
+        LevelUpItem[] levels = Last<LevelUpPanel>().grid.GetComponentsInChildren<LevelUpItem>();
+        Assert.Equal(new[] { 1, 2, 20, 3 }, System.Array.ConvertAll(levels, i => i.cfgLevelUp.level));
+        Assert.False(levels[2].btnGet.GetComponent<Collider>().enabled);
+        UICamera.Click(levels[0].btnGet);
+        Assert.Equal(1, ReadRequest<LevelRewardRequest>(356).entry_id);
+        Reply(2356, new LevelRewardResponse());
+        Player.Step(2);
+        Assert.Equal(new[] { 2, 20, 1, 3 }, System.Array.ConvertAll(Last<LevelUpPanel>().grid.GetComponentsInChildren<LevelUpItem>(), i => i.cfgLevelUp.level));
+        Assert.Equal("1000", Program.Find("MainScene/huodewupinjiemian(Clone)/grid/DropItemGridTiny(Clone)/num_property").GetComponent<UILabel>().text);
+        Close();
+    }
+
     const string Daily = "MainScene/MainScene_DailyTaskPanel(Clone)/scrollView/grid/";
 
     static GetTaskListResponse Tasks(int type, params int[] idNumMax)
