@@ -205,6 +205,40 @@ public class WelfareJobsTests
         Close();
     }
 
+    const string LoginReward = "MainScene/LoginRewardPanel(Clone)/";
+
+    // Job 46, login reward (the hub's tb_main_denglu2, 359): the first day not claimed is picked; a day the role
+    // has logged in for is claimed (360) and turns to claimed; a day ahead says how many days are left and its
+    // greyed button sends nothing.
+    [Fact]
+    public void LoginRewardClaimsReachedDaysOnly()
+    {
+        EnterMainScene();
+        UICamera.Click(HubButton("tb_main_denglu2"));
+        Player.Step();
+        ReadRequest(359);
+        Reply(2359, new GetLoginRewardInfoResponse() { received_ids = "[1]", state = 1, login_day = 3 });
+        ActLoginRewardPanel panel = Last<ActLoginRewardPanel>();
+        Assert.Equal(2, panel.currDay);
+        Assert.Equal("Button #2008", panel.labBtnGet.text);
+
+        Click(LoginReward + "btnGet");
+        Assert.Equal(2, ReadRequest<ReceiveLoginRewardRequest>(360).reward_id);
+        Reply(2360, new ReceiveLoginRewardResponse() { reward_id = 2 });
+        Assert.Equal("Text #2007", panel.labBtnGet.text);
+        Player.Step();
+        Assert.Equal("24", Program.Find("MainScene/huodewupinjiemian(Clone)/grid/DropItemGridTiny(Clone)/num_property").GetComponent<UILabel>().text);
+
+        Click(LoginReward + "tabs/day5");
+        Assert.Equal("Text #3173: 2", panel.labBtnGet.text);
+        Assert.False(panel.btnGet.GetComponent<UIButton>().isEnabled);
+        Click(LoginReward + "tabs/day4");
+        Assert.Equal("Text #3172", panel.labBtnGet.text);
+        Click(LoginReward + "btnGet");
+        Assert.False(UnitySingleton<NetworkManager>.Instance.isWaiting);
+        Close();
+    }
+
     const string Daily = "MainScene/MainScene_DailyTaskPanel(Clone)/scrollView/grid/";
 
     static GetTaskListResponse Tasks(int type, params int[] idNumMax)
