@@ -122,8 +122,11 @@ namespace com.lorlatra.battlemodule
             return model;
         }
 
+        /// <summary>Outside a fight: the formation kept in memory or in the local save, or null when neither holds one.</summary>
         public static PersistentModel getPersistInstanceFightingOutside(string identiy)
         {
+            if (!instances.ContainsKey(identiy) && string.IsNullOrEmpty(PlayerPrefs.GetString(PrefsKey(identiy), "")))
+                return null;
             return getPersistInstance(false, identiy);
         }
 
