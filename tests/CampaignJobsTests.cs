@@ -162,4 +162,20 @@ public class CampaignJobsTests
         Assert.True(Panel(PANEL_ID.FuBenInitShowPanel).isVisable);
         Close();
     }
+
+    // Job 37: the threat a troop type rolls against an enemy comes from its own type's row of cfg_init_threat, the
+    // enemy type's "min:max" (min reached, max left out); an enemy or a friend of the formation, given only its
+    // soul id, has the troop type of its cfg_soul row (3303: gedou); an unknown type adds no threat.
+    [Fact]
+    public void ThreatRollsInTheOwnRowForTheEnemysTroopType()
+    {
+        Start();
+        ReadyFightModel.HeroInfo enemy = new ReadyFightModel.HeroInfo() { heroId = 3303 };
+        Assert.Equal((int)BingZhongType.gedou, enemy.type);
+        System.Collections.Generic.HashSet<int> rolls = new System.Collections.Generic.HashSet<int>();
+        for (int i = 0; i < 300; i++)
+            rolls.Add(StaticInitThreatDataPool.Instatnce.ReRandomThreat(BingZhongType.juji, (BingZhongType)enemy.type));
+        Assert.Equal(new[] { 11, 12, 13, 14, 15 }, new System.Collections.Generic.SortedSet<int>(rolls));
+        Assert.Equal(0, StaticInitThreatDataPool.Instatnce.ReRandomThreat(BingZhongType.juji, BingZhongType.None_Type));
+    }
 }

@@ -16,8 +16,17 @@ namespace com.lorlatra.battlemodule
             public int heroId;
             public string name;
             public int quality;
-            public int type;
             public CacheSoul soul;
+
+            /// <summary>兵种：机娘配置里的 type（敌方和好友的只给了 heroId）。</summary>
+            public int type
+            {
+                get
+                {
+                    ConfigHeroVo vo = StaticDataPool.configHeroPool.GetConfigHeroVo(heroId);
+                    return vo == null ? 0 : vo.type;
+                }
+            }
         }
 
         public class MatrixUnit
@@ -85,7 +94,6 @@ namespace com.lorlatra.battlemodule
                 info.heroId = soul.soulId;
                 info.name = vo.name;
                 info.quality = soul.quality;
-                info.type = vo.type;
                 info.soul = soul;
                 _curSelectHeroInfosList[soul.id] = info;
                 _curSelectHeroList.Add(soul.id);
