@@ -73,6 +73,12 @@ namespace com.lorlatra.battlemodule
         public Dictionary<long, HeroInfo> _curSelectHeroInfosList = new Dictionary<long, HeroInfo>();
         public List<long> _curSelectMotherShipList = new List<long>();
 
+        /// <summary>新建的出征数据：自己所有的母舰都可出征（引导战斗不再另选）。</summary>
+        public ReadyFightModel()
+        {
+            SetSelectMotherShipList();
+        }
+
         public Action<long> addHeroDataSignal;
         public Action<long> removeHeroDataSignal;
         public Action<long> addMotherShipSignal;
