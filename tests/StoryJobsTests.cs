@@ -1,0 +1,95 @@
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using com.torlebex.xxjn.proto;
+using UnityEngine;
+using Xunit;
+using static TestGame;
+
+// Job 56 of issue 29: the system guide's steps (cfg_Guide) from the role's guideStep, the saved step, and the skip.
+[Collection("Player")]
+public class StoryJobsTests
+{
+    TcpListener server;
+
+    // As TestGame.EnterMainScene, with the role reply's guideStep: role 10086, level 12, ship 7, ectype 101, the hub.
+    void EnterWithGuideStep(int guideStep)
+    {
+        Start();
+        server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        NetworkManager net = UnitySingleton<NetworkManager>.Instance;
+        net.login_channel_unit.ip = "127.0.0.1";
+        net.login_channel_unit.port = ((IPEndPoint)server.LocalEndpoint).Port;
+        Singleton<GameStateManager>.Instance.SwitchState(GameStateManager.LevelState.readyLinkGameServer);
+        client = new BinaryReader(server.AcceptTcpClient().GetStream());
+        client.BaseStream.ReadTimeout = 5000;
+        Reply(2010, new RoleResponse() { roler = new Roler() { rolerId = 10086, guideStep = guideStep } });
+        CacheResponse cache = new CacheResponse() { tm = 1767230000 };
+        cache.cache.Add(new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 12 } });
+        cache.cache.Add(new CacheUnit() { optType = 1, ship = new CacheShip() { id = 7, shipId = 19501, level = 1, skillFieldUnlock = { 1, 0, 0, 0 }, skillId = { 0, 0, 0, 0 }, equipId = { 0, 0, 0, 0 } } });
+        cache.cache.Add(new CacheUnit() { optType = 1, ectype = new CacheEctype() { ectypeId = 101, star = 3 } });
+        Reply(2015, cache);
+        Player.Step(30 * 5);
+        // The role reply carries the claimed star boxes (none).
+        Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";
+    }
+
+    void CloseGame()
+    {
+        UnitySingleton<NetworkManager>.Instance.Release();
+        server.Stop();
+    }
+
+    // Job 56: at step 1 the guide masks the hub and leads to chuzhengB with the step's text; its click opens the
+    // chapters, and the next step, of another GoToId, is saved first (19 {guideStep 2}); on the reply (2019) the
+    // next step's tip shows over the chapters.
+    [Fact]
+    public void GuideStepLeadsToItsButtonAndSavesTheNextStep()
+    {
+        EnterWithGuideStep(1);
+        // The step's task masks the hub and moves the button onto its panel a frame after it makes the panel (the
+        // hub shown again at the start enters the step anew).
+        for (int i = 0; i < 30 * 3 && Program.Find("MainScene/GuideClickPanel(Clone)/chuzhengB") == null; i++)
+            Player.Step();
+        GuideClickPanel guide = Last<GuideClickPanel>();
+        Assert.Equal(GameTools.GetErrCodeText(100331), guide.txtDialog.text);
+        Assert.Same(guide.transform, Program.Find("MainScene/GuideClickPanel(Clone)/chuzhengB").transform.parent);
+
+        Click("MainScene/GuideClickPanel(Clone)/chuzhengB");
+        Assert.True(Panel(PANEL_ID.FightDoorPanel).isVisable);
+        SaveGuideStepRequest save = ReadRequest<SaveGuideStepRequest>(19);
+        Assert.Equal((2, 0), (save.guideStep, save.guideSkip));
+        Player.Step();
+        Assert.Null(Last<GuideTipPanel>());
+        UnitySingleton<LoginNetLogicHandler>.Instance.HandleLogic(2019, 0, new byte[0]);  // the reply has an empty body
+        Player.Step(5);
+        Assert.Equal(2, Singleton<DataPool>.Instance.acountInfo.guideStep);
+        Assert.NotNull(Last<GuideTipPanel>());
+        CloseGame();
+    }
+
+    // Job 56, skip: the guide's skip button, shown after a while without a click, asks to confirm; the skip saves
+    // the step with the skip flag and jumps to the first step of a higher opening level (3, level 15): the role
+    // (level 12) gets no more guide, and the hub's button is given back.
+    [Fact]
+    public void SkipJumpsToTheNextLevelsFirstStep()
+    {
+        EnterWithGuideStep(1);
+        for (int i = 0; i < 30 * 3 && Program.Find("MainScene/GuideClickPanel(Clone)/skipBtnHk") == null; i++)
+            Player.Step();
+        Click("MainScene/GuideClickPanel(Clone)/skipBtnHk");
+        Player.Step();
+        ConfirmPanel confirm = Last<ConfirmPanel>();
+        UICamera.Click(confirm.btnOK);
+        SaveGuideStepRequest save = ReadRequest<SaveGuideStepRequest>(19);
+        Assert.Equal((2, 1), (save.guideStep, save.guideSkip));
+        Assert.Equal(3, Singleton<DataPool>.Instance.acountInfo.guideStep);
+        UnitySingleton<LoginNetLogicHandler>.Instance.HandleLogic(2019, 0, new byte[0]);  // the reply has an empty body
+        Player.Step(5);
+        Assert.Null(Last<GuideClickPanel>());
+        Assert.Null(Last<GuideTipPanel>());
+        Assert.Equal("MainUI2(Clone)", HubButton("chuzhengB").transform.parent.name);
+        CloseGame();
+    }
+}
