@@ -16,8 +16,17 @@ namespace com.lorlatra.battlemodule
             public int heroId;
             public string name;
             public int quality;
-            public int type;
             public CacheSoul soul;
+
+            /// <summary>兵种：机娘配置里的 type（敌方和好友的只给了 heroId）。</summary>
+            public int type
+            {
+                get
+                {
+                    ConfigHeroVo vo = StaticDataPool.configHeroPool.GetConfigHeroVo(heroId);
+                    return vo == null ? 0 : vo.type;
+                }
+            }
         }
 
         public class MatrixUnit
@@ -64,6 +73,12 @@ namespace com.lorlatra.battlemodule
         public Dictionary<long, HeroInfo> _curSelectHeroInfosList = new Dictionary<long, HeroInfo>();
         public List<long> _curSelectMotherShipList = new List<long>();
 
+        /// <summary>新建的出征数据：自己所有的母舰都可出征（引导战斗不再另选）。</summary>
+        public ReadyFightModel()
+        {
+            SetSelectMotherShipList();
+        }
+
         public Action<long> addHeroDataSignal;
         public Action<long> removeHeroDataSignal;
         public Action<long> addMotherShipSignal;
@@ -85,7 +100,6 @@ namespace com.lorlatra.battlemodule
                 info.heroId = soul.soulId;
                 info.name = vo.name;
                 info.quality = soul.quality;
-                info.type = vo.type;
                 info.soul = soul;
                 _curSelectHeroInfosList[soul.id] = info;
                 _curSelectHeroList.Add(soul.id);
