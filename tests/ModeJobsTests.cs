@@ -1,0 +1,102 @@
+using com.lorlatra.battlemodule;
+using com.torlebex.xxjn.proto;
+using UnityEngine;
+using Xunit;
+using static TestGame;
+
+// Jobs 38-44 of issue 26: the battle modes other than the campaign, each from its own entry in the hub, its panel,
+// requests and replies, and the fight pipeline where the mode fights.
+[Collection("Player")]
+public class ModeJobsTests
+{
+    static CacheUnit Soul(long id, int soulId)
+    {
+        return new CacheUnit() { optType = 1, soul = new CacheSoul() { id = id, soulId = soulId, level = 10, quality = 1, equips = "0,0,0,0",
+            skill_lv_1 = 1, skill_lv_2 = 1, skill_lv_3 = 1, skill_lv_4 = 1, skill_lv_5 = 1 } };
+    }
+
+    // The role's ship set to full durability (a set after the add).
+    static readonly CacheUnit Ship = new CacheUnit() { optType = 2, ship = new CacheShip() { id = 7, durable = 100 } };
+
+    static GetArenaMainResponse ArenaMain(int atkNum, int atkCd)
+    {
+        GetArenaMainResponse main = new GetArenaMainResponse() { battlePower = 1260, rankNo = 57, title = 1, highestNo = "40", atkNum = atkNum, atkCd = atkCd };
+        main.defMatrix = new SaveDefMatrixRequest() { rsId = 7, matrix = "501,502,0,0,0,0,0,0,0" };
+        ArenaUnit bea = new ArenaUnit() { id = 20001, name = "Bea", level = "14", rankNo = 55, battlePower = "1500", title = 2 };
+        bea.unit.Add(new com.torlebex.xxjn.proto.MatrixUnit() { soulId = 3101, pos = 0 });
+        main.unit.Add(bea);
+        main.unit.Add(new ArenaUnit() { id = 20002, name = "Cid", level = "11", rankNo = 56, battlePower = "1100", title = 1 });
+        return main;
+    }
+
+    // Opens the arena from the hub as the fight door's tab (the role reply carries the chapter-star list the door
+    // reads) and answers its main request.
+    static MainScene_ArenaInitShowPanel OpenArena(GetArenaMainResponse main)
+    {
+        EnterMainScene(Ship, Soul(501, 3101), Soul(502, 5103));
+        Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";
+        UICamera.Click(HubButton("jingjiB"));
+        Assert.Equal(0, ReadRequest<GetArenaMainRequest>(70).type);
+        Reply(2070, main);
+        Player.Step();
+        return (MainScene_ArenaInitShowPanel)Panel(PANEL_ID.MainScene_ArenaPanel);
+    }
+
+    // Job 39: jingjiB opens the arena over the fight door; the main reply fills rank, attempts out of the VIP's
+    // cap, the defence line-up from the role's souls and one row per opponent; a challenge takes the opponent's
+    // id, rank and line-up into the fight model and switches to the fight state.
+    [Fact]
+    public void ArenaOpensFromTheHubAndChallengesAnOpponent()
+    {
+        MainScene_ArenaInitShowPanel arena = OpenArena(ArenaMain(5, 0));
+        Assert.True(arena.isVisable);
+        Assert.True(Panel(PANEL_ID.FightDoorPanel).isVisable);
+        Assert.Equal(("57", "5/8", "40"), (arena.rankNo.text, arena.leftAtkNumLabel.text, arena.highestNo.text));
+        Transform rows = arena.challengUnitsList.transform;
+        Assert.Equal("Bea", rows.GetChild(0).Find("text/roleNameText").GetComponent<UILabel>().text);
+        Assert.Equal("56", rows.GetChild(1).Find("text/rank/rankText").GetComponent<UILabel>().text);
+        Assert.True(arena.mRoot.transform.Find("center/Left/fangshoudui/HeroIconPos1").gameObject.activeSelf);
+        Assert.False(arena.mRoot.transform.Find("center/Left/fangshoudui/HeroIconPos2").gameObject.activeSelf);
+
+        UICamera.Click(rows.GetChild(0).Find("tiaozhanB").gameObject);
+        ReadyFightModel model = DataPool.shareFightData.readyFightModel;
+        Assert.Equal((2, 20001L, 55, 3101), (model.battleType, model.arena_atkId, model.arena_rankNo, model.enemyMatrix[0].soulId));
+        Assert.Equal("fightStart", Singleton<GameStateManager>.Instance.fsm.curStateName);
+        Close();
+    }
+
+    // Clearing the challenge cooldown: while it runs the confirmation names the 50 diamonds (8057) and its OK sends the
+    // clear request (71); short of diamonds the buy-diamonds confirmation (2043) comes instead; once the timer has run
+    // out (the panel asks for the main again) there is nothing to clear (8059). Buying attempts without the ticket
+    // item: the confirmation (8060), then the tip that the tickets are lacking (8061).
+    [Fact]
+    public void ArenaCooldownClearAndAttemptPurchaseChecks()
+    {
+        MainScene_ArenaInitShowPanel arena = OpenArena(ArenaMain(5, 1));
+        Singleton<DataPool>.Instance.roleInfo.diamond = 300;
+        UICamera.Click(arena.reset_btn);
+        Player.Step();
+        Assert.Equal(GameTools.GetErrCodeText(8057, "50"), Last<ConfirmPanel>().txtDesc.text);
+        UICamera.Click(Last<ConfirmPanel>().btnOK);
+        ReadRequest(71);
+
+        Singleton<DataPool>.Instance.roleInfo.diamond = 10;
+        UICamera.Click(arena.reset_btn);
+        Player.Step();
+        Assert.Equal(GameTools.GetReplaceStriing(GameTools.GetErrCodeText(2043), "50"), Last<ConfirmPanel>().txtDesc.text);
+
+        Player.Step(45);
+        ReadRequest(70);
+        UICamera.Click(arena.reset_btn);
+        Player.Step();
+        Assert.Equal(GameTools.GetErrCodeText(8059), Last<ConfirmPanel>().txtDesc.text);
+
+        UICamera.Click(arena.recover_btn);
+        Player.Step();
+        string ticket = StaticDataPool.configItemPool.GetConfigItemVo(StaticDataPool.configConstPool.GetCfgConstVo(10).value).name;
+        Assert.Equal(GameTools.GetErrCodeText(8060, new[] { StaticDataPool.configConstPool.GetCfgConstVo(11).value.ToString(), ticket }), Last<ConfirmPanel>().txtDesc.text);
+        UICamera.Click(Last<ConfirmPanel>().btnOK);
+        Assert.Equal(GameTools.GetErrCodeText(8061, ticket), LastTip());
+        Close();
+    }
+}
