@@ -15,8 +15,8 @@ public class ModeJobsTests
             skill_lv_1 = 1, skill_lv_2 = 1, skill_lv_3 = 1, skill_lv_4 = 1, skill_lv_5 = 1 } };
     }
 
-    // The role's ship set to full durability (a set after the add).
-    static readonly CacheUnit Ship = new CacheUnit() { optType = 2, ship = new CacheShip() { id = 7, durable = 100 } };
+    // A second ship with its four skill slots and full durability, for the fights.
+    static readonly CacheUnit Ship = new CacheUnit() { optType = 1, ship = new CacheShip() { id = 8, shipId = 19502, level = 1, durable = 100, skillFieldUnlock = { 1, 1, 0, 0 }, skillId = { 0, 0, 0, 0 }, equipId = { 0, 0, 0, 0 } } };
 
     static GetArenaMainResponse ArenaMain(int atkNum, int atkCd)
     {
@@ -34,6 +34,7 @@ public class ModeJobsTests
     static MainScene_ArenaInitShowPanel OpenArena(GetArenaMainResponse main)
     {
         EnterMainScene(Ship, Soul(501, 3101), Soul(502, 5103));
+        client.BaseStream.ReadTimeout = 10000;
         Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";
         UICamera.Click(HubButton("jingjiB"));
         Assert.Equal(0, ReadRequest<GetArenaMainRequest>(70).type);
@@ -44,7 +45,8 @@ public class ModeJobsTests
 
     // Job 39: jingjiB opens the arena over the fight door; the main reply fills rank, attempts out of the VIP's
     // cap, the defence line-up from the role's souls and one row per opponent; a challenge takes the opponent's
-    // id, rank and line-up into the fight model and switches to the fight state.
+    // id, rank and line-up through the fight pipeline: the ready scene asks for that opponent (78), the attack (73)
+    // names it, and the finish request reports an arena battle.
     [Fact]
     public void ArenaOpensFromTheHubAndChallengesAnOpponent()
     {
@@ -61,7 +63,47 @@ public class ModeJobsTests
         UICamera.Click(rows.GetChild(0).Find("tiaozhanB").gameObject);
         ReadyFightModel model = DataPool.shareFightData.readyFightModel;
         Assert.Equal((2, 20001L, 55, 3101), (model.battleType, model.arena_atkId, model.arena_rankNo, model.enemyMatrix[0].soulId));
-        Assert.Equal("fightStart", Singleton<GameStateManager>.Instance.fsm.curStateName);
+        for (int i = 0; i < 30 * 20 && (CurLevelStateManagerV2.Instance.fsm == null || CurLevelStateManagerV2.Instance.fsm.curStateName != "Ready"); i++)
+            Player.Step();
+        GetArenaEnemyRequest enemy = ReadRequest<GetArenaEnemyRequest>(78);
+        Assert.Equal((20001L, 55), (enemy.id, enemy.defRank));
+        BattleRole bea = new BattleRole() { name = "Bea", ship = new ShipUnit() { id = 19502, level = 1, morale = 50 } };
+        bea.unit.Add(new BattleUnit() { pos = 0, soulId = 3101 });
+        Reply(2078, new GetArenaEnemyResponse() { result = ArenaResult.ARENA_SUCCESS, defer = bea });
+        Assert.Single(DataPool.shareFightData.enemyBattleUnits);
+
+        // Two souls placed; the fight button shows the line-up, its fight button sends the attack request (73).
+        DataPool.shareFightData.persistentData.ResetAllMarixUnit();
+        DataPool.shareFightData.persistentData.SetMatrixUnit(0, 0, 501, 3101);
+        DataPool.shareFightData.persistentData.SetMatrixUnit(1, 0, 502, 5103);
+        DataPool.shareFightData.persistentData.modelData._curSelectMotherShip = 8;
+        SelectHeroPanel ready = (SelectHeroPanel)Panel(PANEL_ID.SelectHeroPanel);
+        UICamera.Click(ready.startFightBtn);
+        UICamera.Click(Btn(ready, "btn_fighting"));
+        Player.Step();
+        ConfirmPanel confirm = Last<ConfirmPanel>();
+        if (confirm != null) UICamera.Click(confirm.btnOK);
+        AtkArenaRequest atk = ReadRequest<AtkArenaRequest>(73);
+        Assert.Equal((20001L, 55, 0, "501,502,0,0,0,0,0,0,0", 8L), (atk.id, atk.defRank, atk.forceAtk, atk.matrix, atk.rsId));
+
+        // The attack reply carries both sides; the fight runs out its 3 s and the end scene reports an arena battle;
+        // its reply opens the arena's result panel.
+        Battle btl = new Battle() { seconds = 3, atker = new BattleRole() { ship = new ShipUnit() { id = 19502, level = 1, morale = 50 } }, defer = bea };
+        btl.atker.unit.Add(new BattleUnit() { pos = 0, soulId = 3101 });
+        btl.atker.unit.Add(new BattleUnit() { pos = 1, soulId = 5103 });
+        Reply(2073, new AtkArenaResponse() { battle = btl });
+        Assert.Equal("ShipFight", CurLevelStateManagerV2.Instance.fsm.curStateName);
+        PanelUnit carrier = Panel(PANEL_ID.CarrierBattleResultsPanel);
+        for (int i = 0; i < 30 * 30 && !carrier.isVisable; i++)
+            Player.Step();
+        UICamera.Click(carrier.mRoot.transform.Find("GotoButton").gameObject);
+        for (int i = 0; i < 30 * 150 && CurLevelStateManagerV2.Instance.fsm.curStateName != "End"; i++)
+            Player.Step();
+        Player.Step(30 * 3);
+        Assert.Equal(BattleType.BATTLE_ARENA, ReadRequest<BattleFinishRequest>(62).type);
+        Reply(2062, new BattleFinishResponse() { type = BattleType.BATTLE_ARENA, win = 1, reward = new BattleReward() });
+        Player.Step(30);
+        Assert.True(Panel(PANEL_ID.ArenaWinPanel).isVisable);
         Close();
     }
 
