@@ -141,4 +141,66 @@ public class ModeJobsTests
         Assert.Equal(GameTools.GetErrCodeText(8061, ticket), LastTip());
         Close();
     }
+
+    // Job 44: btnMorra asks whether morra is open (214); open, the morra panel shows, asks for the role's record
+    // (210) and lists the role's souls to pick from; three picked and the match asked for (211, type 0, their db
+    // ids), a matched opponent's three units are kept and the PK panel opens.
+    [Fact]
+    public void MorraOpensFromTheHubAndMatchesThreeHeroes()
+    {
+        EnterMainScene(Soul(501, 3101), Soul(502, 5103), Soul(503, 3303));
+        UICamera.Click(HubButton("btnMorra"));
+        ReadRequest(214);
+        Reply(2214, new GetFistOpenStateResponse() { open = 1 });
+        Assert.True(Panel(PANEL_ID.MORRAPANEL).isVisable);
+        MorraPanel morra = MorraPanel.instance;
+        ReadRequest(210);
+        Reply(2210, new GetFistInfoResponse() { wins = 5, equal = 2, fails = 3, fist_num = 4 });
+        Assert.Equal(("5/2/3", "4"), (morra.labPerformance.text, morra.labMorraNums.text));
+        Assert.Equal(3, morra.mGrid.transform.childCount);
+
+        for (int i = 0; i < 3; i++)
+            Singleton<CurMorraManager>.Instance.GetPkLeftPlayerData(i).dbID = 501 + i;
+        morra.OnMatch();
+        MatchFistRequest match = ReadRequest<MatchFistRequest>(211);
+        Assert.Equal((0, "501,502,503"), (match.type, match.matrix));
+        MatchFistResponse matched = new MatchFistResponse() { result = RelaxResult.RELAX_FIST_MATCHED, fister = new FistUnit() { name = "Bea" } };
+        for (int i = 0; i < 3; i++)
+            matched.fister.unit.Add(new com.torlebex.xxjn.proto.MatrixUnit() { soulId = 3101, pos = i, level = 9, quality = 1 });
+        Reply(2211, matched);
+        Assert.Equal("Bea", Singleton<CurMorraManager>.Instance.pkOppositeData.name);
+        Assert.Equal(3, Singleton<CurMorraManager>.Instance.pkOppositeData.morraMatrix.Count);
+        Assert.True(Panel(PANEL_ID.MainScene_MORRAPKPANEL).isVisable);
+        Close();
+    }
+
+    // Morra closed: the tip (3067) names the next opening, the first of the even-placed times still ahead today,
+    // or tomorrow's first once all are past. No tries left: matching only tips (175). The throw rule: own minus
+    // the opponent's at -1 or 2 loses (Fist 1, Cloth 2, Scissor 3), anything else does not.
+    [Fact]
+    public void MorraClosedTipsTheNextOpeningAndTheThrowRule()
+    {
+        EnterMainScene();
+        System.DateTime now = GameTools.GetDateTimeFromServerTime();
+        System.DateTime hour = now.AddHours(1);
+        string ahead = string.Format("[[0,0,0],[0,0,1],[{0},{1},{2}],[{0},{1},{2}]]", hour.Hour, hour.Minute, hour.Second);
+        Reply(2214, new GetFistOpenStateResponse() { open = 0, interval = ahead });
+        Assert.Equal(GameTools.GetErrCodeText(3067, new[] { hour.ToString("HH:mm:ss") }), LastTip());
+        Assert.False(Panel(PANEL_ID.MORRAPANEL).isVisable);
+        Reply(2214, new GetFistOpenStateResponse() { open = 0, interval = "[[0,0,1],[0,0,2]]" });
+        Assert.Equal(GameTools.GetErrCodeText(3067, new[] { "00:00:01" }), LastTip());
+
+        Reply(2214, new GetFistOpenStateResponse() { open = 1 });
+        Reply(2210, new GetFistInfoResponse() { fist_num = 0 });
+        MorraPanel.instance.OnMatch();
+        Assert.Equal(GameTools.GetErrCodeText(175), LastTip());
+
+        CurMorraManager rule = Singleton<CurMorraManager>.Instance;
+        Assert.False(rule.GetMorraResult((int)MORRA.Fist, (int)MORRA.Cloth));
+        Assert.False(rule.GetMorraResult((int)MORRA.Scissor, (int)MORRA.Fist));
+        Assert.True(rule.GetMorraResult((int)MORRA.Cloth, (int)MORRA.Fist));
+        Assert.True(rule.GetMorraResult((int)MORRA.Fist, (int)MORRA.Scissor));
+        Assert.True(rule.GetMorraResult((int)MORRA.Cloth, (int)MORRA.Cloth));
+        Close();
+    }
 }
