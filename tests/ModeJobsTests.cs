@@ -29,6 +29,60 @@ public class ModeJobsTests
         return main;
     }
 
+    // The role's cache with the five tower opponents (a roler add replaces the whole profile).
+    static CacheUnit RoleWithTower()
+    {
+        CacheRoler ann = new CacheRoler() { nickname = "Ann", level = 12, vipLv = 3, exp = 50, is_active = 1, diamond = 300 };
+        for (int i = 0; i < 5; i++)
+        {
+            ArenaUnit floor = new ArenaUnit() { id = 30001 + i, name = "Floor" + (i + 1), level = (10 + 2 * i).ToString(), battlePower = "900" };
+            floor.unit.Add(new com.torlebex.xxjn.proto.MatrixUnit() { soulId = 5103, pos = 0 });
+            ann.tower.Add(floor);
+        }
+        return new CacheUnit() { optType = 1, roler = ann };
+    }
+
+    static void WaitForReady()
+    {
+        for (int i = 0; i < 30 * 20 && (CurLevelStateManagerV2.Instance.fsm == null || CurLevelStateManagerV2.Instance.fsm.curStateName != "Ready"); i++)
+            Player.Step();
+    }
+
+    // In the ready scene: two souls placed, the second ship chosen, the fight button (the line-up shows), its
+    // fight button and the confirmation asked below the level's minimum.
+    static void PlaceTwoSoulsAndFight()
+    {
+        DataPool.shareFightData.persistentData.ResetAllMarixUnit();
+        DataPool.shareFightData.persistentData.SetMatrixUnit(0, 0, 501, 3101);
+        DataPool.shareFightData.persistentData.SetMatrixUnit(1, 0, 502, 5103);
+        DataPool.shareFightData.persistentData.modelData._curSelectMotherShip = 8;
+        SelectHeroPanel ready = (SelectHeroPanel)Panel(PANEL_ID.SelectHeroPanel);
+        UICamera.Click(ready.startFightBtn);
+        UICamera.Click(Btn(ready, "btn_fighting"));
+        Player.Step();
+        ConfirmPanel confirm = Last<ConfirmPanel>();
+        if (confirm != null) UICamera.Click(confirm.btnOK);
+    }
+
+    // The attack reply (both sides, 3 s on the clock) as the server sends it; the ship fight, the armies' fight to
+    // its end and the end scene's finish request.
+    static BattleFinishRequest FightToFinish(int replyCode, System.Func<Battle, object> reply, BattleRole enemy)
+    {
+        Battle btl = new Battle() { seconds = 3, atker = new BattleRole() { ship = new ShipUnit() { id = 19502, level = 1, morale = 50 } }, defer = enemy };
+        btl.atker.unit.Add(new BattleUnit() { pos = 0, soulId = 3101 });
+        btl.atker.unit.Add(new BattleUnit() { pos = 1, soulId = 5103 });
+        Reply(replyCode, reply(btl));
+        Assert.Equal("ShipFight", CurLevelStateManagerV2.Instance.fsm.curStateName);
+        PanelUnit carrier = Panel(PANEL_ID.CarrierBattleResultsPanel);
+        for (int i = 0; i < 30 * 30 && !carrier.isVisable; i++)
+            Player.Step();
+        UICamera.Click(carrier.mRoot.transform.Find("GotoButton").gameObject);
+        for (int i = 0; i < 30 * 150 && CurLevelStateManagerV2.Instance.fsm.curStateName != "End"; i++)
+            Player.Step();
+        Player.Step(30 * 3);
+        return ReadRequest<BattleFinishRequest>(62);
+    }
+
     // Opens the arena from the hub as the fight door's tab (the role reply carries the chapter-star list the door
     // reads) and answers its main request.
     static MainScene_ArenaInitShowPanel OpenArena(GetArenaMainResponse main)
@@ -63,8 +117,7 @@ public class ModeJobsTests
         UICamera.Click(rows.GetChild(0).Find("tiaozhanB").gameObject);
         ReadyFightModel model = DataPool.shareFightData.readyFightModel;
         Assert.Equal((2, 20001L, 55, 3101), (model.battleType, model.arena_atkId, model.arena_rankNo, model.enemyMatrix[0].soulId));
-        for (int i = 0; i < 30 * 20 && (CurLevelStateManagerV2.Instance.fsm == null || CurLevelStateManagerV2.Instance.fsm.curStateName != "Ready"); i++)
-            Player.Step();
+        WaitForReady();
         GetArenaEnemyRequest enemy = ReadRequest<GetArenaEnemyRequest>(78);
         Assert.Equal((20001L, 55), (enemy.id, enemy.defRank));
         BattleRole bea = new BattleRole() { name = "Bea", ship = new ShipUnit() { id = 19502, level = 1, morale = 50 } };
@@ -72,35 +125,10 @@ public class ModeJobsTests
         Reply(2078, new GetArenaEnemyResponse() { result = ArenaResult.ARENA_SUCCESS, defer = bea });
         Assert.Single(DataPool.shareFightData.enemyBattleUnits);
 
-        // Two souls placed; the fight button shows the line-up, its fight button sends the attack request (73).
-        DataPool.shareFightData.persistentData.ResetAllMarixUnit();
-        DataPool.shareFightData.persistentData.SetMatrixUnit(0, 0, 501, 3101);
-        DataPool.shareFightData.persistentData.SetMatrixUnit(1, 0, 502, 5103);
-        DataPool.shareFightData.persistentData.modelData._curSelectMotherShip = 8;
-        SelectHeroPanel ready = (SelectHeroPanel)Panel(PANEL_ID.SelectHeroPanel);
-        UICamera.Click(ready.startFightBtn);
-        UICamera.Click(Btn(ready, "btn_fighting"));
-        Player.Step();
-        ConfirmPanel confirm = Last<ConfirmPanel>();
-        if (confirm != null) UICamera.Click(confirm.btnOK);
+        PlaceTwoSoulsAndFight();
         AtkArenaRequest atk = ReadRequest<AtkArenaRequest>(73);
         Assert.Equal((20001L, 55, 0, "501,502,0,0,0,0,0,0,0", 8L), (atk.id, atk.defRank, atk.forceAtk, atk.matrix, atk.rsId));
-
-        // The attack reply carries both sides; the fight runs out its 3 s and the end scene reports an arena battle;
-        // its reply opens the arena's result panel.
-        Battle btl = new Battle() { seconds = 3, atker = new BattleRole() { ship = new ShipUnit() { id = 19502, level = 1, morale = 50 } }, defer = bea };
-        btl.atker.unit.Add(new BattleUnit() { pos = 0, soulId = 3101 });
-        btl.atker.unit.Add(new BattleUnit() { pos = 1, soulId = 5103 });
-        Reply(2073, new AtkArenaResponse() { battle = btl });
-        Assert.Equal("ShipFight", CurLevelStateManagerV2.Instance.fsm.curStateName);
-        PanelUnit carrier = Panel(PANEL_ID.CarrierBattleResultsPanel);
-        for (int i = 0; i < 30 * 30 && !carrier.isVisable; i++)
-            Player.Step();
-        UICamera.Click(carrier.mRoot.transform.Find("GotoButton").gameObject);
-        for (int i = 0; i < 30 * 150 && CurLevelStateManagerV2.Instance.fsm.curStateName != "End"; i++)
-            Player.Step();
-        Player.Step(30 * 3);
-        Assert.Equal(BattleType.BATTLE_ARENA, ReadRequest<BattleFinishRequest>(62).type);
+        Assert.Equal(BattleType.BATTLE_ARENA, FightToFinish(2073, btl => new AtkArenaResponse() { battle = btl }, bea).type);
         Reply(2062, new BattleFinishResponse() { type = BattleType.BATTLE_ARENA, win = 1, reward = new BattleReward() });
         Player.Step(30);
         Assert.True(Panel(PANEL_ID.ArenaWinPanel).isVisable);
@@ -201,6 +229,102 @@ public class ModeJobsTests
         Assert.True(rule.GetMorraResult((int)MORRA.Cloth, (int)MORRA.Fist));
         Assert.True(rule.GetMorraResult((int)MORRA.Fist, (int)MORRA.Scissor));
         Assert.True(rule.GetMorraResult((int)MORRA.Cloth, (int)MORRA.Cloth));
+        Close();
+    }
+
+    static GetTowerMainResponse TowerMain(int towerId, int passed, string treasureEvent)
+    {
+        return new GetTowerMainResponse() { towerId = towerId, passed = passed, towerResetNum = 1, canCodifyDifficulty = 1, cheerNum = 2,
+            battled = "{}", downPropertyValue = "{}", enemyBattled = "{}", treasureEvent = treasureEvent };
+    }
+
+    // Opens the tower from the hub's campaign button, the fight door's third tab, and answers its main request.
+    static TowerInitPanel OpenTower(GetTowerMainResponse main)
+    {
+        EnterMainScene(RoleWithTower(), Ship, Soul(501, 3101), Soul(502, 5103));
+        client.BaseStream.ReadTimeout = 10000;
+        Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";
+        UICamera.Click(HubButton("chuzhengB"));
+        Click("MainScene/FightDoor(Clone)/bottom/ScrollBottom/Grid/2");
+        ReadRequest(90);
+        Reply(2090, main);
+        Player.Step(3);
+        return (TowerInitPanel)Panel(PANEL_ID.TowerInitShowPanel);
+    }
+
+    // Job 40: the tower's main reply draws one floor per cfg_ntower row, the current one (2) open to a challenge;
+    // its report shows the floor's opponent from the role's tower list, whose fight goes through the pipeline: the
+    // enemy request (97), the attack (91) with the formation and ship, the finish request of a tower battle.
+    [Fact]
+    public void TowerDrawsItsFloorsAndFightsTheCurrentOne()
+    {
+        TowerInitPanel tower = OpenTower(TowerMain(2, 0, ""));
+        Assert.Equal(5, tower.towers.Count);
+        Transform floor2 = tower.towers.Find(t => t.towerNodeModel.id == 2).transform.Find("TowerState");
+        Assert.Equal("Stage 02", floor2.Find("name").GetComponent<UILabel>().text);
+        Assert.True(floor2.GetComponent<Collider>().enabled);
+        Assert.False(tower.towers.Find(t => t.towerNodeModel.id == 3).transform.Find("TowerState").GetComponent<Collider>().enabled);
+        Assert.True(tower.towers.Find(t => t.towerNodeModel.id == 1).transform.Find("TowerState/passSign").gameObject.activeSelf);
+
+        UICamera.Click(floor2.gameObject);
+        BatteleScene_AreanUnitReport report = (BatteleScene_AreanUnitReport)Panel(PANEL_ID.BatteleScene_AreanUnitReport);
+        Assert.Equal("Floor2", report.mRoot.transform.Find("bg/name").GetComponent<UILabel>().text);
+        UICamera.Click(report.mRoot.transform.Find("bg/StarFight").gameObject);
+        Assert.Equal((4, 5103), (DataPool.shareFightData.readyFightModel.battleType, DataPool.shareFightData.readyFightModel.enemyMatrix[0].soulId));
+
+        WaitForReady();
+        ReadRequest(97);
+        BattleRole floor = new BattleRole() { name = "Floor2", ship = new ShipUnit() { id = 19502, level = 1, morale = 50 } };
+        floor.unit.Add(new BattleUnit() { pos = 0, soulId = 5103 });
+        Reply(2097, new GetTowerEnemyResponse() { result = TowerResult.TOWER_SUCCESS, defer = floor });
+        Assert.Single(DataPool.shareFightData.enemyBattleUnits);
+        PlaceTwoSoulsAndFight();
+        AtkTowerRequest atk = ReadRequest<AtkTowerRequest>(91);
+        Assert.Equal(("501,502,0,0,0,0,0,0,0", 8L), (atk.matrix, atk.rsId));
+        Assert.Equal(BattleType.BATTLE_TOWER, FightToFinish(2091, btl => new AtkTowerResponse() { battle = btl }, floor).type);
+        Close();
+    }
+
+    // A floor's state from the main reply: below the current floor passed with its box opened; the current one
+    // open (passed 0), passed with the box to open (1), or opened with or without its treasure events (2, "3,7");
+    // above it locked. The reset dialog sends the difficulty picked (93); the difficulty change (99) tips the new
+    // one; below the level of const 43 the change only tips the const; once changed, the button takes no click.
+    [Fact]
+    public void TowerFloorStatesResetAndDifficulty()
+    {
+        var cases = new (int passed, string events, TowerNodeModel.CurState state)[] {
+            (0, "", TowerNodeModel.CurState.isUnlock_NoPass), (1, "", TowerNodeModel.CurState.isUnlock_Pass_NoOpenBox),
+            (2, "", TowerNodeModel.CurState.isUnlock_Pass_OpenBox_NoEvent), (2, "3,7", TowerNodeModel.CurState.isUnlock_Pass_OpenBox_HasEvent) };
+        foreach (var c in cases)
+        {
+            GetTowerMainResponse main = TowerMain(3, c.passed, c.events);
+            Assert.Equal(TowerNodeModel.CurState.isUnlock_Pass_OpenBox_NoEvent, Util.SpawnTowerNodeState(main, 2).curState);
+            Assert.Equal(c.state, Util.SpawnTowerNodeState(main, 3).curState);
+            Assert.Equal(TowerNodeModel.CurState.islock, Util.SpawnTowerNodeState(main, 4).curState);
+        }
+        Assert.Equal(new[] { 3, 7 }, Util.SpawnTowerNodeState(TowerMain(3, 2, "3,7"), 3).eventId);
+
+        TowerInitPanel tower = OpenTower(TowerMain(2, 0, ""));
+        UICamera.Click(tower.resetBtn);
+        Assert.True(tower.reset_panel.activeSelf);
+        Player.Step();
+        Tower_Reset reset = tower.reset_panel.GetComponent<Tower_Reset>();
+        UICamera.Click(reset.sureBtn);
+        Assert.Equal(0, ReadRequest<ResetTowerRequest>(93).difficulty);
+
+        Singleton<DataPool>.Instance.roleInfo.level = 11;
+        UICamera.Click(tower.upDiffBtn);
+        Assert.Equal(StaticDataPool.configConstPool.GetCfgConstVo(43).desc, LastTip());
+        Singleton<DataPool>.Instance.roleInfo.level = 12;
+        UICamera.Click(tower.upDiffBtn);
+        Assert.True(tower.reset_diff_panel.activeSelf);
+        Player.Step();
+        UICamera.Click(tower.reset_diff_panel.GetComponent<Tower_Change_Difficulty>().sureBtn);
+        ReadRequest(99);
+        Reply(2099, new ModifyDifficultyResponse() { difficulty = 1, canCodifyDifficulty = 0 });
+        Assert.Equal(GameTools.GetErrCodeText(8038, GameTools.GetErrCodeText(8076)), LastTip());
+        Assert.False(tower.reset_diff_panel.activeSelf);
+
         Close();
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for Unity's Resources and TextAsset (the engine is not rebuilt here): text assets are read from
 // <Player.ResourcesRoot>/<path>.txt|.json|.bytes; a prefab no file holds is a blank placeholder GameObject (its
 // <path>.view.json, where there is one, names the objects its fields hold and, under "+object", the scripts an object
-// carries), and a sprite, texture, clip or material is a blank object of its type.
+// carries), a ScriptableObject asset takes its fields from <path>.asset.json where there is one, and a sprite, texture,
+// clip or material is a blank object of its type.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -77,6 +78,14 @@ namespace UnityEngine
                 go.AddViewComponents();
                 if (type == typeof(Object) || type == typeof(GameObject)) return go;
                 return go.GetComponent(type);
+            }
+            // A ScriptableObject asset's fields, where <path>.asset.json holds them.
+            string assetFile = Path.Combine(Player.ResourcesRoot, path + ".asset.json");
+            if (typeof(ScriptableObject).IsAssignableFrom(type) && File.Exists(assetFile))
+            {
+                Object asset = (Object)System.Text.Json.JsonSerializer.Deserialize(File.ReadAllText(assetFile), type, new System.Text.Json.JsonSerializerOptions() { IncludeFields = true });
+                asset.name = name;
+                return asset;
             }
             if (type.IsAbstract) return null;
             Object blank = (Object)Activator.CreateInstance(type, true);
