@@ -327,4 +327,48 @@ public class ModeJobsTests
 
         Close();
     }
+
+    // Job 41: the fight door's fourth tab lists the chapter's expeditions from cfg_expedition (the first open, its
+    // stage cleared; the second locked behind stage 102); the first one's ready panel refuses to start with no
+    // heroine placed (8099); with two placed (as the choosing panel sets them) and the rented ship it sends the
+    // start request (125); the server's cache adds the expedition, and its reply closes the ready panel and shows
+    // the expedition under way.
+    [Fact]
+    public void ExpeditionListsItsMissionsAndStartsOne()
+    {
+        EnterMainScene(Soul(501, 3101), Soul(502, 5103));
+        Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";
+        UICamera.Click(HubButton("chuzhengB"));
+        Click("MainScene/FightDoor(Clone)/bottom/ScrollBottom/Grid/3");
+        Player.Step(3);
+        ExpeditionPanel list = (ExpeditionPanel)Panel(PANEL_ID.ExpeditionPanel);
+        ExpeditionItem first = list.basePanel.cell[0].GetComponent<ExpeditionItem>();
+        ExpeditionItem second = list.basePanel.cell[1].GetComponent<ExpeditionItem>();
+        Assert.Equal(("00:30:00", true), (first.timeLab.text, first.attackBtn.gameObject.activeSelf));
+        Assert.False(second.attackBtn.gameObject.activeSelf);
+        Assert.True(second.lockImg.gameObject.activeSelf);
+
+        UICamera.Click(first.attackBtn.gameObject);
+        ExpeditionReadyPanel ready = (ExpeditionReadyPanel)Panel(PANEL_ID.ExpeditionReadyPanel);
+        Assert.True(ready.isVisable);
+        UICamera.Click(Btn(ready, "attackBtn"));
+        Assert.Equal(GameTools.GetErrCodeText(8099), LastTip());
+
+        ExpeditionModel model = Singleton<DataPool>.Instance.expeditionModel;
+        model.setExpeditionHeroList(1, Singleton<DataPool>.Instance.herosDic[501]);
+        model.setExpeditionHeroList(2, Singleton<DataPool>.Instance.herosDic[502]);
+        model.isRentShip = true;
+        UICamera.Click(Btn(ready, "attackBtn"));
+        StartExpeditionRequest start = ReadRequest<StartExpeditionRequest>(125);
+        Assert.Equal((1, 0L, 501L, 502L, 0L), (start.expeditionId, start.shipDbId, start.soulDbId1, start.soulDbId2, start.soulDbId3));
+
+        CacheResponse cache = new CacheResponse() { tm = 1767230000 };
+        cache.cache.Add(new CacheUnit() { optType = 1, expedition = new CacheExpedition() { expeditionDbId = 900, expeditionId = 1, startTime = (int)Singleton<DataPool>.Instance.GetServerTime() } });
+        Reply(2015, cache);
+        Reply(2125, new StartExpeditionRequest());
+        Assert.False(ready.isVisable);
+        Assert.True(first.attackingBtn.gameObject.activeSelf);
+        Assert.False(first.attackBtn.gameObject.activeSelf);
+        Close();
+    }
 }

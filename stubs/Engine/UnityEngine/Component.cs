@@ -68,12 +68,15 @@ namespace UnityEngine
 
         // On a placeholder, the public and [SerializeField] fields of engine-object types are filled with blank
         // placeholders named after the field (arrays: 64 of them, "field[i]"), as if the prefab held them. The
-        // components of those placeholders are filled in turn, down to Player.placeholderDepth.
+        // components of those placeholders are filled in turn, down to Player.placeholderDepth; below it, the fields a
+        // view names.
         internal void FillFields(int depth)
         {
-            if (depth >= Player.placeholderDepth) return;
             Dictionary<string, string[]> view = null;
             for (Transform p = transform; p != null && view == null; p = p.parent) view = p.gameObject.view;
+            // Past the placeholder depth only the fields a view names are filled.
+            bool deep = depth >= Player.placeholderDepth;
+            if (deep && view == null) return;
             // Only the game's own classes: a stand-in component's fields are its own business.
             for (Type t = GetType(); t.Assembly != typeof(Component).Assembly; t = t.BaseType)
             {
@@ -84,6 +87,7 @@ namespace UnityEngine
                     object v = f.GetValue(this);
                     string[] names = null;
                     if (view != null) view.TryGetValue(f.Name, out names);
+                    if (deep && names == null) continue;
                     if (ft.IsArray && IsFillable(ft.GetElementType()))
                     {
                         // An array the code made already keeps its length; its empty slots are filled. The view names them.
