@@ -13,14 +13,15 @@ public static class Program
 {
     // The scene table: per Unity scene, the first-commit components its objects hold for the code to go on (each on
     // an object of its own; the art of the scene is missing, so each object is a placeholder). PlatformScene holds
-    // the GameMain object; fight_LogicV2 also holds the UI camera the end state turns back on.
+    // the GameMain object; fight_LogicV2 also holds the UI camera the end state turns back on; BossScene_Logic the boss
+    // camera, 2D root and boss stand the boss code finds by name ("name=type") and the UI root of its camera.
     static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>()
     {
         { "PreLoadScene", new[] { "LoadingPanelV2" } },
         { "Main", new[] { "TriggerGameState" } },
         { "fight_LogicV2", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurLevelManager", "UnityEngine.Camera" } },
         { "startPlot", new[] { "TriggerGameState", "CurNewBattleGuideManager" } },
-        { "BossScene_Logic", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurBossManager" } },
+        { "BossScene_Logic", new[] { "TriggerGameState", "MainView=UnityEngine.Camera", "2DUI=UnityEngine.Transform", "BossP&S=UnityEngine.Transform", "UIRoot", "com.lorlatra.battlemodule.CurBossManager" } },
         { "guild_fight", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurGuildFightManager" } },
     };
 
@@ -37,8 +38,11 @@ public static class Program
         }
         string[] list;
         if (!scenes.TryGetValue(scene, out list)) return;
-        foreach (string typeName in list)
+        foreach (string entry in list)
         {
+            // "name=type": an object the code finds by its name.
+            string[] named = entry.Split('=');
+            string typeName = named[named.Length - 1];
             Type type = typeof(GameMain).Assembly.GetType(typeName) ?? typeof(Camera).Assembly.GetType(typeName);
             if (type == null)
             {
@@ -46,7 +50,7 @@ public static class Program
                 continue;
             }
             Component c = (Component)UnityEngine.Object.Instantiate(Resources.Load(scene + "/" + type.Name, type));
-            c.gameObject.name = type.Name;
+            c.gameObject.name = named.Length > 1 ? named[0] : type.Name;
             TriggerGameState trigger = c as TriggerGameState;
             if (trigger != null) trigger.levelName = scene;
         }

@@ -29,10 +29,10 @@ public class ModeJobsTests
         return main;
     }
 
-    // The role's cache with the five tower opponents (a roler add replaces the whole profile).
+    // The role's cache with its avatar and the five tower opponents (a roler add replaces the whole profile).
     static CacheUnit RoleWithTower()
     {
-        CacheRoler ann = new CacheRoler() { nickname = "Ann", level = 12, vipLv = 3, exp = 50, is_active = 1, diamond = 300 };
+        CacheRoler ann = new CacheRoler() { nickname = "Ann", level = 12, vipLv = 3, exp = 50, is_active = 1, diamond = 300, avatarId = 3101 };
         for (int i = 0; i < 5; i++)
         {
             ArenaUnit floor = new ArenaUnit() { id = 30001 + i, name = "Floor" + (i + 1), level = (10 + 2 * i).ToString(), battlePower = "900" };
@@ -369,6 +369,50 @@ public class ModeJobsTests
         Assert.False(ready.isVisable);
         Assert.True(first.attackingBtn.gameObject.activeSelf);
         Assert.False(first.attackBtn.gameObject.activeSelf);
+        Close();
+    }
+
+    static GetBossMainResponse BossMain(int killPoint)
+    {
+        GetBossMainResponse main = new GetBossMainResponse() { killPoint = killPoint, morale = 20, reviveCd = 0, freePeekNum = 1 };
+        main.roles.Add(new WbRoleUnit() { rid = 10086, opt = 1, avatarId = 3101, name = "Ann" });
+        main.roles.Add(new WbRoleUnit() { rid = 20001, opt = 1, avatarId = 5103, name = "Bea" });
+        return main;
+    }
+
+    // Job 43: the hub's boss button switches to the boss state, whose scene (BossScene_Logic in the host's table)
+    // starts the boss manager: the boss ready scene and the boss main request (220). Roles present and kill points
+    // under const 86: the ready state and the hero selection panel with the day's boss and the morale. Attacking
+    // with an empty formation only tips (1053) and stays ready. A main reply arriving outside the boss state is
+    // dropped.
+    [Fact]
+    public void WorldBossEntersTheReadyStateAndChecksTheFormation()
+    {
+        EnterMainScene(RoleWithTower(), Soul(501, 3101));
+        UICamera.Click(HubButton("boss"));
+        for (int i = 0; i < 30 * 10 && CurBossManager.current == null; i++)
+            Player.Step();
+        Assert.Equal("BossStart", Singleton<GameStateManager>.Instance.fsm.curStateName);
+        Assert.IsType<BossReadyFightScene>(Singleton<SceneMgr>.Instance.current);
+        ReadRequest(220);
+        Reply(2220, BossMain(0));
+        Player.Step();
+        Assert.Equal(BossCurLevelState.ready, CurBossManager.current.curLevelState);
+        BossSelectHeroPanelV2 select = Panel(PANEL_ID.BossSelectHeroPanelV2).mRoot.GetComponent<BossSelectHeroPanelV2>();
+        Assert.Equal("20", select.labMorale.text);
+        Assert.Equal(StaticDataPool.staticWorldBossDetailVoPool.GetVoData(Singleton<DataPool>.Instance.armyMgr.idBossDay).boss_name, select.labBossName.text);
+
+        DataPool.shareFightData.persistentData.ResetAllMarixUnit();
+        UICamera.Click(select.transform.Find("bottomRight/startFightBtn").gameObject);
+        Assert.Equal(GameTools.GetErrCodeText(1053), LastTip());
+        Assert.Equal(BossCurLevelState.ready, CurBossManager.current.curLevelState);
+        Close();
+
+        // Late: in the hub the boss main reply changes nothing.
+        EnterMainScene();
+        int kills = Singleton<DataPool>.Instance.armyMgr.nKillPoint;
+        Reply(2220, BossMain(kills + 5));
+        Assert.Equal(kills, Singleton<DataPool>.Instance.armyMgr.nKillPoint);
         Close();
     }
 }
