@@ -267,7 +267,7 @@ public class EventChallengPanel : PanelUnit {
         {
             EventItem item = mRoot.transform.Find("bg/Levels/" + i).GetComponent<EventItem>();
             if (item)
-                item.InitModel(Singleton<EventModel>.Instance.units[i]);
+                item.InitModel(new object[] { Singleton<EventModel>.Instance.units[i] });
 
             // A double-drop marker is created only once per level node and then reused. The list
             // only collects markers created during this call, so markers that already existed are

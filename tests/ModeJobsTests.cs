@@ -415,4 +415,51 @@ public class ModeJobsTests
         Assert.Equal(kills, Singleton<DataPool>.Instance.armyMgr.nKillPoint);
         Close();
     }
+
+    // Job 38: at level 15 the fight door's second tab opens the event challenge; the first chapter open today is
+    // picked and its main request (80) sent; the reply's units fill the level rows; a challenge with no attempts
+    // left only tips (8119); with attempts it asks for the level's enemy (84), whose reply takes the fight model:
+    // battle type 3, the event's map (const 76), the blocked positions and the soul types not disabled.
+    [Fact]
+    public void EventChallengeShowsItsLevelsAndChallengesOne()
+    {
+        CacheUnit role = RoleWithTower();
+        role.roler.level = 15;
+        EnterMainScene(role, Soul(501, 3101));
+        Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";
+        UICamera.Click(HubButton("chuzhengB"));
+        Click("MainScene/FightDoor(Clone)/bottom/ScrollBottom/Grid/1");
+        Player.Step(3);
+        EventChallengPanel panel = (EventChallengPanel)Panel(PANEL_ID.EventChallengPanel1);
+        Assert.True(panel.isVisable);
+        int chapter = ReadRequest<GetEventMainRequest>(80).event_id;
+        Assert.Equal(chapter, Singleton<EventModel>.Instance.eventId);
+
+        GetEventMainResponse main = new GetEventMainResponse() { atk_num = 0, next_supply_atk_num = 1, supply_time = "[12, 18]", point = 40, open_box = "[1]", title = 1 };
+        main.unit.Add(new EventUnit() { difficult = 2, reward_point = 20, disable_soul_type = "[2,5]", disable_matrix = "[0,1,0,0,0,0,0,0,0]" });
+        main.unit.Add(new EventUnit() { difficult = 1, reward_point = 10, disable_soul_type = "[]", disable_matrix = "[0,0,0,0,0,0,0,0,0]" });
+        Reply(2080, main);
+        Assert.Equal(new[] { 1, 2 }, Singleton<EventModel>.Instance.units.ConvertAll(u => u.difficult).ToArray());
+        Assert.Equal(new System.Collections.Generic.List<int>() { 12, 18 }, Singleton<EventModel>.Instance.supplyTime);
+        EventItem hard = panel.mRoot.transform.Find("bg/Levels/1").GetComponent<EventItem>();
+        Assert.Equal(2, hard.eventUnit.difficult);
+        Player.Step();
+
+        UICamera.Click(hard.btnChalleng);
+        Assert.Equal(GameTools.GetErrCodeText(8119), LastTip());
+        Singleton<EventModel>.Instance.atkNum = 3;
+        UICamera.Click(hard.btnChalleng);
+        GetEventEnemyRequest ask = ReadRequest<GetEventEnemyRequest>(84);
+        Assert.Equal((chapter, 2), (ask.event_id, ask.difficult));
+        BattleRole enemy = new BattleRole() { name = "Raid", ship = new ShipUnit() { id = 19502, level = 1 } };
+        enemy.unit.Add(new BattleUnit() { pos = 4, soulId = 3303 });
+        Reply(2084, new GetEventEnemyResponse() { result = EventResult.EVENT_SUCCESS, defer = enemy });
+        ReadyFightModel model = DataPool.shareFightData.readyFightModel;
+        Assert.Equal((3, 2, 20, "1,"), (model.battleType, model.event_diff, model.event_reward_point, model.pos_lock));
+        Assert.Equal(GameTools.GetConstForClientValue(76), model.mapIndex);
+        Assert.Equal(new[] { 1, 3, 4, 6, 7 }, model.allowedSoulTypes.ToArray());
+        Assert.Equal((4, 3303), (model.enemyMatrix[0].pos, model.enemyMatrix[0].soulId));
+        Assert.Equal("fightStart", Singleton<GameStateManager>.Instance.fsm.curStateName);
+        Close();
+    }
 }

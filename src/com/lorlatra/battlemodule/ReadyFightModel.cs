@@ -72,7 +72,6 @@ namespace com.lorlatra.battlemodule
         /// <summary>从自己的机娘里选出类型在 soulTypes 中的，作为可上阵列表。</summary>
         public void SetSelectHeroList(List<int> soulTypes)
         {
-            allowedSoulTypes = soulTypes;
             _curSelectHeroList.Clear();
             _curSelectHeroInfosList.Clear();
             foreach (CacheSoul soul in Singleton<DataPool>.Instance.herosDic.Values)
