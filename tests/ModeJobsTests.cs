@@ -462,4 +462,40 @@ public class ModeJobsTests
         Assert.Equal("fightStart", Singleton<GameStateManager>.Instance.fsm.curStateName);
         Close();
     }
+
+    // Job 42: at level 20 junshiB opens the forces-war panel, which asks for the war's main data (501); the reply's
+    // scores and both teams' five ships fill it (own team red: own score left, its share on the slider). The enemy
+    // flagship cannot be attacked before the four ships it relies on (cfg_military_forces_war_ship) are taken
+    // (1068); an enemy ship can: the target request (502) names it. Below level 20 the button only tips const 40.
+    [Fact]
+    public void ForcesWarShowsBothFleetsAndTargetsAShip()
+    {
+        CacheUnit role = RoleWithTower();
+        role.roler.level = 19;
+        EnterMainScene(role);
+        UICamera.Click(HubButton("junshiB"));
+        Assert.Equal(StaticDataPool.configConstPool.GetCfgConstVo(40).desc, LastTip());
+        Singleton<DataPool>.Instance.roleInfo.level = 20;
+        UICamera.Click(HubButton("junshiB"));
+        Player.Step();
+        MilitaryMainPanel war = Panel(PANEL_ID.MilitaryMainPanel).mRoot.GetComponent<MilitaryMainPanel>();
+        ReadRequest(501);
+        GetForcesWarMainResponse main = new GetForcesWarMainResponse() { score = 120, score_rank = 4, next_rank_score = 150, group_rank = 1, group_num = 2,
+            team = (int)MilitaryManager.EnumMilitaryGroup.RED, team_1_score = 300, team_2_score = 100 };
+        for (int i = 0; i < 5; i++)
+        {
+            main.team_1_ships.Add(new com.torlebex.xxjn.proto.ShipDat() { id = 100 + i, count = 3, ship_id = i + 1, team_id = 1 });
+            main.team_2_ships.Add(new com.torlebex.xxjn.proto.ShipDat() { id = 200 + i, count = 3, ship_id = i + 1, team_id = 2 });
+        }
+        Reply(2501, main);
+        Assert.Equal(("120", "4", "300", "100"), (war.labScore.text, war.labScoreRank.text, war.labLeftScore.text, war.labRightScore.text));
+        Assert.Equal(0.75f, war.sliderScore.value, 3);
+        Assert.Equal(5, war.enemyMainShip.GetComponent<MilitaryShip>().ShipDat.ship_id);
+
+        UICamera.Click(war.enemyMainShip);
+        Assert.Equal(GameTools.GetErrCodeText(1068), LastTip());
+        UICamera.Click(war.enemyShip[1]);
+        Assert.Equal(2, ReadRequest<GetForcesWarAttackTargetRequest>(502).ship_id);
+        Close();
+    }
 }

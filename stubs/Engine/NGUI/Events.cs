@@ -352,18 +352,24 @@ public class UIProgressBar : MonoBehaviour
 {
     private float mValue = 1f;
 
-    public UIWidget foregroundWidget;
+    private UIWidget mForeground;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
-    /// <summary>A bar left without its fill takes the widget of its "Foreground" child, where NGUI's bar prefabs keep it.</summary>
-    private void Awake()
+    /// <summary>A bar left without its fill takes the widget of its "Foreground" child, where NGUI's bar prefabs keep it
+    /// (also before the bar's first activation).</summary>
+    public UIWidget foregroundWidget
     {
-        if (foregroundWidget == null)
+        get
         {
-            Transform fg = transform.Find("Foreground");
-            if (fg != null)
-                foregroundWidget = fg.GetComponent<UIWidget>();
+            if (mForeground == null)
+            {
+                Transform fg = transform.Find("Foreground");
+                if (fg != null)
+                    mForeground = fg.GetComponent<UIWidget>();
+            }
+            return mForeground;
         }
+        set { mForeground = value; }
     }
 
     /// <summary>0..1; a change runs onChange.</summary>
