@@ -172,7 +172,7 @@ public class ModeJobsTests
 
     // Job 44: btnMorra asks whether morra is open (214); open, the morra panel shows, asks for the role's record
     // (210) and lists the role's souls to pick from; three picked and the match asked for (211, type 0, their db
-    // ids), a matched opponent's three units are kept and the PK panel opens.
+    // ids), a matched opponent's three units are kept and the PK panel opens with both players' names.
     [Fact]
     public void MorraOpensFromTheHubAndMatchesThreeHeroes()
     {
@@ -198,7 +198,8 @@ public class ModeJobsTests
         Reply(2211, matched);
         Assert.Equal("Bea", Singleton<CurMorraManager>.Instance.pkOppositeData.name);
         Assert.Equal(3, Singleton<CurMorraManager>.Instance.pkOppositeData.morraMatrix.Count);
-        Assert.True(Panel(PANEL_ID.MainScene_MORRAPKPANEL).isVisable);
+        MorraPKPanel pk = Panel(PANEL_ID.MainScene_MORRAPKPANEL).mRoot.GetComponent<MorraPKPanel>();
+        Assert.Equal(("Ann", "Bea"), (pk.labLeftPlayerName.text, pk.labRightPlayerName.text));
         Close();
     }
 
