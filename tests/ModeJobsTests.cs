@@ -283,6 +283,9 @@ public class ModeJobsTests
         AtkTowerRequest atk = ReadRequest<AtkTowerRequest>(91);
         Assert.Equal(("501,502,0,0,0,0,0,0,0", 8L), (atk.matrix, atk.rsId));
         Assert.Equal(BattleType.BATTLE_TOWER, FightToFinish(2091, btl => new AtkTowerResponse() { battle = btl }, floor).type);
+        // The tower formation the fight saved stays with the role (other tests start from none): drop it.
+        DataPool pool = Singleton<DataPool>.Instance;
+        PersistentModel.Reset(pool.loginVo.player != null ? (object)pool.loginVo.player.playerId : "", pool.roleId, PersistentModel.GetIdentity(PersistentModel.Kind.Tower), PersistentModel.mName);
         Close();
     }
 
