@@ -13,15 +13,16 @@ public static class Program
 {
     // The scene table: per Unity scene, the first-commit components its objects hold for the code to go on (each on
     // an object of its own; the art of the scene is missing, so each object is a placeholder). PlatformScene holds
-    // the GameMain object; fight_LogicV2 also holds the UI camera the end state turns back on, and a UI root (the formation finds its camera under it).
-    // Main also holds the UI root 2DUI, a plain object that the code finds by name.
+    // the GameMain object; Main the UI root 2DUI, which the code finds by name ("name=type"); fight_LogicV2 also holds
+    // the UI camera the end state turns back on and a UI root (the formation finds its camera under it); BossScene_Logic
+    // the boss camera, 2D root and boss stand the boss code finds by name and the UI root of its camera.
     static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>()
     {
         { "PreLoadScene", new[] { "LoadingPanelV2" } },
-        { "Main", new[] { "TriggerGameState", "2DUI" } },
+        { "Main", new[] { "TriggerGameState", "2DUI=UnityEngine.Transform" } },
         { "fight_LogicV2", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurLevelManager", "UnityEngine.Camera", "UIRoot" } },
         { "startPlot", new[] { "TriggerGameState", "CurNewBattleGuideManager" } },
-        { "BossScene_Logic", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurBossManager" } },
+        { "BossScene_Logic", new[] { "TriggerGameState", "MainView=UnityEngine.Camera", "2DUI=UnityEngine.Transform", "BossP&S=UnityEngine.Transform", "UIRoot", "com.lorlatra.battlemodule.CurBossManager" } },
         { "guild_fight", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurGuildFightManager" } },
     };
 
@@ -38,21 +39,19 @@ public static class Program
         }
         string[] list;
         if (!scenes.TryGetValue(scene, out list)) return;
-        foreach (string typeName in list)
+        foreach (string entry in list)
         {
+            // "name=type": an object the code finds by its name.
+            string[] named = entry.Split('=');
+            string typeName = named[named.Length - 1];
             Type type = typeof(GameMain).Assembly.GetType(typeName) ?? typeof(Camera).Assembly.GetType(typeName);
-            if (type == null && typeName == "2DUI")
-            {
-                new GameObject(typeName);  // the UI root, which the code finds by name
-                continue;
-            }
             if (type == null)
             {
                 Debug.LogError("scene " + scene + ": " + typeName + " is not in the build");
                 continue;
             }
             Component c = (Component)UnityEngine.Object.Instantiate(Resources.Load(scene + "/" + type.Name, type));
-            c.gameObject.name = type.Name;
+            c.gameObject.name = named.Length > 1 ? named[0] : type.Name;
             TriggerGameState trigger = c as TriggerGameState;
             if (trigger != null) trigger.levelName = scene;
         }

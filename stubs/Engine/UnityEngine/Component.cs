@@ -68,7 +68,8 @@ namespace UnityEngine
 
         // On a placeholder, the public and [SerializeField] fields of engine-object types are filled with blank
         // placeholders named after the field (arrays: 64 of them, "field[i]"), as if the prefab held them. The
-        // components of those placeholders are filled in turn, down to Player.placeholderDepth.
+        // components of those placeholders are filled in turn, down to Player.placeholderDepth; below it, the fields a
+        // view names.
         internal void FillFields(int depth)
         {
             Dictionary<string, string[]> view = null;
@@ -81,8 +82,10 @@ namespace UnityEngine
                     FieldInfo fi = GetType().GetField(flag);
                     if (fi != null && fi.FieldType == typeof(bool)) fi.SetValue(this, true);
                 }
-            // An object whose scripts the view names is part of the prefab: its fields are filled at any depth.
-            if (depth >= Player.placeholderDepth && (view == null || !view.ContainsKey("+" + gameObject.name))) return;
+            // An object whose scripts the view names is part of the prefab: its fields are filled at any depth; past the
+            // placeholder depth, of the other objects only the fields a view names are filled.
+            bool deep = depth >= Player.placeholderDepth && (view == null || !view.ContainsKey("+" + gameObject.name));
+            if (deep && view == null) return;
             // Only the game's own classes: a stand-in component's fields are its own business.
             for (Type t = GetType(); t.Assembly != typeof(Component).Assembly; t = t.BaseType)
             {
@@ -94,6 +97,7 @@ namespace UnityEngine
                     string[] names = null;
                     // "object.field" names what the field of a script on that object holds, before "field" for all.
                     if (view != null && !view.TryGetValue(gameObject.name + "." + f.Name, out names)) view.TryGetValue(f.Name, out names);
+                    if (deep && names == null) continue;
                     // An object the view names is part of the prefab: the fields of its components count from the top again.
                     int d = names != null ? -1 : depth;
                     if (ft.IsArray && IsFillable(ft.GetElementType()))
