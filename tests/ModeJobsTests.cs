@@ -53,10 +53,12 @@ public class ModeJobsTests
     static void PlaceTwoSoulsAndFight()
     {
         DataPool.shareFightData.persistentData.ResetAllMarixUnit();
-        DataPool.shareFightData.persistentData.SetMatrixUnit(0, 0, 501, 3101);
-        DataPool.shareFightData.persistentData.SetMatrixUnit(1, 0, 502, 5103);
-        DataPool.shareFightData.persistentData.modelData._curSelectMotherShip = 8;
         SelectHeroPanel ready = (SelectHeroPanel)Panel(PANEL_ID.SelectHeroPanel);
+        // A tap on a soul of the list places it on the first free place of the formation.
+        HeroShipListPanel list = ready.heroListView.GetComponent<HeroShipListPanel>();
+        UICamera.Click(list.heroGirds.Find(g => g.dbId == 501).gameObject);
+        UICamera.Click(list.heroGirds.Find(g => g.dbId == 502).gameObject);
+        DataPool.shareFightData.persistentData.modelData._curSelectMotherShip = 8;
         UICamera.Click(ready.startFightBtn);
         UICamera.Click(Btn(ready, "btn_fighting"));
         Player.Step();
@@ -69,8 +71,8 @@ public class ModeJobsTests
     static BattleFinishRequest FightToFinish(int replyCode, System.Func<Battle, object> reply, BattleRole enemy)
     {
         Battle btl = new Battle() { seconds = 3, atker = new BattleRole() { ship = new ShipUnit() { id = 19502, level = 1, morale = 50 } }, defer = enemy };
-        btl.atker.unit.Add(new BattleUnit() { pos = 0, soulId = 3101 });
-        btl.atker.unit.Add(new BattleUnit() { pos = 1, soulId = 5103 });
+        btl.atker.unit.Add(new BattleUnit() { pos = 7, soulId = 3101 });
+        btl.atker.unit.Add(new BattleUnit() { pos = 4, soulId = 5103 });
         Reply(replyCode, reply(btl));
         Assert.Equal("ShipFight", CurLevelStateManagerV2.Instance.fsm.curStateName);
         PanelUnit carrier = Panel(PANEL_ID.CarrierBattleResultsPanel);
@@ -127,7 +129,7 @@ public class ModeJobsTests
 
         PlaceTwoSoulsAndFight();
         AtkArenaRequest atk = ReadRequest<AtkArenaRequest>(73);
-        Assert.Equal((20001L, 55, 0, "501,502,0,0,0,0,0,0,0", 8L), (atk.id, atk.defRank, atk.forceAtk, atk.matrix, atk.rsId));
+        Assert.Equal((20001L, 55, 0, "0,0,0,0,502,0,0,501,0", 8L), (atk.id, atk.defRank, atk.forceAtk, atk.matrix, atk.rsId));
         Assert.Equal(BattleType.BATTLE_ARENA, FightToFinish(2073, btl => new AtkArenaResponse() { battle = btl }, bea).type);
         Reply(2062, new BattleFinishResponse() { type = BattleType.BATTLE_ARENA, win = 1, reward = new BattleReward() });
         Player.Step(30);
@@ -281,7 +283,7 @@ public class ModeJobsTests
         Assert.Single(DataPool.shareFightData.enemyBattleUnits);
         PlaceTwoSoulsAndFight();
         AtkTowerRequest atk = ReadRequest<AtkTowerRequest>(91);
-        Assert.Equal(("501,502,0,0,0,0,0,0,0", 8L), (atk.matrix, atk.rsId));
+        Assert.Equal(("0,0,0,0,502,0,0,501,0", 8L), (atk.matrix, atk.rsId));
         Assert.Equal(BattleType.BATTLE_TOWER, FightToFinish(2091, btl => new AtkTowerResponse() { battle = btl }, floor).type);
         // The tower formation the fight saved stays with the role (other tests start from none): drop it.
         DataPool pool = Singleton<DataPool>.Instance;
