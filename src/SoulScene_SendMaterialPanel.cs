@@ -321,6 +321,7 @@ public class AKeyStrengthCostView : MonoBehaviour
         {
             case "OkB":
                 ///此处发送数据给服务器
+                Singleton<SoulCtrl>.Instance.oldEquipDetails.Clear();
                 for (int i = 0; i < heroModel.equipDetails.Length; i++)
                 {
                     if (heroModel.equipDetails[i].hasEquip)

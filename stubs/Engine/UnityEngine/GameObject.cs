@@ -86,6 +86,8 @@ namespace UnityEngine
             Dictionary<string, string[]> v = null;
             for (Transform p = m_transform; p != null && v == null; p = p.parent) v = p.gameObject.view;
             string[] types;
+            // Its "-" entry names the objects the prefab holds inactive (a dialog that the code opens).
+            if (v != null && v.TryGetValue("-", out types) && Array.IndexOf(types, name) >= 0) activeSelfValue = false;
             if (v != null && v.TryGetValue("/" + name, out types) && m_transform.childCount == 0)
                 foreach (string child in types)
                     m_transform.NewBlankChild(child);
