@@ -191,6 +191,19 @@ public class SocialJobsTests
         ChatBar line = chat.mRoot.transform.Find("shows/world").GetComponent<SubWorldChatShowPanel>().table.GetComponentInChildren<ChatBar>();
         Assert.StartsWith("Name #8050: ", line.txtName.text);
         Assert.EndsWith(" Cid Fair winds", line.txtName.text);
+        // A line from another player opens that player's info (270); not yet a friend: the apply button (271).
+        Player.Step();
+        UICamera.Click(line.SiLiaoBtn);
+        Assert.Equal(20001L, ReadRequest<GetRoleInfoRequest>(270).id);
+        Reply(2270, new GetRoleInfoResponse() { unit = new FriendInfoUnit() { id = 20001, name = "Cid", level = 30, battlePower = 9000, friendState = 3 } });
+        PanelUnit info = Panel(PANEL_ID.FriendPanel_FriendInfoPanel);
+        Assert.Equal(new[] { "30", "Cid", "9000" }, new[] { info.basePanel.label[0].text, info.basePanel.label[1].text, info.basePanel.label[2].text });
+        Assert.False(info.basePanel.label[4].gameObject.activeSelf);
+        Click("MainScene/chatList(Clone)/apply");
+        Assert.Equal(20001L, ReadRequest<AddFriendRequest>(271).id);
+        Reply(2271, new AddFriendResponse() { friendState = FriendResponS.HY_ADD, friendId = 20001 });
+        Assert.Equal("Notice #4002: Cid", LastTip());
+        Assert.False(info.isVisable);
 
         Push(new ChatUnit() { type = ChatType.CHAT_PRIVATE, fromRole = new ChatRole() { rid = 20002, name = "Dee" }, message = "Hi Ann" });
         Assert.True(chat.basePanel.normal_sprite[0].gameObject.activeSelf);
