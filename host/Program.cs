@@ -13,12 +13,13 @@ public static class Program
 {
     // The scene table: per Unity scene, the first-commit components its objects hold for the code to go on (each on
     // an object of its own; the art of the scene is missing, so each object is a placeholder). PlatformScene holds
-    // the GameMain object; fight_LogicV2 also holds the UI camera the end state turns back on.
+    // the GameMain object; fight_LogicV2 also holds the UI camera the end state turns back on, and a UI root (the formation finds its camera under it).
+    // Main also holds the UI root 2DUI, a plain object that the code finds by name.
     static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>()
     {
         { "PreLoadScene", new[] { "LoadingPanelV2" } },
-        { "Main", new[] { "TriggerGameState" } },
-        { "fight_LogicV2", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurLevelManager", "UnityEngine.Camera" } },
+        { "Main", new[] { "TriggerGameState", "2DUI" } },
+        { "fight_LogicV2", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurLevelManager", "UnityEngine.Camera", "UIRoot" } },
         { "startPlot", new[] { "TriggerGameState", "CurNewBattleGuideManager" } },
         { "BossScene_Logic", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurBossManager" } },
         { "guild_fight", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurGuildFightManager" } },
@@ -40,6 +41,11 @@ public static class Program
         foreach (string typeName in list)
         {
             Type type = typeof(GameMain).Assembly.GetType(typeName) ?? typeof(Camera).Assembly.GetType(typeName);
+            if (type == null && typeName == "2DUI")
+            {
+                new GameObject(typeName);  // the UI root, which the code finds by name
+                continue;
+            }
             if (type == null)
             {
                 Debug.LogError("scene " + scene + ": " + typeName + " is not in the build");
@@ -91,7 +97,8 @@ public static class Program
     {
         string[] parts = command.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
         if (parts.Length == 0) return true;
-        GameObject go = parts.Length > 1 ? Find(parts[1]) : null;
+        // click and show take the rest of the line as PATH: some names hold spaces.
+        GameObject go = parts.Length > 1 ? Find(parts[0] == "input" ? parts[1] : command.Substring(parts[0].Length).Trim()) : null;
         switch (parts[0])
         {
             case "quit":
