@@ -1,0 +1,57 @@
+using com.torlebex.xxjn.proto;
+using UnityEngine;
+using Xunit;
+using static TestGame;
+
+// Jobs 48-53 of issue 28: recharge, VIP, activities.
+public class RechargeJobsTests
+{
+    const string Vip = "MainScene/VIPPanel(Clone)/";
+
+    // The code of the client's next frame on the game socket (its body is skipped).
+    static int NextRequestCode()
+    {
+        byte[] head = client.ReadBytes(8);
+        client.ReadBytes(((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]) - 4);
+        return (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7];
+    }
+
+    // Job 48: the recharge button opens the mall on the VIP panel's store, one row per cfg_recharge_store package, and
+    // asks which packages are still first purchases (151); a listed one shows its first-purchase text. A package's
+    // click goes to the SDK stand-in, which never pays: no purchase request reaches the server. Were the server to
+    // report a charge (2150), a package of days shows its days and counts as the first recharge. The VIP tab shows the progress to VIP 4.
+    [Fact]
+    public void StoreListsPackagesAndTheUnpaidPurchaseSendsNothing()
+    {
+        EnterMainScene();
+        UICamera.Click(HubButton("chongzhiB"));
+        ReadRequest(151);
+        Player.Step(3);  // the reply comes a few frames later, after the first rows are spawned
+        GetVIPFirstResponse first = new GetVIPFirstResponse();
+        first.vipfirst.Add(new VIPFirstUnit() { id = 1, is_First = 1 });
+        first.vipfirst.Add(new VIPFirstUnit() { id = 2, is_First = 0 });
+        Reply(2151, first);
+        Player.Step(3);
+        VipItem[] rows = Program.Find(Vip + "chargePanel/chongZhiItem").GetComponentsInChildren<VipItem>();
+        Assert.Equal(StaticDataPool.configRechargeStorePool.GetCfgRechargeStoreList().Count, rows.Length);
+        Assert.Equal("1.99NG", rows[0].cost.text);
+        Assert.Equal(rows[0].storeVo.desc, rows[0].desc.text);
+        Assert.Equal(rows[1].storeVo.desc_common, rows[1].desc.text);
+
+        UICamera.Click(rows[0].gameObject);
+        Click(Vip + "vipBtn");
+        Assert.Null(Program.Find(Vip + "chargePanel"));
+        Click(Vip + "chargeBtn");
+        Assert.Equal(151, NextRequestCode());
+
+        Reply(2150, new BuyRechargeResponse());
+        Assert.Equal("Notice #8054: " + rows[0].storeVo.days, LastTip());
+        Assert.Equal(1, Singleton<DataPool>.Instance.acountInfo.is_first_recharge);
+
+        Click(Vip + "vipBtn");
+        VIPPanel panel = (VIPPanel)Panel(PANEL_ID.MainScene_VIPPanel);
+        Assert.Equal("Pre vip #8161: 4", panel.vipLabel.text);
+        Assert.Equal("500/1400", panel.progressLabel.text);
+        Close();
+    }
+}
