@@ -8,11 +8,11 @@ public class RechargeJobsTests
 {
     const string Vip = "MainScene/VIPPanel(Clone)/";
 
-    // The code of the client's next frame on the game socket (its body is skipped).
-    static int NextRequestCode()
+    // The client's next frame on the game socket: its code, and its body in body.
+    static int NextRequest(out byte[] body)
     {
         byte[] head = client.ReadBytes(8);
-        client.ReadBytes(((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]) - 4);
+        body = client.ReadBytes(((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]) - 4);
         return (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7];
     }
 
@@ -42,7 +42,8 @@ public class RechargeJobsTests
         Click(Vip + "vipBtn");
         Assert.Null(Program.Find(Vip + "chargePanel"));
         Click(Vip + "chargeBtn");
-        Assert.Equal(151, NextRequestCode());
+        byte[] body;
+        Assert.Equal(151, NextRequest(out body));
 
         Reply(2150, new BuyRechargeResponse());
         Assert.Equal("Notice #8054: " + rows[0].storeVo.days, LastTip());
@@ -52,6 +53,39 @@ public class RechargeJobsTests
         VIPPanel panel = (VIPPanel)Panel(PANEL_ID.MainScene_VIPPanel);
         Assert.Equal("Pre vip #8161: 4", panel.vipLabel.text);
         Assert.Equal("500/1400", panel.progressLabel.text);
+        Close();
+    }
+    // Job 49: the VIP tab pages through the privilege pages, one per cfg_vip_rightDes_c row, centred on the role's
+    // VIP 3 with its gift's prices; the gift of a level above the role's is shut (its click sends nothing), the own
+    // level's gift is bought with diamonds (121) and, once the reply (2121) comes, is marked bought and shut.
+    [Fact]
+    public void VipPagesShowPrivilegesAndTheOwnLevelsGiftIsBoughtOnce()
+    {
+        EnterMainScene(new CacheUnit() { optType = 1, roler = new CacheRoler() { level = 12, vipLv = 3, diamond = 300 } });
+        UICamera.Click(HubButton("vipbtn"));
+        ReadRequest(151);
+        Player.Step(3);
+        Click(Vip + "vipBtn");
+        Player.Step(5);
+        VipSubPanel sub = Program.Find(Vip + "panel/vipSub").GetComponent<VipSubPanel>();
+        Assert.Equal(5, sub.shipGrids.Count);
+        Assert.Equal(3, sub.curVipId);
+        Assert.Equal(new[] { "400", "200" }, new[] { sub.vip_gift_old_price.text, sub.vip_gift_price.text });
+
+        Click(Vip + "panel/vipSub/youjiantou");
+        Assert.Equal(4, sub.curVipId);
+        Assert.False(sub.button_state.GetComponent<UIButton>().isEnabled);
+        Click(Vip + "panel/vipSub/goumaiB");
+        Click(Vip + "panel/vipSub/zuojiantou");
+        Assert.Equal(3, sub.curVipId);
+        Assert.True(sub.button_state.GetComponent<UIButton>().isEnabled);
+        Click(Vip + "panel/vipSub/goumaiB");
+        byte[] body;
+        Assert.Equal(121, NextRequest(out body));
+        Assert.Equal(3, ProtoBuf.Serializer.Deserialize<BuyVipGiftRequest>(new System.IO.MemoryStream(body)).vipLv);
+        Reply(2121, new BuyVipGiftResponse());
+        Assert.Contains("3", Singleton<DataPool>.Instance.acountInfo.vipGiftBought.Split(','));
+        Assert.False(sub.button_state.GetComponent<UIButton>().isEnabled);
         Close();
     }
 }
