@@ -109,4 +109,91 @@ public class RoleBagJobsTests
         Assert.Equal(50, DataPool.DiamondUse_OnBuyGold(20));
         Close();
     }
+
+    // The bag opens on its items tab with the gift (10106, use_type 1) and a small potion; a frame runs the rows' spawn.
+    static MainScene_ItemPanel OpenBag()
+    {
+        EnterMainScene(Item(803, 10106, 3), Item(804, 12501, 2));
+        DataPool.Instance.itemsDic[803].sellPrice = 300;
+        UICamera.Click(HubButton("genakuB"));
+        Player.Step(3);
+        return (MainScene_ItemPanel)Panel(PANEL_ID.MainScene_ItemPanel);
+    }
+
+    static BagItem Cell(MainScene_ItemPanel items, int itemId)
+    {
+        return items.bagItems.Find(b => b.model.itemId == itemId);
+    }
+
+    // Job 10: the bag's items tab selects the gift; its use button opens the use dialog at the full count, one less is
+    // used (30 -> 2030), the dialog closes with tip 8141.
+    [Fact]
+    public void BagUsesTheSelectedItem()
+    {
+        MainScene_ItemPanel items = OpenBag();
+        Assert.Equal(2, items.bagItems.Count);
+        UICamera.Click(Cell(items, 10106).gameObject);
+        Assert.Equal(new[] { "Supply Gift", "Held: 3", "Sells for 300" },
+            new[] { items.basePanel.label[0].text, items.basePanel.label[1].text, items.basePanel.label[3].text });
+        UICamera.Click(Btn(items, "shiyongB"));
+        MainScene_UseConfirmPanel use = (MainScene_UseConfirmPanel)Panel(PANEL_ID.MainScene_UseConfirmPanel);
+        Assert.True(use.isVisable);
+        Assert.Equal("3", use.curUseNum.text);
+        Assert.Equal("Use up to 3", use.maxUseNumLabel.text);
+        UICamera.Click(use.reduceNumBtn);
+        UICamera.Click(use.btnOK);
+        UseItemRequest request = ReadRequest<UseItemRequest>(30);
+        Assert.Equal(803, request.id);
+        Assert.Equal(2, request.num);
+        Reply(2030, new UseItemResponse() { reward = new CommonReward() { gold = 1000 } });
+        Assert.Equal("Item used.", LastTip());
+        Assert.False(use.isVisable);
+        Close();
+    }
+
+    // Job 11: the sell dialog prices count x cfg_item.sell_price as the count changes, sends the item and count
+    // (31 -> 2031) and tips count x the cached sell price.
+    [Fact]
+    public void BagSellsTheSelectedItem()
+    {
+        MainScene_ItemPanel items = OpenBag();
+        UICamera.Click(Cell(items, 10106).gameObject);
+        UICamera.Click(Btn(items, "chushouB"));
+        MainScene_SellItemPanel sell = (MainScene_SellItemPanel)Panel(PANEL_ID.MainScene_SellItemPanel);
+        Assert.Equal("Sells for 900 gold", sell.sellLabel.text);
+        UICamera.Click(sell.reduceNumBtn);
+        Assert.Equal("Sells for 600 gold", sell.sellLabel.text);
+        UICamera.Click(sell.btnOK);
+        SellItemRequest request = ReadRequest<SellItemRequest>(31);
+        Assert.Equal(803, request.item[0].id);
+        Assert.Equal(2, request.item[0].num);
+        Reply(2031, new SellItemResponse() { gold = 600 });
+        Assert.Equal("Sold for 600 gold.", LastTip());
+        Assert.False(sell.isVisable);
+        Close();
+    }
+
+    // The tab's rules: a potion (use_type 0) cannot be used, so its use button opens nothing; the count stays between
+    // 1 and the count held; the slider sets the count by its share of the count held.
+    [Fact]
+    public void BagUseButtonAndCountLimits()
+    {
+        MainScene_ItemPanel items = OpenBag();
+        UICamera.Click(Cell(items, 12501).gameObject);
+        Assert.Equal("Small Energy Potion", items.basePanel.label[0].text);
+        UICamera.Click(Btn(items, "shiyongB"));
+        Assert.False(Panel(PANEL_ID.MainScene_UseConfirmPanel).isVisable);
+
+        UICamera.Click(Cell(items, 10106).gameObject);
+        UICamera.Click(Btn(items, "shiyongB"));
+        MainScene_UseConfirmPanel use = (MainScene_UseConfirmPanel)Panel(PANEL_ID.MainScene_UseConfirmPanel);
+        UICamera.Click(use.addNumBtn);
+        Assert.Equal("3", use.curUseNum.text);
+        for (int i = 0; i < 4; i++) UICamera.Click(use.reduceNumBtn);
+        Assert.Equal("1", use.curUseNum.text);
+        use.useSlider.value = 0.5f;
+        use.scrollChange();
+        Assert.Equal("2", use.curUseNum.text);
+        Close();
+    }
 }
