@@ -196,4 +196,94 @@ public class RoleBagJobsTests
         Assert.Equal("2", use.curUseNum.text);
         Close();
     }
+
+    // The profile as the login cache gives it: Ann, with the gift-code button open, and the renames and diamonds given.
+    static SetPanel OpenProfile(int changeNames, int diamond)
+    {
+        CacheRoler ann = new CacheRoler() { nickname = "Ann", level = 12, vipLv = 3, diamond = diamond, change_names = changeNames };
+        ann.exchange_code_is_open = new ExchangeCodeState() { exchange_code_state = 1 };
+        EnterMainScene(new CacheUnit() { optType = 1, roler = ann });
+        UICamera.Click(HubButton("settingB"));
+        Player.Step();
+        return Last<SetPanel>();
+    }
+
+    static SetNamePanel OpenRename(SetPanel profile)
+    {
+        UICamera.Click(profile.modifyNameBtn);
+        Player.Step();
+        return Last<SetNamePanel>();
+    }
+
+    // Job 9: the profile shows Ann; a name holding a word of cfg_ngword is refused with tip 8115, a clean one is sent
+    // (17), the cache renames the role and 2017 closes the dialog and refreshes the profile; a 16-character gift code
+    // is sent (14) and 2014 tips 2121.
+    [Fact]
+    public void ProfileRenamesTheRoleAndUsesAGiftCode()
+    {
+        SetPanel profile = OpenProfile(0, 0);
+        Assert.Equal("Ann", profile.nameTxt.text);
+        Assert.True(profile.ExchangeBtn.activeSelf);
+        SetNamePanel rename = OpenRename(profile);
+        Assert.Equal("Commander", rename.nameTxt.text);
+        rename.nameTxt.text = "MyBadWord2Ship";
+        UICamera.Click(rename.okBtn1);
+        Assert.Equal("The name holds a word that is not allowed.", LastTip());
+
+        rename.nameTxt.text = "CaptainWren";
+        UICamera.Click(rename.okBtn1);
+        Assert.Equal("CaptainWren", ReadRequest<ChangeNameRequest>(17).nickname);
+        CacheResponse cache = new CacheResponse();
+        cache.cache.Add(new CacheUnit() { optType = 2, roler = new CacheRoler() { nickname = "CaptainWren" } });
+        Reply(2015, cache);
+        Reply(2017, new ChangeNameResponse());
+        Assert.Equal("CaptainWren", profile.nameTxt.text);
+        Player.Step();
+        Assert.True(rename == null);
+
+        UICamera.Click(profile.ExchangeBtn);
+        Player.Step();
+        ExchangePanel code = Last<ExchangePanel>();
+        code.passTxt.text = "HARBOR2026GIFT01";
+        UICamera.Click(code.okBtn);
+        Assert.Equal("HARBOR2026GIFT01", ReadRequest<UseCdkeyRequest>(14).cdkey);
+        Reply(2014, new ExchangeCodeState() { exchange_code_state = 1 });
+        Assert.Equal("Gift code accepted.", LastTip());
+        Player.Step();
+        Assert.True(code == null);
+        Close();
+    }
+
+    // The rename and gift-code rules: a random name joins one name of each cfg_random_name pool; over 30 UTF-8 bytes
+    // is tip 2122; from the third rename on, too few diamonds for const 85 offers diamonds, enough asks for the price;
+    // a gift code of another length is tip 62.
+    [Fact]
+    public void RenameAndGiftCodeRules()
+    {
+        SetPanel profile = OpenProfile(3, 0);
+        SetNamePanel rename = OpenRename(profile);
+        Assert.Equal("Ann", rename.nameTxt.text);
+        UICamera.Click(rename.randomBtn);
+        Assert.Matches("^(Ash|Birch|Cedar|Dale|Elm|Fern)(Storm|Tide|Gale)·(Wren|Lark|Finch)$", rename.nameTxt.text);
+
+        rename.nameTxt.text = "CaptainWrenOfTheNorthernHarbor1";
+        UICamera.Click(rename.okBtn1);
+        Assert.Equal("Not enough diamonds. Buy some?", LastConfirm().txtDesc.text);
+        CacheResponse cache = new CacheResponse();
+        cache.cache.Add(new CacheUnit() { optType = 2, roler = new CacheRoler() { diamond = 1000 } });
+        Reply(2015, cache);
+        UICamera.Click(rename.okBtn1);
+        ConfirmPanel price = LastConfirm();
+        Assert.Equal("Renaming costs 100 diamonds. Go on?", price.txtDesc.text);
+        UICamera.Click(price.btnOK);
+        Assert.Equal("Please enter a name.", LastTip());
+
+        UICamera.Click(profile.ExchangeBtn);
+        Player.Step();
+        ExchangePanel code = Last<ExchangePanel>();
+        code.passTxt.text = "ABC123";
+        UICamera.Click(code.okBtn);
+        Assert.Equal("A gift code has 16 characters.", LastTip());
+        Close();
+    }
 }
