@@ -286,4 +286,36 @@ public class RoleBagJobsTests
         Assert.Equal("A gift code has 16 characters.", LastTip());
         Close();
     }
+
+    // Job 10, combine: the fragments tab selects 25 blade fragments (10 make one, value2's num); the combine dialog
+    // counts whole items and moves by 10, the slider rounds down to whole items, and the fragments are sent (30);
+    // 2030 tips 8142 and closes it.
+    [Fact]
+    public void FragmentsCombineInWholeItems()
+    {
+        EnterMainScene(Item(806, 18001, 25));
+        UICamera.Click(HubButton("genakuB"));
+        UICamera.Click(Btn(Panel(PANEL_ID.MainScene_BagPanel), "bujian"));
+        Player.Step(3);
+        MainScene_FrgmentPanel fragments = (MainScene_FrgmentPanel)Panel(PANEL_ID.MainScene_FrgmentPanel);
+        Assert.Equal(new[] { "Blade Fragment", "Held: 25" }, new[] { fragments.basePanel.label[0].text, fragments.basePanel.label[1].text });
+        Assert.True(fragments.hechengBtn.gameObject.activeSelf);
+        UICamera.Click(fragments.hechengBtn.gameObject);
+        MainScene_HeChengConfirmPanel combine = (MainScene_HeChengConfirmPanel)Panel(PANEL_ID.MainScene_HeChengConfirmPanel);
+        Assert.Equal("2", combine.curUseNum.text);
+        UICamera.Click(combine.reduceNumBtn);
+        Assert.Equal(10, combine.model.useNum);
+        UICamera.Click(combine.reduceNumBtn);
+        Assert.Equal(10, combine.model.useNum);
+        combine.useSlider.value = 0.9f;
+        Assert.Equal(20, combine.model.useNum);
+        UICamera.Click(combine.btnOK);
+        UseItemRequest request = ReadRequest<UseItemRequest>(30);
+        Assert.Equal(806, request.id);
+        Assert.Equal(20, request.num);
+        Reply(2030, new UseItemResponse());
+        Assert.Equal("Combined.", LastTip());
+        Assert.False(combine.isVisable);
+        Close();
+    }
 }
