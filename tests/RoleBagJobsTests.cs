@@ -318,4 +318,41 @@ public class RoleBagJobsTests
         Assert.False(combine.isVisable);
         Close();
     }
+
+    // Job 11, resolve: the equipment tab's resolve panel refuses an empty pick (tip 8143), a quality button picks every
+    // piece of that quality and a tap one more; the labels count them by quality and add their metal; Resolve sends
+    // each once (31) and 2031 tips the metal gained and clears the pick.
+    [Fact]
+    public void EquipmentResolvesByQualityAndByHand()
+    {
+        CacheUnit cloth = Item(807, 10002, 1), shield = Item(808, 10003, 1);
+        cloth.item.sellPrice = 15;
+        shield.item.sellPrice = 25;
+        EnterMainScene(cloth, shield);
+        UICamera.Click(HubButton("genakuB"));
+        UICamera.Click(Btn(Panel(PANEL_ID.MainScene_BagPanel), "zhuangbei"));
+        Player.Step();
+        UICamera.Click(Btn(Panel(PANEL_ID.MainScene_EquipPanel), "chushouB"));
+        Player.Step();
+        EquipResolvePanel resolve = (EquipResolvePanel)Panel(PANEL_ID.Equip_ResolvePanel);
+        UICamera.Click(Btn(resolve, "Resolve"));
+        Assert.Equal("Pick equipment to break down first.", LastTip());
+
+        // The placeholder shows the white marker at first, so the first press clears the quality and the second picks it.
+        UICamera.Click(Btn(resolve, "white"));
+        UICamera.Click(Btn(resolve, "white"));
+        Assert.Equal(new[] { "1", "0", "15" }, new[] { resolve.whiteLab.text, resolve.greenLab.text, resolve.alloyLab.text });
+        EquipItem picked = System.Array.Find(resolve.mRoot.GetComponentsInChildren<EquipItem>(), e => e.model.id == 808);
+        UICamera.Click(picked.gameObject);
+        Assert.Equal(new[] { "1", "1", "40" }, new[] { resolve.whiteLab.text, resolve.greenLab.text, resolve.alloyLab.text });
+
+        UICamera.Click(Btn(resolve, "Resolve"));
+        SellItemRequest request = ReadRequest<SellItemRequest>(31);
+        Assert.Equal(new long[] { 807, 808 }, request.item.ConvertAll(u => u.id).ToArray());
+        Assert.All(request.item, u => Assert.Equal(1, u.num));
+        Reply(2031, new SellItemResponse() { gundam_metal = 40 });
+        Assert.Equal("Broken down for 40 metal.", LastTip());
+        Assert.Empty(Singleton<PackageModel>.Instance.resolvePack);
+        Close();
+    }
 }

@@ -87,8 +87,9 @@ namespace UnityEngine
             for (Transform p = m_transform; p != null && v == null; p = p.parent) v = p.gameObject.view;
             string[] types;
             if (v != null && v.TryGetValue("/" + name, out types) && m_transform.childCount == 0)
+                // A child the view names is the prefab's own object: its fields fill as the prefab root's do.
                 foreach (string child in types)
-                    m_transform.NewBlankChild(child);
+                    m_transform.NewBlankChild(child, 0);
             if (v == null || !v.TryGetValue("+" + name, out types)) return;
             foreach (string typeName in types)
                 foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())

@@ -79,11 +79,11 @@ namespace UnityEngine
             return children[index];
         }
 
-        internal Transform NewBlankChild(string name)
+        internal Transform NewBlankChild(string name, int fillDepth = -1)
         {
             GameObject go = new GameObject(name, false);
             go.placeholder = true;
-            go.fillDepth = gameObject.fillDepth;
+            go.fillDepth = fillDepth < 0 ? gameObject.fillDepth : fillDepth;
             go.transform.SetParentQuiet(this, false);
             go.AddViewComponents();
             if (gameObject.inScene) go.EnterScene();
