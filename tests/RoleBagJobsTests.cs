@@ -355,4 +355,37 @@ public class RoleBagJobsTests
         Assert.Empty(Singleton<PackageModel>.Instance.resolvePack);
         Close();
     }
+
+    // Job 9, head frame: the avatar button asks for the frame list (13); 2013 lists the frames of cfg_headframe that
+    // it names, a frame short of its max_num locked; wearing an owned one sends it (18), and after the cache's new
+    // frame 2018 marks it worn.
+    [Fact]
+    public void ProfileListsAndWearsHeadFrames()
+    {
+        SetPanel profile = OpenProfile(0, 0);
+        UICamera.Click(profile.changeHead);
+        Player.Step();
+        ReadRequest(13);
+        GetHeadframesResponse frames = new GetHeadframesResponse();
+        frames.unit.Add(new TaskUnit() { id = 1, num = 1, max_num = 1 });
+        frames.unit.Add(new TaskUnit() { id = 2, num = 3, max_num = 3 });
+        frames.unit.Add(new TaskUnit() { id = 3, num = 1, max_num = 5 });
+        Reply(2013, frames);
+        Player.Step();
+        touxiangtiaoK[] rows = Last<TouxiangtihuanPanel>().grid.GetComponentsInChildren<touxiangtiaoK>();
+        Assert.Equal(new[] { "Headframe 1", "Headframe 2", "Headframe 3" }, System.Array.ConvertAll(rows, r => r.kuanName.text));
+        Assert.True(rows[2].goLock.activeSelf);
+        Assert.False(rows[2].usebutton.activeSelf);
+
+        UICamera.Click(rows[1].usebutton);
+        Assert.Equal(2, ReadRequest<ChangeAvatarRequest>(18).headframe);
+        CacheResponse cache = new CacheResponse();
+        cache.cache.Add(new CacheUnit() { optType = 2, roler = new CacheRoler() { headframe = 2 } });
+        Reply(2015, cache);
+        UnitySingleton<LoginNetLogicHandler>.Instance.HandleLogic(2018, 0, new byte[0]);  // an empty reply
+        Assert.True(rows[1].usedbutton.activeSelf);
+        Assert.False(rows[1].usebutton.activeSelf);
+        Assert.True(rows[0].usebutton.activeSelf);
+        Close();
+    }
 }
