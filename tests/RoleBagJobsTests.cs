@@ -388,4 +388,38 @@ public class RoleBagJobsTests
         Assert.True(rows[0].usebutton.activeSelf);
         Close();
     }
+
+    // Job 10, exchange: on the drawings tab a fragment without use_type cannot be exchanged; the green scroll trades at
+    // const 56's rate (1:2) for const 54's item, the count kept between 1 and the scrolls held; it is sent (30) and
+    // 2030 tips the items gained.
+    [Fact]
+    public void DrawingsExchangeAtTheirQualitysRate()
+    {
+        EnterMainScene(Item(802, 10201, 15), Item(809, 18101, 8));
+        UICamera.Click(HubButton("genakuB"));
+        UICamera.Click(Btn(Panel(PANEL_ID.MainScene_BagPanel), "tuzhi"));
+        Player.Step(3);
+        MainScene_DrawPanel drawings = (MainScene_DrawPanel)Panel(PANEL_ID.MainScene_DrawPanel);
+        UICamera.Click(drawings.bagItems.Find(b => b.model.itemId == 10201).gameObject);
+        UICamera.Click(Btn(drawings, "huodeB"));
+        Assert.False(Panel(PANEL_ID.MainScene_DrawExchangePanel).isVisable);
+
+        UICamera.Click(drawings.bagItems.Find(b => b.model.itemId == 18101).gameObject);
+        UICamera.Click(Btn(drawings, "huodeB"));
+        DrawExchangePanel exchange = Last<DrawExchangePanel>();
+        Assert.Equal(new[] { "1:2", "1/8", "2" }, new[] { exchange.labExchangeRatio.text, exchange.labCostDrawNum.text, exchange.labTotalItemNum.text });
+        UICamera.Click(Named(exchange.btns, "reduceNumBtn"));
+        Assert.Equal("1/8", exchange.labCostDrawNum.text);
+        for (int i = 0; i < 9; i++) UICamera.Click(Named(exchange.btns, "addNumBtn"));
+        Assert.Equal(new[] { "8/8", "16" }, new[] { exchange.labCostDrawNum.text, exchange.labTotalItemNum.text });
+        exchange.slider.value = 0.4f;
+        Assert.Equal("3/8", exchange.labCostDrawNum.text);
+        UICamera.Click(Named(exchange.btns, "exchangeBtn"));
+        UseItemRequest request = ReadRequest<UseItemRequest>(30);
+        Assert.Equal(new long[] { 809, 3 }, new long[] { request.id, request.num });
+        Reply(2030, new UseItemResponse());
+        Assert.Equal("Exchanged for 6 tokens.", LastTip());
+        Assert.False(Panel(PANEL_ID.MainScene_DrawExchangePanel).isVisable);
+        Close();
+    }
 }
