@@ -422,4 +422,32 @@ public class RoleBagJobsTests
         Assert.False(Panel(PANEL_ID.MainScene_DrawExchangePanel).isVisable);
         Close();
     }
+
+    // Job 10, stone exchange: the lowest stone cannot be broken down; composing takes const 88's stone at the rate of
+    // the two sell prices (3:1), in steps of whole stones, sends the stone, the target and the count (33), and 2033
+    // tips what was made.
+    [Fact]
+    public void StonesComposeAtThePriceRate()
+    {
+        EnterMainScene(Item(810, 18201, 7));
+        UICamera.Click(HubButton("genakuB"));
+        UICamera.Click(Btn(Panel(PANEL_ID.MainScene_BagPanel), "strengthen"));
+        Player.Step(3);
+        PanelUnit stones = Panel(PANEL_ID.MainScene_StrongFossilPanel);
+        UICamera.Click(Btn(stones, "chushouB"));
+        Assert.False(Panel(PANEL_ID.MainScene_StrongFossilExchangePanel).isVisable);
+
+        UICamera.Click(Btn(stones, "huodeB"));
+        StrongFossilExchangePanel compose = Last<StrongFossilExchangePanel>();
+        Assert.Equal(new[] { "3:1", "3/7", "1" }, new[] { compose.labExchangeRatio.text, compose.labCostDrawNum.text, compose.labTotalItemNum.text });
+        UICamera.Click(Named(compose.btns, "addNumBtn"));
+        UICamera.Click(Named(compose.btns, "addNumBtn"));
+        Assert.Equal(new[] { "6/7", "2" }, new[] { compose.labCostDrawNum.text, compose.labTotalItemNum.text });
+        UICamera.Click(Named(compose.btns, "exchangeBtn"));
+        EquipStoneTransformRequest request = ReadRequest<EquipStoneTransformRequest>(33);
+        Assert.Equal(new long[] { 810, 18203, 6 }, new long[] { request.bid_before, request.id_after, request.num });
+        Reply(2033, new UseItemResponse());
+        Assert.Equal("Got 2Strengthen Stone.", LastTip());
+        Close();
+    }
 }
