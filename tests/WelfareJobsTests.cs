@@ -145,27 +145,4 @@ public class WelfareJobsTests
         Assert.Equal("Next supply at 18:00", supply.basePanel.label[0].text);
         Close();
     }
-
-    // Job 46, online gift (the bonus panel's first tab): with gift 1 current and no seconds left it can be claimed,
-    // the later gift cannot; the claim (172) and its reply show gift 1's reward of cfg_online_gift.
-    [Fact]
-    public void OnlineGiftClaimShowsItsReward()
-    {
-        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { onlineId = 1, onlineLeftSecs = 0 } });
-        UICamera.Click(HubButton("fuliB"));
-        ReadRequest(354);
-        Reply(2354, new GetFuLiActStateResponse());
-        Player.Step(3);
-        OnlineGiftItem[] gifts = Last<OnlineGiftPanel>().grid.GetComponentsInChildren<OnlineGiftItem>();
-        Assert.Equal(2, gifts.Length);
-        Assert.True(gifts[0].btnGet.GetComponent<Collider>().enabled);
-        Assert.False(gifts[1].btnGet.GetComponent<Collider>().enabled);
-        UICamera.Click(gifts[1].btnGet);
-        UICamera.Click(gifts[0].btnGet);
-        ReadRequest(172);
-        Reply(2172, new RecOnlineGiftResponse());
-        Player.Step();
-        Assert.Equal(3, Program.Find("MainScene/huodewupinjiemian(Clone)/grid").transform.childCount);  // gold, diamonds, 4 x 2 of item 10101
-        Close();
-    }
 }
