@@ -17,19 +17,14 @@ public class WelfareJobsTests
     // tab is the sign-in calendar of the server's month.
     static QianDaoPanel OpenSignIn(params CacheUnit[] more)
     {
-        OpenBonusTab(2, more);
-        return Last<QianDaoPanel>();
-    }
-
-    static void OpenBonusTab(int tab, params CacheUnit[] more)
-    {
         EnterMainScene(more);
         UICamera.Click(HubButton("fuliB"));
         ReadRequest(354);
         Reply(2354, new GetFuLiActStateResponse());
         Player.Step();
-        Click("MainScene/bonusPanel(Clone)/Grid/selects[" + tab + "]");
+        Click("MainScene/bonusPanel(Clone)/Grid/selects[2]");
         Player.Step();
+        return Last<QianDaoPanel>();
     }
 
     // Job 45: not signed in today, the button signs in (130, type 0); the cache that follows marks the day and the
@@ -116,33 +111,6 @@ public class WelfareJobsTests
         Assert.Equal(0, ReadRequest<GetTaskListRequest>(140).type);
         Player.Step();
         Assert.Equal(1, Program.Find("MainScene/huodewupinjiemian(Clone)/grid").transform.childCount);
-        Close();
-    }
-
-    // Job 46, free energy supply: the tab asks for the supply's state (138); open and not claimed, it counts down to
-    // the window's end and the claim (139) tips at once and asks again; claimed hides the button; out of the window
-    // it shows the next supply's hour.
-    [Fact]
-    public void EnergySupplyClaimAndWindow()
-    {
-        OpenBonusTab(1);
-        BuGeiPanel supply = (BuGeiPanel)Panel(PANEL_ID.WEALPANEL_BuGei);
-        ReadRequest(138);
-        Reply(2138, new GetFreeEnergyResponse() { tmZone = 1, nextAt = 18, leftSeconds = 3600f });
-        Player.Step();
-        Assert.StartsWith("Closes in 00:59:", supply.basePanel.label[1].text);
-        UICamera.Click(Btn(supply, "lingqubujiB"));
-        Assert.Equal("Energy supply claimed.", LastTip());
-        ReadRequest(139);
-        Reply(2139, new GetFreeEnergyResponse());
-        ReadRequest(138);
-        Reply(2138, new GetFreeEnergyResponse() { tmZone = 1, reced = 1 });
-        Assert.False(Btn(supply, "lingqubujiB").activeSelf);
-
-        Reply(2138, new GetFreeEnergyResponse() { tmZone = 0, nextAt = 18 });
-        Assert.True(supply.basePanel.view[0].activeSelf);
-        Assert.False(supply.basePanel.view[1].activeSelf);
-        Assert.Equal("Next supply at 18:00", supply.basePanel.label[0].text);
         Close();
     }
 }

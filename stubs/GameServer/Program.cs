@@ -309,11 +309,6 @@ public static class GameServer
                 foreach (JsonElement e in value.EnumerateArray())
                     EncodeField(ms, field, e);
                 return;
-            case JsonValueKind.Number when value.GetRawText().Contains('.'):
-                // A number written with a point is a float (fixed32).
-                WriteVarint(ms, (ulong)(field << 3 | 5));
-                ms.Write(BitConverter.GetBytes(value.GetSingle()), 0, 4);
-                return;
             case JsonValueKind.Number:
             case JsonValueKind.True:
             case JsonValueKind.False:
