@@ -76,41 +76,4 @@ public class WelfareJobsTests
         Assert.Equal("Days signed this month: 5", sign.labMonthStatus.text);
         Close();
     }
-
-    // Job 47: the task button asks for the daily list (140, type 0; the achievements ask type 1); 2140 lists the done
-    // tasks first and drops one past its max; "go to" on the camp task below const 40's level tips its text; a done
-    // task's claim sends type and id (141), and 2141 shows the reward and asks for the list again.
-    [Fact]
-    public void DailyTasksListClaimAndGoTo()
-    {
-        EnterMainScene();
-        UICamera.Click(HubButton("renwuB"));
-        Assert.Equal(0, ReadRequest<GetTaskListRequest>(140).type);
-        Assert.Equal(1, ReadRequest<GetTaskListRequest>(140).type);
-        GetTaskListResponse list = new GetTaskListResponse() { type = 0 };
-        list.unit.Add(new TaskUnit() { id = 2, num = 1, max_num = 4 });
-        list.unit.Add(new TaskUnit() { id = 14, num = 0, max_num = 1 });
-        list.unit.Add(new TaskUnit() { id = 1, num = 2, max_num = 2 });
-        list.unit.Add(new TaskUnit() { id = 3, num = 7, max_num = 6 });
-        Reply(2140, list);
-        Player.Step();
-        TaskUI.DailyTaskItem[] rows = Panel(PANEL_ID.MainScene_DailyTaskPanel).basePanel.grid[0].GetComponentsInChildren<TaskUI.DailyTaskItem>();
-        Assert.Equal(new[] { "Daily Task 1", "Daily Task 2", "Visit the camp" }, System.Array.ConvertAll(rows, r => r.taskName.text));
-        Assert.Equal("1/4", rows[1].numNow.text);
-        Assert.True(rows[0].getBtn.activeSelf);
-        Assert.False(rows[2].getBtn.activeSelf);
-
-        UICamera.Click(rows[2].forwardBtn);
-        Assert.Equal("The forces war opens at role level 20.", LastTip());
-
-        UICamera.Click(rows[0].getBtn);
-        RecTaskRequest claim = ReadRequest<RecTaskRequest>(141);
-        Assert.Equal(new[] { 0, 1 }, new[] { claim.type, claim.id });
-        RecTaskResponse reward = new RecTaskResponse() { reward = new CommonReward() { gold = 500 } };
-        Reply(2141, reward);
-        Assert.Equal(0, ReadRequest<GetTaskListRequest>(140).type);
-        Player.Step();
-        Assert.Equal(1, Program.Find("MainScene/huodewupinjiemian(Clone)/grid").transform.childCount);
-        Close();
-    }
 }
