@@ -89,8 +89,9 @@ namespace UnityEngine
             // Its "-" entry names the objects the prefab holds inactive (a dialog that the code opens).
             if (v != null && v.TryGetValue("-", out types) && Array.IndexOf(types, name) >= 0) activeSelfValue = false;
             if (v != null && v.TryGetValue("/" + name, out types) && m_transform.childCount == 0)
+                // A child the view names is the prefab's own object: its fields fill as the prefab root's do.
                 foreach (string child in types)
-                    m_transform.NewBlankChild(child);
+                    m_transform.NewBlankChild(child, 0);
             if (v == null || !v.TryGetValue("+" + name, out types)) return;
             // A script the view names has its fields filled as a prefab's own root would (a tab or list item of a panel).
             int depth = fillDepth;
