@@ -82,6 +82,9 @@ public class GlobalShareFightData
     {
         foreach (NewBattleGuideUnit unit in list)
             AddUnit(unit.net_pos, unit.soulId, isLeft);
+        // 引导没有给敌方母舰，而战斗面板(FightControlPanel.SetShip)两边的母舰都读：右边用默认母舰，不带技能，也不生成。
+        if (!isLeft)
+            rightMotherShip = new MotherShipData(SystemDataContant.curMotherShipId, new int[0], SideType.RightSide);
     }
 
     // 每个机娘一支部队：ArmyData、HeroData，和 6 个指向同一 HeroData 的 FightData(同 SelectHeroPanel 的本地调试战斗)。

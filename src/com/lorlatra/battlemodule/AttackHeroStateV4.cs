@@ -54,6 +54,9 @@ namespace com.lorlatra.battlemodule
             attackTimer += Time.deltaTime;
             if (owner.heroData.atk_speed <= 0 || attackTimer < 1f / owner.heroData.atk_speed) return;
             attackTimer = 0;
+            // 机娘出手时通知引导(ClickBtnTaskBase 等她的 heroStartFight 弹出她的提示)。
+            if (owner.isHero)
+                Messenger.Broadcast<int>(FixNotiConst.heroStartFight, owner.heroData.heroId);
             if (skillData == null && !owner.skillOnlyByOther)
                 skillData = owner.heroData.CurCanTriggerSkill(true);
             if (skillData != null)

@@ -11,7 +11,7 @@ namespace com.lorlatra.battlemodule
         /// <summary>
         /// 当前带进战斗的母舰技能 id。
         /// </summary>
-        public static List<int> curUseMotherShipSkills = new List<int>();
+        public static List<int> curUseMotherShipSkills = SystemDataContant.curUseMotherShipSkills;
 
         /// <summary>
         /// 普通战斗的站位网格：左边 GRID_SIDE_COLUMN_NUM 列是自己，中间空 GRID_EMPTY_COLUMN_NUM 列，右边同样多列是敌人。
