@@ -11,6 +11,14 @@ public class ActivityJobsTests
         return new TimeExchangeItem() { id = id, day = day, cost1 = cost, cost_num1 = 5, reward1 = reward, reward_num1 = 2, max_num = max };
     }
 
+    // The mask (claim button) of the k-th score reward, on the k-th item of the score grid that holds one.
+    static GameObject ScoreMask(int k)
+    {
+        foreach (Transform t in Program.Find("MainScene/DiamondDialPanel(Clone)/zhuanpang/RightPanel/Grid").transform)
+            if (t.Find("ScoreItem(Clone)") != null && k-- == 0) return t.Find("ScoreItem(Clone)/Mask").gameObject;
+        return null;
+    }
+
     // Job 51: the activity button opens the activity hub, which asks for the activity states (173); the time exchange
     // alone is on, so its tab alone shows and opens the exchange page, which asks for its entries (174). The page lists
     // today's entries only (the window began on the server's day before, an hour before its midnight, so today is
@@ -51,6 +59,56 @@ public class ActivityJobsTests
         Player.Step(2);
         Assert.Equal("1", rows[0].labExchangeNum.text);
         Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Close();
+    }
+
+    // Job 52: with the dial running (the role's end time lies ahead), the mall's wheel tab opens the diamond dial and
+    // asks for its state (393); the reply lays out the dial's prizes, the score rewards and the score. Ten spins cost
+    // more stones than the role holds: the buy tip shows and nothing is sent. One spin sends 394; its reward (2394)
+    // adds one to the score. A score reward above the score sends nothing; the one reached sends its place (395), and
+    // once its reward (2395) comes it is claimed: a second click sends nothing.
+    [Fact]
+    public void DiamondDialSpinsOnceWithinTheStonesAndClaimsTheScoreRewardReached()
+    {
+        EnterMainScene(new CacheUnit() { optType = 1, item = new CacheItem() { id = 91, itemId = 10107, num = 5 } });
+        Singleton<DataPool>.Instance.acountInfo.is_diamond_dial = 1767830400;  // as the role's reply (2010) gives it
+        UICamera.Click(HubButton("shangdianB"));
+        Player.Step(5);
+        Click("MainScene/MallPanel(Clone)/wheelBtn/btnbg");
+        ReadRequest(393);
+        SC_DiamondDialInfo info = new SC_DiamondDialInfo() { score = 12, endTime = 1767830400, itemID = 10107, oneConsume = 1, tenConsume = 9 };
+        foreach (int id in new[] { 10102, 12502, 24301, 10107 }) info.itemList.Add(new ItemDrop() { itemId = id, num = 1 });
+        info.scoreItems.Add(new ItemDrop() { itemId = 24401, num = 1 });
+        info.scoreItems.Add(new ItemDrop() { itemId = 24402, num = 1 });
+        info.scoreNums.AddRange(new[] { 10, 50 });
+        info.scoreItemStates.AddRange(new[] { 0, 0 });
+        Reply(2393, info);
+        Player.Step(5);
+        const string Dial = "MainScene/DiamondDialPanel(Clone)/zhuanpang/";
+        Assert.Equal(4, Program.Find(Dial + "LeftPanel/DialItems").transform.childCount);
+        Assert.Equal("5", Program.Find(Dial + "LeftPanel/ConsumItem/Label_Num").GetComponent<UILabel>().text);
+
+        Click(Dial + "LeftPanel/Btn_Ten");
+        Assert.Equal("Lack of props!", Last<ConfirmPanel>().txtDesc.text);
+        Click(Dial + "LeftPanel/Btn_One");
+        Assert.Equal(1, ReadRequest<CS_DiamondDial>(394).num);
+        SC_DiamondDial spin = new SC_DiamondDial();
+        spin.itemList.Add(new ItemDrop() { itemId = 12502, num = 1 });
+        spin.pos.Add(1);
+        Reply(2394, spin);
+        Player.Step(300);  // the cell runs two or three turns round the dial, then rests a second
+        Assert.Equal("13", Program.Find(Dial + "RightPanel/times/timelabel").GetComponent<UILabel>().text);
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+
+        UICamera.Click(ScoreMask(1));
+        UICamera.Click(ScoreMask(0));
+        byte[] body = ReadRequest(395);
+        Assert.Equal(0, ProtoBuf.Serializer.Deserialize<CS_DiamondDialScoreGet>(new System.IO.MemoryStream(body)).pos);
+        Reply(2395, new SC_DiamondDial());
+        UICamera.Click(ScoreMask(0));
+        Click(Dial + "LeftPanel/Btn_One");
+        byte[] head = client.ReadBytes(8);
+        Assert.Equal(394, (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7]);  // the next request is the spin's, no claim
         Close();
     }
 }
