@@ -18,6 +18,9 @@ public static class TestGame
         // Leave the scene of the test before, as a scene switch would.
         if (Singleton<SceneMgr>.Instance.current) Singleton<SceneMgr>.Instance.current.ReleaseScene();
         Player.Reset();
+        // A fresh install: no saved settings or formations from the test before.
+        PlayerPrefs.DeleteAll();
+        com.lorlatra.battlemodule.PersistentModel.Init();
         Player.SceneLoader = Program.LoadScene;  // the host's scene table
         GameObject main = new GameObject("GameMain");
         main.AddComponent<DebugManager>();
