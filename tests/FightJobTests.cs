@@ -14,18 +14,6 @@ public class FightJobTests
     TcpListener server;
     BinaryReader client;
 
-    // The host's scene table for the scenes the login, the hub and the fight load; the fight's scene holds the UI camera.
-    static void LoadScene(string scene)
-    {
-        System.Type[] types = scene == "PreLoadScene" ? new[] { typeof(LoadingPanelV2) }
-            : scene == "fight_LogicV2" ? new[] { typeof(TriggerGameState), typeof(CurLevelManager), typeof(Camera), typeof(UIRoot) } : new[] { typeof(TriggerGameState) };
-        foreach (System.Type type in types)
-        {
-            Component c = (Component)Object.Instantiate(Resources.Load(scene + "/" + type.Name, type));
-            if (c is TriggerGameState) ((TriggerGameState)c).levelName = scene;
-        }
-    }
-
     static void Reply(int code, object message)
     {
         MemoryStream ms = new MemoryStream();
@@ -49,13 +37,7 @@ public class FightJobTests
     // Logs in as the server would answer: the role, then its cache with three souls, a ship and a cleared ectype.
     void EnterGame()
     {
-        if (Singleton<SceneMgr>.Instance.current) Singleton<SceneMgr>.Instance.current.ReleaseScene();
-        Player.Reset();
-        Player.SceneLoader = LoadScene;
-        GameObject main = new GameObject("GameMain");
-        main.AddComponent<DebugManager>();
-        main.AddComponent<GameMain>();
-        Player.Step(30 * 3);
+        TestGame.Start();
         server = new TcpListener(IPAddress.Loopback, 0);
         server.Start();
         NetworkManager net = UnitySingleton<NetworkManager>.Instance;
