@@ -1,6 +1,3 @@
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using com.lorlatra.battlemodule;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
@@ -11,24 +8,12 @@ using static TestGame;
 [Collection("Player")]
 public class PlotJobsTests
 {
-    TcpListener server;
-
     // As TestGame.EnterMainScene, but the role reply (2010) carries guide step 0, the step of a new player.
     void EnterAsNewPlayer()
     {
-        Start();
-        server = new TcpListener(IPAddress.Loopback, 0);
-        server.Start();
-        NetworkManager net = UnitySingleton<NetworkManager>.Instance;
-        net.login_channel_unit.ip = "127.0.0.1";
-        net.login_channel_unit.port = ((IPEndPoint)server.LocalEndpoint).Port;
-        Singleton<GameStateManager>.Instance.SwitchState(GameStateManager.LevelState.readyLinkGameServer);
-        client = new BinaryReader(server.AcceptTcpClient().GetStream());
-        Reply(2010, new RoleResponse() { roler = new Roler() { rolerId = 10086, guideStep = 0 } });
-        CacheResponse cache = new CacheResponse() { tm = 1767230000 };
-        cache.cache.Add(new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 1 } });
-        cache.cache.Add(new CacheUnit() { optType = 1, ship = new CacheShip() { id = 7, shipId = 19501, level = 1, skillFieldUnlock = { 1, 0, 0 }, skillId = { 0, 0, 0 }, equipId = { 0, 0, 0, 0 } } });
-        Reply(2015, cache);
+        LogIn(0,
+            new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 1 } },
+            new CacheUnit() { optType = 1, ship = new CacheShip() { id = 7, shipId = 19501, level = 1, skillFieldUnlock = { 1, 0, 0 }, skillId = { 0, 0, 0 }, equipId = { 0, 0, 0, 0 } } });
         Player.Step(30 * 8);
     }
 
@@ -75,8 +60,7 @@ public class PlotJobsTests
         finally
         {
             Time.timeScale = 1f;
-            UnitySingleton<NetworkManager>.Instance.Release();
-            server.Stop();
+            Close();
         }
     }
 }

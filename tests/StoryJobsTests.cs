@@ -1,6 +1,3 @@
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
@@ -10,35 +7,17 @@ using static TestGame;
 [Collection("Player")]
 public class StoryJobsTests
 {
-    TcpListener server;
-
     // As TestGame.EnterMainScene, with the role reply's guideStep: role 10086, level 12, ship 7, ectype 101, the hub.
     void EnterWithGuideStep(int guideStep)
     {
-        Start();
-        server = new TcpListener(IPAddress.Loopback, 0);
-        server.Start();
-        NetworkManager net = UnitySingleton<NetworkManager>.Instance;
-        net.login_channel_unit.ip = "127.0.0.1";
-        net.login_channel_unit.port = ((IPEndPoint)server.LocalEndpoint).Port;
-        Singleton<GameStateManager>.Instance.SwitchState(GameStateManager.LevelState.readyLinkGameServer);
-        client = new BinaryReader(server.AcceptTcpClient().GetStream());
+        LogIn(guideStep,
+            new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 12 } },
+            new CacheUnit() { optType = 1, ship = new CacheShip() { id = 7, shipId = 19501, level = 1, skillFieldUnlock = { 1, 0, 0, 0 }, skillId = { 0, 0, 0, 0 }, equipId = { 0, 0, 0, 0 } } },
+            new CacheUnit() { optType = 1, ectype = new CacheEctype() { ectypeId = 101, star = 3 } });
         client.BaseStream.ReadTimeout = 5000;
-        Reply(2010, new RoleResponse() { roler = new Roler() { rolerId = 10086, guideStep = guideStep } });
-        CacheResponse cache = new CacheResponse() { tm = 1767230000 };
-        cache.cache.Add(new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 12 } });
-        cache.cache.Add(new CacheUnit() { optType = 1, ship = new CacheShip() { id = 7, shipId = 19501, level = 1, skillFieldUnlock = { 1, 0, 0, 0 }, skillId = { 0, 0, 0, 0 }, equipId = { 0, 0, 0, 0 } } });
-        cache.cache.Add(new CacheUnit() { optType = 1, ectype = new CacheEctype() { ectypeId = 101, star = 3 } });
-        Reply(2015, cache);
         Player.Step(30 * 5);
         // The role reply carries the claimed star boxes (none).
         Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";
-    }
-
-    void CloseGame()
-    {
-        UnitySingleton<NetworkManager>.Instance.Release();
-        server.Stop();
     }
 
     // Job 56: at step 1 the guide masks the hub and leads to chuzhengB with the step's text; its click opens the
@@ -66,7 +45,7 @@ public class StoryJobsTests
         Player.Step(5);
         Assert.Equal(2, Singleton<DataPool>.Instance.acountInfo.guideStep);
         Assert.NotNull(Last<GuideTipPanel>());
-        CloseGame();
+        Close();
     }
 
     // Job 56, skip: the guide's skip button, shown after a while without a click, asks to confirm; the skip saves
@@ -90,6 +69,6 @@ public class StoryJobsTests
         Assert.Null(Last<GuideClickPanel>());
         Assert.Null(Last<GuideTipPanel>());
         Assert.Equal("MainUI2(Clone)", HubButton("chuzhengB").transform.parent.name);
-        CloseGame();
+        Close();
     }
 }

@@ -41,9 +41,9 @@ public static class TestGame
         UnitySingleton<LoginNetLogicHandler>.Instance.HandleLogic(code, error, Bytes(message));
     }
 
-    // From the start: link the game socket, pick role 10086 (2010) and take its cache (2015): roler Ann, level 12,
-    // VIP 3, ship 19501, ectype 101, and the units given; the cache switches to gamsStart and the Main scene's hub.
-    public static MainUI EnterMainScene(params CacheUnit[] more)
+    // From the start: link the game socket, pick role 10086 with this guide step (2010) and take the cache units given
+    // (2015), as the server answers the login.
+    public static void LogIn(int guideStep, params CacheUnit[] units)
     {
         Start();
         server = new TcpListener(IPAddress.Loopback, 0);
@@ -54,13 +54,22 @@ public static class TestGame
         Singleton<GameStateManager>.Instance.SwitchState(GameStateManager.LevelState.readyLinkGameServer);
         client = new BinaryReader(server.AcceptTcpClient().GetStream());
 
-        Reply(2010, new RoleResponse() { roler = new Roler() { rolerId = 10086, guideStep = 5 } });
+        Reply(2010, new RoleResponse() { roler = new Roler() { rolerId = 10086, guideStep = guideStep } });
         CacheResponse cache = new CacheResponse() { tm = 1767230000 };
-        cache.cache.Add(new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 12, vipLv = 3, exp = 50, is_active = 1 } });
-        cache.cache.Add(new CacheUnit() { optType = 1, ship = new CacheShip() { id = 7, shipId = 19501, level = 1, skillFieldUnlock = { 1, 0, 0 }, skillId = { 0, 0, 0 }, equipId = { 0, 0, 0, 0 } } });
-        cache.cache.Add(new CacheUnit() { optType = 1, ectype = new CacheEctype() { ectypeId = 101, star = 3 } });
-        cache.cache.AddRange(more);
+        cache.cache.AddRange(units);
         Reply(2015, cache);
+    }
+
+    // The login past the guide: roler Ann, level 12, VIP 3, ship 19501, ectype 101, and the units given; the cache
+    // switches to gamsStart and the Main scene's hub.
+    public static MainUI EnterMainScene(params CacheUnit[] more)
+    {
+        List<CacheUnit> units = new List<CacheUnit>();
+        units.Add(new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 12, vipLv = 3, exp = 50, is_active = 1 } });
+        units.Add(new CacheUnit() { optType = 1, ship = new CacheShip() { id = 7, shipId = 19501, level = 1, skillFieldUnlock = { 1, 0, 0 }, skillId = { 0, 0, 0 }, equipId = { 0, 0, 0, 0 } } });
+        units.Add(new CacheUnit() { optType = 1, ectype = new CacheEctype() { ectypeId = 101, star = 3 } });
+        units.AddRange(more);
+        LogIn(5, units.ToArray());
         Player.Step(30 * 5);
         // The loading panel and the scene switch may take some frames more on a busy machine.
         for (int i = 0; i < 30 * 20 && !(Singleton<SceneMgr>.Instance.current is MainScene && Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.MainUI2].isVisable); i++)
