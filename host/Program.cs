@@ -72,23 +72,39 @@ public static class Program
         reader.Start();
         while (!Application.quitRequested)
         {
-            Frame();
             string command = null;
             lock (commands) if (commands.Count > 0) command = commands.Dequeue();
-            try
+            bool go = true;
+            // A tap or a keystroke is handled inside the next frame, as NGUI's camera does in its Update.
+            if (command != null && (command.StartsWith("click") || command.StartsWith("input")))
             {
-                if (command != null && !Run(command.Trim())) return;
+                string tap = command;
+                command = null;
+                Frame(() => go = RunSafe(tap));
             }
-            catch (Exception e)
-            {
-                Console.WriteLine(e);
-            }
+            else
+                Frame(null);
+            if (command != null) go = RunSafe(command);
+            if (!go) return;
         }
     }
 
-    static void Frame()
+    static bool RunSafe(string command)
     {
-        Player.Step();
+        try
+        {
+            return Run(command.Trim());
+        }
+        catch (Exception e)
+        {
+            Console.WriteLine(e);
+            return true;
+        }
+    }
+
+    static void Frame(Action input)
+    {
+        Player.Step(input);
         Thread.Sleep((int)(Player.frameSeconds * 1000));
     }
 
@@ -103,7 +119,7 @@ public static class Program
             case "quit":
                 return false;
             case "frames":
-                for (int i = int.Parse(parts[1]); i > 0; i--) Frame();
+                for (int i = int.Parse(parts[1]); i > 0; i--) Frame(null);
                 Console.WriteLine("frame " + Time.frameCount);
                 break;
             case "click":

@@ -50,7 +50,7 @@ public class StoryJobsTests
 
     // Job 56, skip: the guide's skip button, shown after a while without a click, asks to confirm; the skip saves
     // the step with the skip flag and jumps to the first step of a higher opening level (3, level 15): the role
-    // (level 12) gets no more guide, and the hub's button is given back.
+    // (level 12) gets no more guide, the confirmation closes, and the hub's button is given back.
     [Fact]
     public void SkipJumpsToTheNextLevelsFirstStep()
     {
@@ -68,6 +68,7 @@ public class StoryJobsTests
         Player.Step(5);
         Assert.Null(Last<GuideClickPanel>());
         Assert.Null(Last<GuideTipPanel>());
+        Assert.Null(Last<ConfirmPanel>());
         Assert.Equal("MainUI2(Clone)", HubButton("chuzhengB").transform.parent.name);
         Close();
     }

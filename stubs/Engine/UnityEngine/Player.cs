@@ -1,5 +1,5 @@
 // Stand-in for Unity's player loop (stand-in only, not a Unity class): holds the scene's objects and runs the
-// frames. Step() is one frame: Time advances, then Start, FixedUpdate, Update, coroutines, invokes, LateUpdate,
+// frames. Step() is one frame: Time advances, then Start, FixedUpdate, Update (and the input), coroutines, invokes, LateUpdate,
 // end-of-frame coroutines, and the destroys that were waiting for the end of the frame.
 using System;
 using System.Collections;
@@ -50,6 +50,12 @@ namespace UnityEngine
 
         public static void Step()
         {
+            Step((Action)null);
+        }
+
+        // One frame in which input (a tap) is handled after Update, where NGUI's camera handles it.
+        public static void Step(Action input)
+        {
             Time.frameCount++;
             Time.unscaledDeltaTime = frameSeconds;
             Time.deltaTime = frameSeconds * Time.timeScale;
@@ -75,6 +81,7 @@ namespace UnityEngine
                 }
             RunAll("FixedUpdate");
             RunAll("Update");
+            if (input != null) input();
             RunCoroutines(false);
             foreach (InvokeEntry e in invokes.ToArray())
             {
