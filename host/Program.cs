@@ -174,6 +174,8 @@ public static class Program
         StringBuilder line = new StringBuilder();
         foreach (UILabel label in t.GetComponents<UILabel>())
             if (label.text != "") line.Append(" \"" + label.text + "\"");
+        foreach (UnityEngine.UI.Text text in t.GetComponents<UnityEngine.UI.Text>())
+            if (text.text != "") line.Append(" \"" + text.text + "\"");
         foreach (UISprite sprite in t.GetComponents<UISprite>())
             if (!string.IsNullOrEmpty(sprite.spriteName)) line.Append(" sprite=" + sprite.spriteName);
         foreach (UIToggle toggle in t.GetComponents<UIToggle>())
@@ -182,7 +184,7 @@ public static class Program
             line.Append(" value=" + bar.value);
         foreach (UIInput input in t.GetComponents<UIInput>())
             line.Append(" input=\"" + input.value + "\"");
-        bool click = t.GetComponents<UIButton>().Length > 0;
+        bool click = t.GetComponents<UIButton>().Length > 0 || t.GetComponents<UnityEngine.UI.Button>().Length > 0;
         foreach (UIEventListener listener in t.GetComponents<UIEventListener>())
             click |= listener.onClick != null;
         if (click) line.Append(" [click]");

@@ -121,8 +121,7 @@ public class PlotNodeManager
         if (!anyPlotData.ContainsKey(plotFile))
             return false;
 
-        // On failure curPlotNode keeps its old value, so a later Play could still run nodes from
-        // the previous file.
+        // On failure curPlotNode keeps its old value; Play checks the result.
         curPlotNode = anyPlotData[plotFile];
         return true;
     }
@@ -139,10 +138,8 @@ public class PlotNodeManager
     /// <param name="onComple"></param>
     public bool Play(string plotFile, int plotID, Action onComple)
     {
-        // The result is ignored; the check below only catches a missing file when curPlotNode has
-        // never been set.
-        InitData(plotFile);
-        if (curPlotNode == null || !curPlotNode.ContainsKey(plotID))
+        // A missing file ends at once too, rather than playing the previous file's node of that ID.
+        if (!InitData(plotFile) || !curPlotNode.ContainsKey(plotID))
         {
             if (onComple != null) onComple();
             return false;

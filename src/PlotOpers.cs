@@ -16,6 +16,7 @@ public class AsidePlotOper : Singleton<AsidePlotOper>
     public void Play(OneAside value)
     {
         asideDi.SetActive(true);
+        TransformHelper.FindChild<UnityEngine.UI.Text>(asideDi.transform, "Text").text = value.content;
         IsPlaying = true;
     }
 
@@ -33,7 +34,7 @@ public class AsidePlotOper : Singleton<AsidePlotOper>
     }
 }
 
-/// <summary>对话：在 Dialogs 下放一个对话框，直到跳到下一片段。</summary>
+/// <summary>对话：在 Dialogs 下放一个对话框(说话人和台词)，直到跳到下一片段。</summary>
 public class DialogPlotOper : Singleton<DialogPlotOper>
 {
     public Transform Dialogs;
@@ -44,8 +45,10 @@ public class DialogPlotOper : Singleton<DialogPlotOper>
 
     public void Play(OneDialog value)
     {
-        GameObject go = UnityEngine.Object.Instantiate(dialog_LeftPrefab, Dialogs);
+        GameObject go = UnityEngine.Object.Instantiate(value.isRight ? dialog_RightPrefab : dialog_LeftPrefab, Dialogs);
         go.SetActive(true);
+        TransformHelper.FindChild<UnityEngine.UI.Text>(go.transform, "Name").text = value.name;
+        TransformHelper.FindChild<UnityEngine.UI.Text>(go.transform, "Content").text = value.content;
         shown.Add(go);
     }
 

@@ -10,6 +10,9 @@ namespace AldenexPlotData
     {
         [ProtoMember(1)]
         public float moment;
+
+        [ProtoMember(2)]
+        public string content;
     }
 
     [ProtoContract]
@@ -17,6 +20,16 @@ namespace AldenexPlotData
     {
         [ProtoMember(1)]
         public float moment;
+
+        // The speaker's name and line; isRight puts the box on the right side.
+        [ProtoMember(2)]
+        public string name;
+
+        [ProtoMember(3)]
+        public string content;
+
+        [ProtoMember(4)]
+        public bool isRight;
     }
 
     [ProtoContract]

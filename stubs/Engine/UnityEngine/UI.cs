@@ -68,6 +68,9 @@ namespace UnityEngine.UI
         }
 
         public ButtonClickedEvent onClick = new ButtonClickedEvent();
+
+        // The host's and tests' tap (UICamera.Click) stands for the event system's pointer click.
+        private void OnClick() { if (interactable) onClick.Invoke(); }
     }
 
     public class Toggle : Selectable
