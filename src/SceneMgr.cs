@@ -17,7 +17,8 @@ public class SceneMgr : Singleton<SceneMgr>
     /// </summary>
     public void SwitchingScene(SceneId sceneId, params object[] sceneArgs)
     {
-        if (current != null)
+        // A Unity scene load has destroyed the scene's object already; its panels are released all the same.
+        if ((object)current != null)
         {
             current.ReleaseScene();
             if (current) UnityEngine.Object.Destroy(current.gameObject);

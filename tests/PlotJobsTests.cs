@@ -98,16 +98,13 @@ public class PlotPlayJobsTests
         Player.Step(30);
     }
 
-    // Back from the ready scene to the chapter, which leaves the ready state; the scene load destroys the ready scene
-    // without its release, so its panels' listeners are released here, as the next fight expects.
+    // Back from the ready scene to the chapter, which leaves the ready state and releases its panels' listeners.
     static void LeaveReadyScene()
     {
-        BaseScene ready = Singleton<SceneMgr>.Instance.current;
         Click("ReadyFightScene/SelectHeroPanelV2(Clone)/back_btn");
         for (int i = 0; i < 30 * 20 && !(Singleton<SceneMgr>.Instance.current is MainScene); i++)
             Player.Step();
         Player.Step(30);
-        ready.ReleaseScene();
     }
 
     static string Text(string path)
