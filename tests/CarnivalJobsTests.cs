@@ -1,0 +1,138 @@
+using com.torlebex.xxjn.proto;
+using UnityEngine;
+using Xunit;
+using static TestGame;
+
+// Job 53: the carnival of a new role's first seven days, its categories and its final prize.
+public class CarnivalJobsTests
+{
+    const string Page = "MainScene/jianianhuaPanel(Clone)/";
+    const string HotButton = "MainScene/MainUI2(Clone)/topleft/tb_main_jianianhua2";
+
+    // The hub shows the carnival's hot button while the role is in its first seven days (its creation time comes with
+    // the role's reply, 2010); the button opens the carnival on its first tab, whose first category asks for its list.
+    static void OpenCarnival(int day)
+    {
+        MainUI hub = EnterMainScene();
+        Assert.Null(Program.Find(HotButton));  // a role created at 0: long past its seventh day
+        Singleton<DataPool>.Instance.roleCreateTime = 1767225600;  // as the role's reply (2010) gives it
+        Reply(2015, new CacheResponse() { tm = 1767230000 + (day - 1) * 86400 });
+        hub.Hide();
+        hub.Show();  // back to the hub: its hot buttons are laid out again
+        Click(HotButton);
+        Player.Step(3);
+    }
+
+    static ActCarnivalRewardItem[] Rows()
+    {
+        Player.Step(3);
+        return Program.Find(Page + "scrollView/grid").GetComponentsInChildren<ActCarnivalRewardItem>();
+    }
+
+    static ActCarnivalRewardItem.BtnState[] States(ActCarnivalRewardItem[] rows)
+    {
+        return System.Array.ConvertAll(rows, r => r.btn_state);
+    }
+
+    static int NextRequest()
+    {
+        byte[] head = client.ReadBytes(8);
+        client.ReadBytes(((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]) - 4);
+        return (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7];
+    }
+
+    // On day 1 the first of five tabs alone is open. Its role-level list (322) puts the tier reached first, then the
+    // one not reached (its claim takes no click), then the claimed one. A claim sends the tier (323); a refused claim
+    // shows nothing and asks for nothing, a granted one shows the reward and asks for the list again. The second
+    // category lists the levels cleared (324).
+    [Fact]
+    public void CarnivalListsTheTiersOfTwoCategoriesAndClaimsTheTierReached()
+    {
+        OpenCarnival(1);
+        CarnivalActivityPanel carnival = Last<CarnivalActivityPanel>();
+        Assert.Equal(5, carnival.btns.Length);
+        Assert.Equal(new[] { false, true, true, true, true }, System.Array.ConvertAll(carnival.locks, l => l.activeSelf));
+        Assert.False(carnival.btns[1].GetComponent<Collider>().enabled);
+
+        ReadRequest(322);
+        Reply(2322, new CarnivalRoleLevelResponse() { role_lv = 15, has_reward = 1 << 1 });
+        ActCarnivalRewardItem[] rows = Rows();
+        Assert.Equal(new[] { ActCarnivalRewardItem.BtnState.Btn_get, ActCarnivalRewardItem.BtnState.Btn_No_touch, ActCarnivalRewardItem.BtnState.Btn_get_finish }, States(rows));
+        Assert.Equal("Text #3005: [ff0000]20[-]", rows[1].lab_desc.text);
+
+        UICamera.Click(rows[1].btn_get);
+        UICamera.Click(rows[0].btn_get);
+        Assert.Equal(2, ReadRequest<CarnivalRoleLevelRewardRequest>(323).id);
+        Reply(2323, new CarnivalRoleLevelRewardResponse() { result = ActivityResult.ACTIVITY_NOREWARD });
+        Assert.Null(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        UICamera.Click(rows[0].btn_get);
+        Assert.Equal(323, NextRequest());  // the refused claim asked for no list
+        Reply(2323, new CarnivalRoleLevelRewardResponse());
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        ReadRequest(322);
+        Reply(2322, new CarnivalRoleLevelResponse() { role_lv = 15, has_reward = (1 << 1) | (1 << 2) });
+        Assert.Equal(new[] { ActCarnivalRewardItem.BtnState.Btn_No_touch, ActCarnivalRewardItem.BtnState.Btn_get_finish, ActCarnivalRewardItem.BtnState.Btn_get_finish }, States(Rows()));
+
+        Click(Page + "titles/btn_title2");
+        ReadRequest(324);
+        CarnivalEctypePassResponse pass = new CarnivalEctypePassResponse() { has_reward = 1 << 1 };
+        pass.ectype_pass_lst.Add(new EctypePass() { ectype_id = 101, can_reward = 1 });
+        pass.ectype_pass_lst.Add(new EctypePass() { ectype_id = 103, can_reward = 1 });
+        pass.ectype_pass_lst.Add(new EctypePass() { ectype_id = 203 });
+        Reply(2324, pass);
+        Assert.Equal(new[] { ActCarnivalRewardItem.BtnState.Btn_get, ActCarnivalRewardItem.BtnState.Btn_Go_To, ActCarnivalRewardItem.BtnState.Btn_get_finish }, States(Rows()));
+        Close();
+    }
+
+    // The final prize is locked for every tier before day 5, whatever the score. On day 5 all tabs are open: the forces
+    // war's goto, below the war's level, shows its tip; the final prize (352) lists the tier reached, the one above the
+    // score and the claimed one; its claim (353) shows the reward and asks for the prize's state again.
+    [Fact]
+    public void CarnivalFinalPrizeOpensOnDayFiveAndTheForcesWarGotoWaitsForItsLevel()
+    {
+        OpenCarnival(3);
+        Click(Page + "btnFinal");
+        Player.Step(2);
+        ReadRequest(352);
+        Reply(2352, new CarnivalFinalResponse() { score = 70, has_reward = 1 << 1 });
+        Player.Step(3);
+        ActCarnivalFinalRewardItem[] tiers = Program.Find("MainScene/zuizhongjiangliPanel(Clone)/content/scrollView/grid").GetComponentsInChildren<ActCarnivalFinalRewardItem>();
+        Assert.Equal(3, tiers.Length);
+        Assert.All(tiers, t => Assert.False(t.btnGet.GetComponent<Collider>().enabled));
+        Assert.Equal("2", Last<ActCarnivalFinalRewardPanel>().labDay.text);
+        Click("MainScene/zuizhongjiangliPanel(Clone)/close");
+        Click("MainScene/CarnivalPanel(Clone)/btnClose");
+
+        Reply(2015, new CacheResponse() { tm = 1767230000 + 4 * 86400 });
+        Click(HotButton);
+        Player.Step(3);
+        Assert.All(Last<CarnivalActivityPanel>().locks, l => Assert.False(l.activeSelf));
+        Click("MainScene/CarnivalPanel(Clone)/tabs/tab5");
+        Click(Page + "titles/btn_title2");
+        ReadRequest(350);
+        Reply(2350, new CarnivalForcesWarWinResponse() { num = 1 });
+        ActCarnivalRewardItem[] rows = Rows();
+        Assert.All(States(rows), s => Assert.Equal(ActCarnivalRewardItem.BtnState.Btn_Go_To, s));
+        UICamera.Click(rows[0].btn_goto);
+        Assert.Equal("The forces war opens at role level 20.", LastTip());
+        Assert.False(Panel(PANEL_ID.MilitaryMainPanel).isVisable);
+
+        Click(Page + "btnFinal");
+        Player.Step(2);
+        ReadRequest(352);
+        Reply(2352, new CarnivalFinalResponse() { score = 70, has_reward = 1 << 1 });
+        Player.Step(3);
+        tiers = Program.Find("MainScene/zuizhongjiangliPanel(Clone)/content/scrollView/grid").GetComponentsInChildren<ActCarnivalFinalRewardItem>();
+        Assert.Equal(new[] { "70/60", "70/120", "70/30" }, System.Array.ConvertAll(tiers, t => t.labScore.text));
+        Assert.True(tiers[0].btnGet.GetComponent<Collider>().enabled);
+        Assert.False(tiers[1].btnGet.GetComponent<Collider>().enabled);
+        Assert.True(tiers[2].btnFinish.activeSelf);
+        UICamera.Click(tiers[1].btnGet);
+        UICamera.Click(tiers[0].btnGet);
+        Assert.Equal(2, ReadRequest<CarnivalFinalRewardRequest>(353).id);
+        Reply(2353, new CarnivalFinalRewardResponse());
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Assert.Equal(352, NextRequest());
+        Close();
+    }
+}
