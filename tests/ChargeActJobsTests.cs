@@ -1,0 +1,172 @@
+using com.torlebex.xxjn.proto;
+using UnityEngine;
+using Xunit;
+using static TestGame;
+
+// Job 50, part B: the charge activity hub of the mall and its tabs (week/month cards, grow fund, accumulative diamond
+// recharge, luck gift).
+public class ChargeActJobsTests
+{
+    const string Hub = "MainScene/chargePanel(Clone)/";
+
+    // The client's next frame on the game socket: its code.
+    static int NextRequest()
+    {
+        byte[] head = client.ReadBytes(8);
+        client.ReadBytes(((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]) - 4);
+        return (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7];
+    }
+
+    static RoleBuy Buy(int id, int buy)
+    {
+        return new RoleBuy() { entry_id = id, buy = buy };
+    }
+
+    // The hub from the hub's chargeActivity button: the overflow state (2302) shows the fund's tab, the charge list
+    // (2310) the tabs of its open entries, as 2310.json opens them (entries 0 and 5).
+    static void OpenHub()
+    {
+        UICamera.Click(HubButton("chargeActivity"));
+        Player.Step(2);
+        Reply(2302, new GetPaymentActStateResponse() { overflow_gift = 1 });
+        GetRechargeActStateResponse states = new GetRechargeActStateResponse();
+        for (int i = 0; i < 10; i++) states.entrys.Add(new RechargeActivityItem() { entry_id = i, is_open = i == 0 || i == 5 ? 1 : 0 });
+        Reply(2310, states);
+        Player.Step(2);
+    }
+
+    // Week/month cards from the hot button: the state (311) lists the month card (8) bought and unclaimed today, the
+    // week card (9) claimed, and the panel adds the lifelong card (10), not owned, at its price. The week card tells
+    // what is left to recharge. The lifelong card's buy goes to the SDK stand-in, which never pays: nothing is sent.
+    // The month card's claim sends 312; its reply shows the day's reward and asks for the state again.
+    [Fact]
+    public void CardsShowTheirStatesAndTheMonthCardClaimsItsDay()
+    {
+        EnterMainScene();
+        client.BaseStream.ReadTimeout = 5000;
+        UICamera.Click(HubButton("tb_main_yueka"));
+        Player.Step(2);
+        ReadRequest(311);
+        GetWeekMonthStatusResponse res = new GetWeekMonthStatusResponse() { recharge_rmb = 5 };
+        res.entrys.Add(new WeekMonthItem() { entry_id = 8, day = 20 });
+        res.entrys.Add(new WeekMonthItem() { entry_id = 9, day = 5 });
+        res.role_buy.Add(Buy(8, 0));
+        res.role_buy.Add(Buy(9, 1));
+        Reply(2311, res);
+        Player.Step(2);
+
+        Transform grid = Program.Find("MainScene/zhoukayuekaPanel(Clone)/GiftGrid").transform;
+        Assert.Equal(3, grid.childCount);
+        Assert.Equal("Button #2008", grid.GetChild(0).Find("buyName").GetComponent<UILabel>().text);
+        Assert.False(grid.GetChild(1).Find("9").gameObject.activeSelf);
+        Assert.True(grid.GetChild(1).Find("geted").gameObject.activeSelf);
+        Assert.Equal("Text #2005: 4.99", grid.GetChild(1).Find("zhoukaDecs").GetComponent<UILabel>().text);
+        Assert.Equal("29.99", grid.GetChild(2).Find("buyName").GetComponent<UILabel>().text);
+
+        UICamera.Click(grid.GetChild(2).Find("10").gameObject);
+        UICamera.Click(grid.GetChild(0).Find("8").gameObject);
+        Assert.Equal(312, NextRequest());
+        Reply(2312, new WeekMonthResponse());
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Assert.Equal(311, NextRequest());
+        Close();
+    }
+
+    // The grow fund's tab: bought funds list the claimable levels first, then the locked one (level 20, its tip 14),
+    // then the claimed one. A claim sends its id (316); the reply shows its diamonds and asks for the state again.
+    // Before the fund is bought each row only tells to buy (2022), and the buy button goes to the SDK stand-in:
+    // nothing is sent.
+    [Fact]
+    public void GrowFundListsLevelsAndClaimsTheReachedOne()
+    {
+        EnterMainScene();
+        client.BaseStream.ReadTimeout = 5000;
+        OpenHub();
+        Click(Hub + "tabs/growFund");
+        Player.Step(2);
+        ReadRequest(315);
+        GetGrowUpFundStatusResponse res = new GetGrowUpFundStatusResponse() { cost_rmb = 6 };
+        for (int id = 1; id <= 4; id++) res.role_buy.Add(Buy(id, id == 1 ? 1 : 0));
+        Reply(2315, res);
+        Player.Step(3);
+        GrowUpFundItem[] rows = Program.Find("MainScene/UPJJPanel(Clone)/scrollView/grid").GetComponentsInChildren<GrowUpFundItem>();
+        Assert.Equal(new[] { 2, 3, 4, 1 }, System.Array.ConvertAll(rows, r => r.model.vo.id));
+        Assert.True(rows[0].get.activeSelf);
+        Assert.True(rows[2].cannotGet.activeSelf);
+        Assert.True(rows[3].alreadyGet.activeSelf);
+
+        UICamera.Click(rows[2].cannotGet);
+        Assert.Equal("Notice #14", LastTip());
+        UICamera.Click(rows[0].get);
+        Assert.Equal(2, ReadRequest<GrowUpFundRequest>(316).entry_id);
+        Reply(2316, new GrowUpFundResponse());
+        Assert.Equal(40, Program.Find("MainScene/UPJJPanel(Clone)").GetComponent<GrowUpFundPanel>().currentVo.diamond);
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Assert.Equal(315, NextRequest());
+
+        Reply(2315, new GetGrowUpFundStatusResponse());
+        Player.Step(3);
+        rows = Program.Find("MainScene/UPJJPanel(Clone)/scrollView/grid").GetComponentsInChildren<GrowUpFundItem>();
+        UICamera.Click(rows[0].cannotGet);
+        Assert.Equal("Notice #2022", LastTip());
+        Click("MainScene/UPJJPanel(Clone)/buyBtn");
+        UICamera.Click(Program.Find(Hub + "tabs/accumulateDiamond"));
+        Player.Step(2);
+        Assert.Equal(377, NextRequest());
+        Close();
+    }
+
+    // The accumulative diamond tab: 120 recharged reaches the tiers of 50 (claimed) and 100 (claimable), the one of 200
+    // lacks 80 and leads to the mall's recharge. The claim sends the tier (378) and the reply asks for the tiers again.
+    // The luck gift tab on day 2: pack 1 claimed (its click tips 2026), pack 2 open (its claim sends 319 and asks for the
+    // state again), pack 3 of day 3 only previews its reward.
+    [Fact]
+    public void AccumulativeTiersAndLuckPacksClaimOnce()
+    {
+        EnterMainScene();
+        client.BaseStream.ReadTimeout = 5000;
+        OpenHub();
+        Click(Hub + "tabs/accumulateDiamond");
+        Player.Step(2);
+        ReadRequest(377);
+        GetRechargeGiftResponse tiers = new GetRechargeGiftResponse() { recharge_rmb = 120 };
+        int[] costs = { 50, 100, 200 };
+        for (int id = 1; id <= 3; id++) tiers.entrys.Add(new RechargeGiftItem() { id = id, cost = costs[id - 1], gold = 500 * id, diamond = 10 * id });
+        tiers.role_buy.Add(Buy(1, 1));
+        tiers.role_buy.Add(Buy(2, 0));
+        Reply(2377, tiers);
+        Player.Step(3);
+        accumulativeRechargeDiamondItem[] rows = Program.Find("MainScene/leijichongzhiDiamondPanel(Clone)/scrollView/grid").GetComponentsInChildren<accumulativeRechargeDiamondItem>();
+        Assert.Equal(new[] { 2, 3, 1 }, System.Array.ConvertAll(rows, r => r.model.unit.id));
+        Assert.Equal("Num #3235: 80", rows[1].numLab.text);
+        Assert.True(rows[2].alreadyGet.activeSelf);
+        UICamera.Click(rows[0].get);
+        Assert.Equal(2, ReadRequest<RechargeGiftItemRequest>(378).entry_id);
+        Reply(2378, new RechargeGiftItemResponse());
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Assert.Equal(377, NextRequest());
+
+        Click(Hub + "tabs/luckGift");
+        Player.Step(2);
+        ReadRequest(317);
+        GetLuckPackageStatusResponse luck = new GetLuckPackageStatusResponse() { days = 2 };
+        luck.role_item.Add(new RoleItem() { entry_id = 1, num = 0 });
+        luck.role_buy.Add(Buy(1, 1));
+        luck.role_buy.Add(Buy(2, 0));
+        Reply(2317, luck);
+        const string Luck = "MainScene/xinyunlibaoPanel(Clone)/";
+        Assert.True(Program.Find(Luck + "giftPackage1/Sprite").activeSelf);
+        Assert.True(Program.Find(Luck + "giftPackage2/kelingqu").activeSelf);
+        Click(Luck + "giftPackage1");
+        Assert.Equal("Notice #2026", LastTip());
+        Click(Luck + "giftPackage3");
+        Assert.True(Program.Find(Luck + "rewardTip").activeSelf);
+        Click(Luck + "buyBtn");
+        Click(Luck + "giftPackage2");
+        Assert.Equal(2, ReadRequest<LuckPackageRequest>(319).entry_id);
+        Reply(2319, new LuckPackageResponse());
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Assert.Equal(317, NextRequest());
+        Close();
+    }
+}
