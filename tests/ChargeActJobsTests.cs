@@ -23,14 +23,14 @@ public class ChargeActJobsTests
     }
 
     // The hub from the hub's chargeActivity button: the overflow state (2302) shows the fund's tab, the charge list
-    // (2310) the tabs of its open entries, as 2310.json opens them (entries 0 and 5).
+    // (2310) the tabs of its open entries, as 2310.json opens them (entries 0, 3 and 5).
     static void OpenHub()
     {
         UICamera.Click(HubButton("chargeActivity"));
         Player.Step(2);
         Reply(2302, new GetPaymentActStateResponse() { overflow_gift = 1 });
         GetRechargeActStateResponse states = new GetRechargeActStateResponse();
-        for (int i = 0; i < 10; i++) states.entrys.Add(new RechargeActivityItem() { entry_id = i, is_open = i == 0 || i == 5 ? 1 : 0 });
+        for (int i = 0; i < 10; i++) states.entrys.Add(new RechargeActivityItem() { entry_id = i, is_open = i == 0 || i == 3 || i == 5 ? 1 : 0 });
         Reply(2310, states);
         Player.Step(2);
     }
@@ -167,6 +167,41 @@ public class ChargeActJobsTests
         Reply(2319, new LuckPackageResponse());
         Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
         Assert.Equal(317, NextRequest());
+        Close();
+    }
+
+    // The single recharge tab: the tier of 6 claimed, of 30 claimable, of 98 not reached. The claim sends the tier (368);
+    // the reply shows its reward and asks for the tiers again. The tier not reached leads to the mall's recharge store.
+    [Fact]
+    public void SingleRechargeClaimsTheReachedTierAndSendsTheRestToTheStore()
+    {
+        EnterMainScene();
+        client.BaseStream.ReadTimeout = 5000;
+        OpenHub();
+        Click(Hub + "tabs/singleRecharge");
+        Player.Step(2);
+        ReadRequest(366);
+        GetActSingleRechargeResponse res = new GetActSingleRechargeResponse();
+        int[] rmb = { 98, 6, 30 };
+        for (int i = 0; i < 3; i++) res.entries.Add(new ActSingleRechargeEntry() { id = i == 0 ? 3 : i, rmb = rmb[i], gold = 100 * rmb[i] });
+        res.has_reward.Add(1);
+        res.can_reward.Add(2);
+        Reply(2366, res);
+        Player.Step(3);
+        SingelRechargeItem[] rows = Program.Find("MainScene/singelRechargePanel(Clone)/scrollView/grid").GetComponentsInChildren<SingelRechargeItem>();
+        Assert.Equal(new[] { "Name #3214: 6", "Name #3214: 30", "Name #3214: 98" }, System.Array.ConvertAll(rows, r => r.labName.text));
+        Assert.Equal(new[] { "Text #3217", "Text #3216", "Text #3215" }, new[] { rows[0].labBtnName.text, rows[1].labBtnName1.text, rows[2].labBtnName.text });
+        Assert.False(rows[0].getBtn.activeSelf);
+
+        UICamera.Click(rows[0].btnRecharge);
+        UICamera.Click(rows[1].getBtn);
+        Assert.Equal(368, NextRequest());
+        Reply(2368, new GetActSingleRechargeRewardResponse());
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Assert.Equal(366, NextRequest());
+        UICamera.Click(rows[2].btnRecharge);
+        Player.Step(2);
+        Assert.True(Panel(PANEL_ID.MainScene_VIPPanel).isVisable);
         Close();
     }
 }
