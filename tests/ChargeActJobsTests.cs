@@ -23,14 +23,14 @@ public class ChargeActJobsTests
     }
 
     // The hub from the hub's chargeActivity button: the overflow state (2302) shows the fund's tab, the charge list
-    // (2310) the tabs of its open entries, as 2310.json opens them (entries 0, 3 and 5).
+    // (2310) the tabs of its open entries, as 2310.json opens them (entries 0, 3, 4 and 5).
     static void OpenHub()
     {
         UICamera.Click(HubButton("chargeActivity"));
         Player.Step(2);
         Reply(2302, new GetPaymentActStateResponse() { overflow_gift = 1 });
         GetRechargeActStateResponse states = new GetRechargeActStateResponse();
-        for (int i = 0; i < 10; i++) states.entrys.Add(new RechargeActivityItem() { entry_id = i, is_open = i == 0 || i == 3 || i == 5 ? 1 : 0 });
+        for (int i = 0; i < 10; i++) states.entrys.Add(new RechargeActivityItem() { entry_id = i, is_open = i == 0 || i == 3 || i == 4 || i == 5 ? 1 : 0 });
         Reply(2310, states);
         Player.Step(2);
     }
@@ -202,6 +202,43 @@ public class ChargeActJobsTests
         UICamera.Click(rows[2].btnRecharge);
         Player.Step(2);
         Assert.True(Panel(PANEL_ID.MainScene_VIPPanel).isVisable);
+        Close();
+    }
+
+    // The continuous recharge tab on day 3 of 7: day 1 claimed, day 2 claimable, day 3 not recharged (its button leads
+    // to the store), days 4 to 7 not reached (no button). Day 2's claim sends its id (370); the reply shows its reward
+    // and asks for the days again.
+    [Fact]
+    public void ContinuousRechargeLightsTheDaysAndClaimsDayTwo()
+    {
+        EnterMainScene();
+        client.BaseStream.ReadTimeout = 5000;
+        OpenHub();
+        Click(Hub + "tabs/continuousRecharge");
+        Player.Step(2);
+        ReadRequest(369);
+        GetActContinuousRechargeResponse res = new GetActContinuousRechargeResponse() { cur_day = 3 };
+        for (int day = 7; day >= 1; day--) res.entries.Add(new ActContinuousRechargeEntry() { id = day, days = day, gold = 1000 * day });
+        res.has_reward.Add(1);
+        res.can_reward.Add(2);
+        Reply(2369, res);
+        const string Days = "MainScene/continuousRechargePanel(Clone)/";
+        ContinuousRechargePanel panel = Program.Find(Days).GetComponent<ContinuousRechargePanel>();
+        Assert.Equal(new[] { true, true, true, false }, System.Array.ConvertAll(panel.goGiftPackageNumOn, g => g.activeSelf)[0..4]);
+        Assert.True(Program.Find(Days + "giftPackage1/Sprite").activeSelf);
+        Assert.Equal("Text #3217", panel.labRechargeItemBtnName.text);
+
+        Click(Days + "giftPackage5");
+        Assert.False(panel.btnRechargeItem.activeSelf);
+        Click(Days + "giftPackage3");
+        Assert.Equal("Text #3215", panel.labRechargeItemBtnName.text);
+        Click(Days + "giftPackage2");
+        Assert.Equal("Text #3216", panel.labRechargeItemBtnName.text);
+        Click(Days + "rechargeBtn");
+        Assert.Equal(2, ReadRequest<GetActContinuousRechargeRwdRequest>(370).entry_id);
+        Reply(2370, new GetActContinuousRechargeRwdResponse());
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Assert.Equal(369, NextRequest());
         Close();
     }
 }
