@@ -23,14 +23,14 @@ public class ChargeActJobsTests
     }
 
     // The hub from the hub's chargeActivity button: the overflow state (2302) shows the fund's tab, the charge list
-    // (2310) the tabs of its open entries, as 2310.json opens them (entries 0, 3, 4 and 5).
+    // (2310) the tabs of its open entries, as 2310.json opens them (entries 0, 3 to 5 and 7).
     static void OpenHub()
     {
         UICamera.Click(HubButton("chargeActivity"));
         Player.Step(2);
         Reply(2302, new GetPaymentActStateResponse() { overflow_gift = 1 });
         GetRechargeActStateResponse states = new GetRechargeActStateResponse();
-        for (int i = 0; i < 10; i++) states.entrys.Add(new RechargeActivityItem() { entry_id = i, is_open = i == 0 || i == 3 || i == 4 || i == 5 ? 1 : 0 });
+        for (int i = 0; i < 10; i++) states.entrys.Add(new RechargeActivityItem() { entry_id = i, is_open = i == 0 || (i >= 3 && i <= 5) || i == 7 ? 1 : 0 });
         Reply(2310, states);
         Player.Step(2);
     }
@@ -239,6 +239,34 @@ public class ChargeActJobsTests
         Reply(2370, new GetActContinuousRechargeRwdResponse());
         Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
         Assert.Equal(369, NextRequest());
+        Close();
+    }
+
+    // The single diamond recharge tab: one button per tier; the claimed tier's sends nothing, the claimable one's sends
+    // its claim (380), and the reply shows its reward and asks for the tiers again (379).
+    [Fact]
+    public void SingleDiamondRechargeClaimsOnlyTheClaimableTier()
+    {
+        EnterMainScene();
+        client.BaseStream.ReadTimeout = 5000;
+        OpenHub();
+        Click(Hub + "tabs/singleDiamond");
+        Player.Step(2);
+        ReadRequest(379);
+        GetActSingleRechargeResponse res = new GetActSingleRechargeResponse();
+        for (int id = 1; id <= 3; id++) res.entries.Add(new ActSingleRechargeEntry() { id = id, rmb = 60 * id, diamond = 6 * id });
+        res.has_reward.Add(1);
+        res.can_reward.Add(2);
+        Reply(2379, res);
+        Player.Step(3);
+        SingelRechargeDiamondItem[] rows = Program.Find("MainScene/singelRechargeDiamondPanel(Clone)/scrollView/grid").GetComponentsInChildren<SingelRechargeDiamondItem>();
+        Assert.Equal(new[] { "Text #3217", "Text #3216", "Text #3215" }, System.Array.ConvertAll(rows, r => r.labBtnName.text));
+        UICamera.Click(rows[0].btnRecharge);
+        UICamera.Click(rows[1].btnRecharge);
+        Assert.Equal(380, NextRequest());
+        Reply(2380, new GetActSingleRechargeRewardResponse());
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Assert.Equal(379, NextRequest());
         Close();
     }
 }
