@@ -227,6 +227,10 @@ public class ActiveManger
                 com.SetActivityPanelViewBtn();
             }
         }
+        // The first-recharge hub (FirstReward) lays out its tabs from the same state reply.
+        if (Singleton<SceneMgr>.Instance.current.panels.ContainsKey(PANEL_ID.Activity_Payment_Panel)
+            && Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.Activity_Payment_Panel].isVisable)
+            Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.Activity_Payment_Panel].mRoot.GetComponent<ActivityGiftBagPanel>().SetPaymentActivityPanelViewBtn();
     }
     /// <summary>
     /// 每日充值礼包
