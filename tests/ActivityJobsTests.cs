@@ -107,8 +107,7 @@ public class ActivityJobsTests
         Reply(2395, new SC_DiamondDial());
         UICamera.Click(ScoreMask(0));
         Click(Dial + "LeftPanel/Btn_One");
-        byte[] head = client.ReadBytes(8);
-        Assert.Equal(394, (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7]);  // the next request is the spin's, no claim
+        Assert.Equal(394, NextRequest());  // the next request is the spin's, no claim
         Close();
     }
 }

@@ -22,7 +22,6 @@ public class CampaignJobsTests
                 skill_lv_1 = 1, skill_lv_2 = 1, skill_lv_3 = 1, skill_lv_4 = 1, skill_lv_5 = 1 } });
         // The role reply carries the claimed star boxes (none yet).
         Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";
-        client.BaseStream.ReadTimeout = 5000;
         UICamera.Click(HubButton("chuzhengB"));
         Click("MainScene/FightDoor(Clone)/center/ScrollCenter/Grid/0/chapterBg");
         Player.Step();

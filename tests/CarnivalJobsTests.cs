@@ -34,13 +34,6 @@ public class CarnivalJobsTests
         return System.Array.ConvertAll(rows, r => r.btn_state);
     }
 
-    static int NextRequest()
-    {
-        byte[] head = client.ReadBytes(8);
-        client.ReadBytes(((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]) - 4);
-        return (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7];
-    }
-
     // On day 1 the first of five tabs alone is open. Its role-level list (322) puts the tier reached first, then the
     // one not reached (its claim takes no click), then the claimed one. A claim sends the tier (323); a refused claim
     // shows nothing and asks for nothing, a granted one shows the reward and asks for the list again. The second

@@ -9,14 +9,6 @@ public class ChargeActJobsTests
 {
     const string Hub = "MainScene/chargePanel(Clone)/";
 
-    // The client's next frame on the game socket: its code.
-    static int NextRequest()
-    {
-        byte[] head = client.ReadBytes(8);
-        client.ReadBytes(((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]) - 4);
-        return (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7];
-    }
-
     static RoleBuy Buy(int id, int buy)
     {
         return new RoleBuy() { entry_id = id, buy = buy };
@@ -43,7 +35,6 @@ public class ChargeActJobsTests
     public void CardsShowTheirStatesAndTheMonthCardClaimsItsDay()
     {
         EnterMainScene();
-        client.BaseStream.ReadTimeout = 5000;
         UICamera.Click(HubButton("tb_main_yueka"));
         Player.Step(2);
         ReadRequest(311);
@@ -80,7 +71,6 @@ public class ChargeActJobsTests
     public void GrowFundListsLevelsAndClaimsTheReachedOne()
     {
         EnterMainScene();
-        client.BaseStream.ReadTimeout = 5000;
         OpenHub();
         Click(Hub + "tabs/growFund");
         Player.Step(2);
@@ -124,7 +114,6 @@ public class ChargeActJobsTests
     public void AccumulativeTiersAndLuckPacksClaimOnce()
     {
         EnterMainScene();
-        client.BaseStream.ReadTimeout = 5000;
         OpenHub();
         Click(Hub + "tabs/accumulateDiamond");
         Player.Step(2);
@@ -176,7 +165,6 @@ public class ChargeActJobsTests
     public void SingleRechargeClaimsTheReachedTierAndSendsTheRestToTheStore()
     {
         EnterMainScene();
-        client.BaseStream.ReadTimeout = 5000;
         OpenHub();
         Click(Hub + "tabs/singleRecharge");
         Player.Step(2);
@@ -212,7 +200,6 @@ public class ChargeActJobsTests
     public void ContinuousRechargeLightsTheDaysAndClaimsDayTwo()
     {
         EnterMainScene();
-        client.BaseStream.ReadTimeout = 5000;
         OpenHub();
         Click(Hub + "tabs/continuousRecharge");
         Player.Step(2);
@@ -248,7 +235,6 @@ public class ChargeActJobsTests
     public void SingleDiamondRechargeClaimsOnlyTheClaimableTier()
     {
         EnterMainScene();
-        client.BaseStream.ReadTimeout = 5000;
         OpenHub();
         Click(Hub + "tabs/singleDiamond");
         Player.Step(2);

@@ -6,14 +6,6 @@ using static TestGame;
 // Job 50, part A: the hub's recharge gifts (FirstReward, StageGift, LimitRecharge).
 public class PaymentActJobsTests
 {
-    // The client's next frame on the game socket: its code.
-    static int NextRequest()
-    {
-        byte[] head = client.ReadBytes(8);
-        client.ReadBytes(((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]) - 4);
-        return (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7];
-    }
-
     static string[] ActiveNames(SelectBtn[] tabs)
     {
         return System.Array.ConvertAll(System.Array.FindAll(tabs, t => t.gameObject.activeSelf), t => t.name);

@@ -86,7 +86,6 @@ public class PlotPlayJobsTests
         GameTools.getPersistInstance(false, PersistentModel.GetIdentity(PersistentModel.Kind.fightingOutside)).ResetAllMarixUnit();
         // The role reply carries the claimed star boxes (none yet).
         Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";
-        client.BaseStream.ReadTimeout = 5000;
         UICamera.Click(HubButton("chuzhengB"));
         Click("MainScene/FightDoor(Clone)/center/ScrollCenter/Grid/0/chapterBg");
         Player.Step();

@@ -8,14 +8,6 @@ public class RechargeJobsTests
 {
     const string Vip = "MainScene/VIPPanel(Clone)/";
 
-    // The client's next frame on the game socket: its code, and its body in body.
-    static int NextRequest(out byte[] body)
-    {
-        byte[] head = client.ReadBytes(8);
-        body = client.ReadBytes(((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]) - 4);
-        return (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7];
-    }
-
     // Job 48: the recharge button opens the mall on the VIP panel's store, one row per cfg_recharge_store package, and
     // asks which packages are still first purchases (151); a listed one shows its first-purchase text. A package's
     // click goes to the SDK stand-in, which never pays: no purchase request reaches the server. Were the server to

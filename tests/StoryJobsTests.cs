@@ -14,7 +14,6 @@ public class StoryJobsTests
             new CacheUnit() { optType = 1, roler = new CacheRoler() { nickname = "Ann", level = 12 } },
             new CacheUnit() { optType = 1, ship = new CacheShip() { id = 7, shipId = 19501, level = 1, skillFieldUnlock = { 1, 0, 0, 0 }, skillId = { 0, 0, 0, 0 }, equipId = { 0, 0, 0, 0 } } },
             new CacheUnit() { optType = 1, ectype = new CacheEctype() { ectypeId = 101, star = 3 } });
-        client.BaseStream.ReadTimeout = 5000;
         Player.Step(30 * 5);
         // The role reply carries the claimed star boxes (none).
         Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";

@@ -53,6 +53,7 @@ public static class TestGame
         net.login_channel_unit.port = ((IPEndPoint)server.LocalEndpoint).Port;
         Singleton<GameStateManager>.Instance.SwitchState(GameStateManager.LevelState.readyLinkGameServer);
         client = new BinaryReader(server.AcceptTcpClient().GetStream());
+        client.BaseStream.ReadTimeout = 5000;  // a request never sent fails the test instead of hanging it
 
         Reply(2010, new RoleResponse() { roler = new Roler() { rolerId = 10086, guideStep = guideStep } });
         CacheResponse cache = new CacheResponse() { tm = 1767230000 };
@@ -83,17 +84,26 @@ public static class TestGame
         server.Stop();
     }
 
-    // Reads the client's frames (length, code, body) until one with this code; returns its body.
+    // The client's next frame on the game socket: its code, and its body in body.
+    public static int NextRequest(out byte[] body)
+    {
+        byte[] head = client.ReadBytes(8);
+        body = client.ReadBytes(((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]) - 4);
+        return (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7];
+    }
+
+    public static int NextRequest()
+    {
+        byte[] body;
+        return NextRequest(out body);
+    }
+
+    // Reads the client's frames until one with this code; returns its body.
     public static byte[] ReadRequest(int code)
     {
-        while (true)
-        {
-            byte[] head = client.ReadBytes(8);
-            int length = (head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3];
-            int read = (head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7];
-            byte[] body = client.ReadBytes(length - 4);
-            if (read == code) return body;
-        }
+        byte[] body;
+        while (NextRequest(out body) != code) { }
+        return body;
     }
 
     public static T ReadRequest<T>(int code)
