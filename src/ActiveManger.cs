@@ -228,9 +228,9 @@ public class ActiveManger
             }
         }
         // The first-recharge hub (FirstReward) lays out its tabs from the same state reply.
-        if (Singleton<SceneMgr>.Instance.current.panels.ContainsKey(PANEL_ID.Activity_Payment_Panel)
-            && Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.Activity_Payment_Panel].isVisable)
-            Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.Activity_Payment_Panel].mRoot.GetComponent<ActivityGiftBagPanel>().SetPaymentActivityPanelViewBtn();
+        PanelUnit panel2;
+        if (Singleton<SceneMgr>.Instance.current.panels.TryGetValue(PANEL_ID.Activity_Payment_Panel, out panel2) && panel2.isVisable)
+            panel2.mRoot.GetComponent<ActivityGiftBagPanel>().SetPaymentActivityPanelViewBtn();
     }
     /// <summary>
     /// 每日充值礼包
