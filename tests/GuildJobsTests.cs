@@ -34,14 +34,16 @@ public class GuildJobsTests
         return Program.Find(path).GetComponent<UILabel>().text;
     }
 
-    // Job 29: familyB opens the guild panel on the guild list (page 1 from the server); applying to a guild marks its
-    // row, a full guild only shows the tip; creating needs an emblem and a name, then the reply shows the own guild.
+    // Job 29: familyB opens the guild panel on the guild list (page 1 from the server) with only the no-guild tabs;
+    // applying to a guild marks its row, a full guild only shows the tip; creating needs an emblem and a name, then the
+    // reply (after the cache update that gives the guild id) shows the own guild and its tabs, also when opened again.
     [Fact]
     public void GuildListApplyAndCreate()
     {
         EnterAtLevel15();
         UICamera.Click(HubButton("familyB"));
         Assert.Equal(1, ReadRequest<GetUnionListRequest>(242).page);
+        Assert.Null(Program.Find("MainScene/GuildPanel(Clone)/myGuildTabs/guildResDef"));
         GetUnionListReponse list = new GetUnionListReponse() { page = 1 };
         list.unit.Add(Guild(9001, "Iron Tide", 12, 1));
         list.unit.Add(Guild(9002, "Blue Harbor", 30, 1));
@@ -74,14 +76,21 @@ public class GuildJobsTests
         CreateUnionRequest create = ReadRequest<CreateUnionRequest>(240);
         Assert.Equal("Sea Wolves", create.name);
         Assert.Equal(3, create.emblem_id);
+        Reply(2015, new CacheResponse() { cache = { new CacheUnit() { optType = 2, roler = new CacheRoler() { union_id = 9100, union_job = 1 } } } });
         Reply(2240, new CreateUnionReponse());
         Assert.Equal("The guild is founded.", LastTip());
+        Assert.NotNull(Program.Find("MainScene/GuildPanel(Clone)/myGuildTabs/guildResDef"));
+        Assert.Null(Program.Find("MainScene/GuildPanel(Clone)/noGuildTabs"));
         Assert.False(Panel(PANEL_ID.Guild_Create_Panel).isVisable);
         Assert.True(Panel(PANEL_ID.Guild_mine_Panel).isVisable);
         ReadRequest(241);
         Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 1, emblem_id = 3, mem_job = 1, member_num = 1, member_maxNum = "30", notice = "Hi" });
         Assert.Equal("Sea Wolves", Singleton<DataPool>.Instance.roleInfo.union_name);
         Assert.Equal("Leader", Text("MainScene/Guild_mine_Panel(Clone)/Sprite/guildInfo/zhiwei"));
+        Click("MainScene/GuildPanel(Clone)/fanghuiB");
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(241);
+        Assert.True(Panel(PANEL_ID.Guild_mine_Panel).isVisable);
         Close();
     }
 
@@ -213,7 +222,7 @@ public class GuildJobsTests
         UICamera.Click(HubButton("familyB"));
         ReadRequest(241);
         Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 1, emblem_id = 1 });
-        Click("MainScene/GuildPanel(Clone)/guildMessage");
+        Click("MainScene/GuildPanel(Clone)/myGuildTabs/guildMessage");
         ReadRequest(244);
         GetUnionMessageListResponse messages = new GetUnionMessageListResponse();
         messages.unit.Add(new MessageUnit() { id = 55, role_id = 20003, union_or_role_name = "Dora", message_type = 1, message_create_time = 1767220000 });
@@ -234,7 +243,7 @@ public class GuildJobsTests
         Assert.Single(Singleton<GuildModel>.Instance.messageList);
         Assert.Equal("Dora asks to join.", Text(Item + "/messagerLab1"));
 
-        Click("MainScene/GuildPanel(Clone)/myConsortia");
+        Click("MainScene/GuildPanel(Clone)/myGuildTabs/myConsortia");
         ReadRequest(241);
         Click("MainScene/Guild_mine_Panel(Clone)/guildInvite");
         Program.Find("MainScene/guildInvitePanel(Clone)/nameInput").GetComponent<UIInput>().value = "Finn";
@@ -247,7 +256,7 @@ public class GuildJobsTests
         Reply(2015, new CacheResponse() { cache = { new CacheUnit() { optType = 2, roler = new CacheRoler() { union_job = 4 } } } });
         Click("MainScene/Guild_mine_Panel(Clone)/guildInvite");
         Assert.Equal("Only the leader and vice leader can do that.", LastTip());
-        Click("MainScene/GuildPanel(Clone)/guildMessage");
+        Click("MainScene/GuildPanel(Clone)/myGuildTabs/guildMessage");
         ReadRequest(244);
         Reply(2244, messages);
         Player.Step(3);
@@ -268,7 +277,7 @@ public class GuildJobsTests
         UICamera.Click(HubButton("familyB"));
         ReadRequest(241);
         Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 2, emblem_id = 1 });
-        Click("MainScene/GuildPanel(Clone)/guildResDef");
+        Click("MainScene/GuildPanel(Clone)/myGuildTabs/guildResDef");
         Assert.Null(ReadRequest<GetGuildDefenceSoulsRequest>(402)._guild_id);
         GetGuildDefenceSoulsResponse defence = new GetGuildDefenceSoulsResponse() { guild_name = "Sea Wolves", guild_icon = 2, guild_crystal = 5400 };
         defence.defence_soul.Add(new DefenceSoul() { pid = 501, sid = 3101, level = 10, end_time = 1767220000, role_id = 10086, reward_gold = 800 });
@@ -324,7 +333,7 @@ public class GuildJobsTests
         UICamera.Click(HubButton("familyB"));
         ReadRequest(241);
         Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 2, emblem_id = 1 });
-        Click("MainScene/GuildPanel(Clone)/guildResWar");
+        Click("MainScene/GuildPanel(Clone)/myGuildTabs/guildResWar");
         ReadRequest(400);
         GetMainResponse main = new GetMainResponse() { start_hour = 0, end_hour = 24, can_attack = 3 };
         main.guilds.Add(new WarGuild() { id = 9201, name = "Iron Tide", icon = 1, crystal = 3000, level = 3 });
