@@ -169,7 +169,7 @@ public class GuildJobsTests
         Player.Step(3);
         const string Bram = "MainScene/Guild_Member_Panel(Clone)/grid/chengyuanlist(Clone)#1";
         Assert.Null(Program.Find("MainScene/Guild_Member_Panel(Clone)/grid/chengyuanlist(Clone)#0/caozuo"));
-        Assert.Equal("Member", Text(Bram + "/jobLab"));
+        Assert.Equal(new[] { "Member", "Offline" }, new[] { Text(Bram + "/jobLab"), Text(Bram + "/onlineStateLab") });
         Click(Bram + "/caozuo");
         Assert.Equal(20001, ReadRequest<GetRoleInfoRequest>(270).id);
         Reply(2270, new GetRoleInfoResponse() { unit = new FriendInfoUnit() { id = 20001, name = "Bram", friendState = 3 } });
@@ -322,13 +322,15 @@ public class GuildJobsTests
     }
 
     // Job 32: the war tab lists the guilds to raid; the captain sponsors an attack on one, cannot start without heroes,
-    // taps a hero into the first place and joins with it; the start reply builds the fight (enemy matrix from the
+    // filters the heroes by job (the sniper job shows its table row), cannot take a hero in guild defence, taps a
+    // hero into the first place and joins with it; the start reply builds the fight (enemy matrix from the
     // defence souls, map 17) and the guild_fight scene; its fight panel asks the server to load, the pushes start the
     // clock and move the crystals, the end push opens the result, whose button goes back to the Main scene.
     [Fact]
     public void ResourceWarAttackAndFight()
     {
         EnterAtLevel15(new CacheUnit() { optType = 1, soul = Soul(501, 3101, 10) },
+            new CacheUnit() { optType = 1, soul = Soul(503, 6202, 32, 3) },
             new CacheUnit() { optType = 2, roler = new CacheRoler() { union_id = 9100, union_job = 1 } });
         UICamera.Click(HubButton("familyB"));
         ReadRequest(241);
@@ -357,6 +359,12 @@ public class GuildJobsTests
         Click(Info + "/attackRoles/GuildResWarAtkItem(Clone)");
         Player.Step(2);
         const string Select = "MainScene/guild_res_war_heroSelect(Clone)";
+        Click(Select + "/juji");
+        Assert.Equal("Jobinfo Client 6", Text(Select + "/jobNameLab"));
+        Assert.Null(Program.Find(Select + "/mGrid/503 : 6202 :  Celes"));
+        Click(Select + "/all");
+        Click(Select + "/mGrid/503 : 6202 :  Celes");
+        Assert.Equal("This hero is in guild defense.", LastTip());
         Click(Select + "/mGrid/501 : 3101 :  Aria");
         Assert.Equal(501, Singleton<GuildModel>.Instance.tempPkDatas[0].dbID);
         Click(Select + "/startFightBtn");
