@@ -27,7 +27,7 @@ public class GuildResWar_HeroGrid : UnityEngine.MonoBehaviour
             }
             if (Singleton<DataPool>.Instance.herosDic[dbId].battleState == 3)
             {
-                GameTools.CreateTip(2166); // 公会防守中
+                GameTools.CreateTip(2166); // 训练中
                 return;
             }
             if (Singleton<DataPool>.Instance.herosDic[dbId].battleState == 1)     // 战斗中
@@ -54,7 +54,7 @@ public class GuildResWar_HeroGrid : UnityEngine.MonoBehaviour
             {
                 return;
             }
-            if (Singleton<DataPool>.Instance.herosDic[dbId].battleState == 3)     // 公会防守状态不让点
+            if (Singleton<DataPool>.Instance.herosDic[dbId].battleState == 3)     // 训练状态不让点
             {
                 return;
             }
