@@ -338,8 +338,6 @@ public class RoleBagJobsTests
         UICamera.Click(Btn(resolve, "Resolve"));
         Assert.Equal("Pick equipment to break down first.", LastTip());
 
-        // The placeholder shows the white marker at first, so the first press clears the quality and the second picks it.
-        UICamera.Click(Btn(resolve, "white"));
         UICamera.Click(Btn(resolve, "white"));
         Assert.Equal(new[] { "1", "0", "15" }, new[] { resolve.whiteLab.text, resolve.greenLab.text, resolve.alloyLab.text });
         EquipItem picked = System.Array.Find(resolve.mRoot.GetComponentsInChildren<EquipItem>(), e => e.model.id == 808);
