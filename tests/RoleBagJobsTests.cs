@@ -276,7 +276,7 @@ public class RoleBagJobsTests
         ConfirmPanel price = LastConfirm();
         Assert.Equal("Renaming costs 100 diamonds. Go on?", price.txtDesc.text);
         UICamera.Click(price.btnOK);
-        Assert.Equal("Please enter a name.", LastTip());
+        Assert.Equal("The name is too long.", LastTip());
 
         UICamera.Click(profile.ExchangeBtn);
         Player.Step();
