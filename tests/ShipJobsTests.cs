@@ -24,7 +24,7 @@ public class ShipJobsTests
 
     // Ann with this much gold, skill 30101, ten ship build materials (10105), ship 7 at this durability and the units
     // given; the hub's mujianB opens
-    // the mothership panel on ship 7, whose info view the hide toggle shows.
+    // the mothership panel on ship 7 with its info view shown.
     static void OpenShips(int gold, int durable, params CacheUnit[] more)
     {
         EnterMainScene(new CacheUnit() { optType = 1, shipskill = new CacheShipskill() { id = 901, skillId = 30101, skillLv = 1 } },
@@ -34,8 +34,6 @@ public class ShipJobsTests
         Push(more);
         UICamera.Click(HubButton("mujianB"));
         Player.Step(30);
-        Click("MainScene/mujian(Clone)/yingCangB");
-        Player.Step(5);
     }
 
     static int SentCode()
@@ -44,7 +42,8 @@ public class ShipJobsTests
     }
 
     // Job 21: upgrade ship 7 (105, the pushed level and 2105 refresh the views), repair it (106; 2106 closes the repair
-    // panel with tip 2119) and build ship 19502 from the equipment tab (103; the pushed ship ends the build view).
+    // panel with tip 2119) and build ship 19502 from the equipment tab (103; the pushed ship ends the build view); back on
+    // the ship tab the new ship comes first and the info view follows the arrows.
     [Fact]
     public void UpgradeRepairAndBuildAMothership()
     {
@@ -88,6 +87,11 @@ public class ShipJobsTests
         Player.Step(60);
         Assert.Equal(19502, Singleton<ShipMgr>.Instance.GetByDBID(8).shipId);
         Assert.Null(Program.Find("MainScene/mujianzhuangpeiPanel(Clone)/buildView"));
+        Click("MainScene/mujianjiemian(Clone)/mujian");
+        Player.Step(30);
+        Assert.Equal("Dusk", Program.Find(Ship + "shipName").GetComponent<UILabel>().text);
+        Click("MainScene/mujian(Clone)/jiantouR");
+        Assert.Equal("Dawn", Program.Find(Ship + "shipName").GetComponent<UILabel>().text);
         Close();
     }
 
