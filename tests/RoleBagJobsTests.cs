@@ -423,11 +423,11 @@ public class RoleBagJobsTests
 
     // Job 10, stone exchange: the lowest stone cannot be broken down; composing takes const 88's stone at the rate of
     // the two sell prices (3:1), in steps of whole stones, sends the stone, the target and the count (33), and 2033
-    // tips what was made.
+    // tips what was made. A quality-3 stone breaks down into const 87's stone at 1:3, one stone a step.
     [Fact]
     public void StonesComposeAtThePriceRate()
     {
-        EnterMainScene(Item(810, 18201, 7));
+        EnterMainScene(Item(810, 18201, 7), Item(811, 18203, 2));
         UICamera.Click(HubButton("genakuB"));
         UICamera.Click(Btn(Panel(PANEL_ID.MainScene_BagPanel), "strengthen"));
         Player.Step(3);
@@ -446,6 +446,12 @@ public class RoleBagJobsTests
         Assert.Equal(new long[] { 810, 18203, 6 }, new long[] { request.bid_before, request.id_after, request.num });
         Reply(2033, new UseItemResponse());
         Assert.Equal("Got 2Strengthen Stone.", LastTip());
+
+        UICamera.Click(System.Array.Find(stones.mRoot.GetComponentsInChildren<BagItem>(), b => b.model.itemId == 18203).gameObject);
+        UICamera.Click(Btn(stones, "chushouB"));
+        StrongFossilExchangePanel resolve = Last<StrongFossilExchangePanel>();
+        UICamera.Click(Named(resolve.btns, "addNumBtn"));
+        Assert.Equal(new[] { "1:3", "2/2", "6" }, new[] { resolve.labExchangeRatio.text, resolve.labCostDrawNum.text, resolve.labTotalItemNum.text });
         Close();
     }
 }
