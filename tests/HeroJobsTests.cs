@@ -53,14 +53,15 @@ public class HeroJobsTests
         UICamera.Click(HubButton("jiniangB"));
         Player.Step(2);
         Assert.True(Panel(PANEL_ID.MainScene_SoulPanel).isVisable);
-        Assert.Equal("45/40", Text(Souls + "1205/progressLabel"));
-        Assert.Equal("Lv10", Text(Souls + "3101/leveltxt"));
-        Assert.Equal("Lv8", Text(Souls + "5103/leveltxt"));
+        Assert.Equal("45/40", Text(Souls + "1205/notHas/progressLabel"));
+        Assert.Equal("Lv10", Text(Souls + "3101/has/leveltxt"));
+        Assert.Equal("Lv8", Text(Souls + "5103/has/leveltxt"));
         Assert.Null(Program.Find(Souls + "6202"));  // neither owned nor enough fragments
         Assert.Null(Program.Find(Souls + "jiniang"));  // the slots past the list are hidden
 
         Click("MainScene/jiniangjiemian(Clone)/Pistoler");  // type 4: Brina only
         Assert.NotNull(Program.Find(Souls + "5103"));
+        Assert.Null(Program.Find(Souls + "5103/notHas"));  // Dora's slot, reused: her progress is hidden
         Assert.Null(Program.Find(Souls + "3101"));
         Assert.Null(Program.Find(Souls + "1205"));
         Click("MainScene/jiniangjiemian(Clone)/Sniper");  // type 6: Dora and Aria
@@ -81,7 +82,7 @@ public class HeroJobsTests
         Reply(2057, new CreateSoulResponse());
         Player.Step(2);
         Assert.Equal("Dora", Text("MainScene/GetSoulPanel(Clone)/nameText"));
-        Assert.Equal("Lv1", Text(Souls + "1205/leveltxt"));
+        Assert.Equal("Lv1", Text(Souls + "1205/has/leveltxt"));
         Close();
     }
 
