@@ -46,7 +46,7 @@ public class EquipStrengthJobsTests
         Click("MainScene/jiniangshuxingjiemian(Clone)/Equip");
         Player.Step(1);
 
-        Click(View + "strengthBtn");
+        Click(View + "curEquipView/strengthBtn");
         MainScene_UpgradeEquipPanel upgrade = (MainScene_UpgradeEquipPanel)Panel(PANEL_ID.MainScene_UpgradeEquipPanel);
         Assert.True(upgrade.isVisable);
         Assert.Equal(801, upgrade.itemdbId);
@@ -65,7 +65,7 @@ public class EquipStrengthJobsTests
         Strengthened(2, 2, 3, 4700);
         Reply(2901, new OneKeyStrengthenResponse());
         Assert.Equal("Text #2200: 4\n", Text(View + "resultTipsView/oneKeyStrenthenProLab"));
-        Assert.Equal("2", Text(View + "equipGrid/Level"));
+        Assert.Equal("2", Text(View + "curEquipView/equipGrid/Level"));
         Click(View + "resultTipsView/closeoneKeyStrenthenBtn");
 
         Click(View + "OneKeyStrengthBtn");

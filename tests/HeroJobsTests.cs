@@ -337,10 +337,10 @@ public class HeroJobsTests
         Click(Detail + "Equip");
         Player.Step(1);
         string view = Detail + "tabs/EquipInfoView/";
-        Assert.Equal("Iron Blade", Text(view + "cname"));
-        Assert.Equal("Text #2079: 20", Text(view + "equipProps[0]"));
+        Assert.Equal("Iron Blade", Text(view + "curEquipView/cname"));
+        Assert.Equal("Text #2079: 20", Text(view + "curEquipView/equipProp"));
 
-        Click(view + "replaceBtn");
+        Click(view + "curEquipView/replaceBtn");
         Player.Step(5);
         Assert.Equal("lv.3", Text(view + "replaceGrid/equipReplaceItem(Clone)/levelLab"));
         Click(view + "replaceGrid/equipReplaceItem(Clone)/installBtn");
@@ -350,7 +350,7 @@ public class HeroJobsTests
         SetFields(3, 1, 801, 7, 0);
         SetFields(3, 1, 810, 7, 501);
         Reply(2051, new DressEquipResponse());
-        Assert.Equal("3", Text(view + "equipGrid/Level"));  // she wears the level-3 blade now
+        Assert.Equal("3", Text(view + "curEquipView/equipGrid/Level"));  // she wears the level-3 blade now
 
         Click(view + "OneKeyInstallBtn");
         // The suit's pieces in the bag, not those she wears: the level-0 blade comes back with armour and shield.
@@ -361,8 +361,8 @@ public class HeroJobsTests
         SetFields(3, 1, 808, 7, 501);
         SetFields(3, 1, 809, 7, 501);
         Reply(2900, new OneKeyEquipResponse());
-        Assert.StartsWith("[ffff00]", Text(view + "suitPro#1"));  // three pieces: the 3-piece tier is reached
-        Assert.StartsWith("[969696]", Text(view + "suitPro#2"));
+        Assert.StartsWith("[ffff00]", Text(view + "curEquipView/suitPro#1"));  // three pieces: the 3-piece tier is reached
+        Assert.StartsWith("[969696]", Text(view + "curEquipView/suitPro#2"));
         Click(view + "OneKeyInstallBtn");
         Assert.Equal("Notice #2100", LastTip());
 
@@ -371,6 +371,9 @@ public class HeroJobsTests
         SetSoul(new CacheSoul() { id = 501, equips = "0,0,0,0,0,0" });
         Reply(2902, new OneKeyUninstallResponse());
         Assert.All(((MainScene_HeroDetailPanel)Panel(PANEL_ID.MainScene_HeroDetailPanel)).model.equipDetails, e => Assert.False(e.hasEquip));
+        Assert.Null(Program.Find(view + "curEquipView"));  // no blade, props or suit lines left; the bag's blades to install
+        Player.Step(5);
+        Assert.NotNull(Program.Find(view + "installGrid/equipReplaceItem(Clone)"));
         Close();
     }
 }

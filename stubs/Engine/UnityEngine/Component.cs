@@ -135,15 +135,16 @@ namespace UnityEngine
 
         Object Blank(string name, Type type, int depth, Array taken = null)
         {
-            // A view's name with '/' is a path under this object, and a name one of its children has is that child:
-            // one object of the prefab that several fields hold (a grid's items as buttons too), but a name repeated
-            // in one array is that many objects. Else "a/b" puts a new object b under the prefab's object a.
-            Transform old = name.Contains("/") ? transform.Find(name) : null;
-            if (old == null && !name.Contains("/"))
-                foreach (Transform c in transform)
-                    if (old == null && c.name == name && (taken == null || !Holds(taken, c.gameObject))) old = c;
-            if (old != null) return type == typeof(GameObject) ? old.gameObject : type == typeof(Transform) ? old : (Object)old.gameObject.GetComponent(type);
+            // A view's name with '/' is a path under this object, and a name one of its children (or of the object the
+            // path names) has is that child: one object of the prefab that several fields hold (a grid's items as
+            // buttons too), but a name repeated in one array is that many objects. Else "a/b" puts a new object b
+            // under the prefab's object a.
             Transform under = name.LastIndexOf('/') > 0 ? transform.Find(name.Substring(0, name.LastIndexOf('/'))) : transform;
+            Transform old = null;
+            if (under != null)
+                foreach (Transform c in under)
+                    if (old == null && c.name == name.Substring(name.LastIndexOf('/') + 1) && (taken == null || !Holds(taken, c.gameObject))) old = c;
+            if (old != null) return type == typeof(GameObject) ? old.gameObject : type == typeof(Transform) ? old : (Object)old.gameObject.GetComponent(type);
             GameObject go = new GameObject(name.Substring(name.LastIndexOf('/') + 1), false);
             go.placeholder = true;
             go.fillDepth = depth + 1;
