@@ -159,7 +159,7 @@ public class HeroJobsTests
         SetSoul(new CacheSoul() { id = 501, level = 11, exp = 40 });
         Reply(2053, new UpSoulLvResponse());
         Assert.True(detail.bSendOk);
-        Assert.Equal("txtLevel:11", detail.progressTxt.text);
+        Assert.Equal("Level:11", detail.progressTxt.text);
         Assert.Equal("Text #210311", Text(Detail + "tabs/LevelUpView/desLab"));
         Click(Detail + "tabs/LevelUpView/yaoshui/button");
         Assert.Equal(804, ReadRequest<UpSoulLvRequest>(53).id);  // the next one, not the held one
@@ -223,7 +223,7 @@ public class HeroJobsTests
 
         // Quality 2 allows one: the next press only tips.
         Click(Detail + "tabs/AttributeInfoView/btnStrengthening");
-        Assert.Equal("txtJiaguBeforeGaizao", LastTip());
+        Assert.Equal("Remould her to a higher quality before strengthening her further.", LastTip());
         Close();
     }
 
