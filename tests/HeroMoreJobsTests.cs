@@ -102,6 +102,7 @@ public class HeroMoreJobsTests
         UICamera.Click(HubButton("yuehuiB"));
         Player.Step(2);
         Assert.Equal("Brina", Text("MainScene/dataPanel(Clone)/gridparent/5103/name"));
+        Assert.Null(Program.Find("MainScene/dataPanel(Clone)/gridparent/prefabGo"));  // the item template sits beside the grid
         Click("MainScene/dataPanel(Clone)/gridparent/3101");
         Player.Step(5);
         Assert.Equal("80/100", Text(Date + "/LeftPanel/sliderbg/Label_Score"));

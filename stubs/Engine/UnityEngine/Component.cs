@@ -138,8 +138,10 @@ namespace UnityEngine
             // A view's name with '/' is a path under this object, and a name one of its children (or of the object the
             // path names) has is that child: one object of the prefab that several fields hold (a grid's items as
             // buttons too), but a name repeated in one array is that many objects. Else "a/b" puts a new object b
-            // under the prefab's object a.
-            Transform under = name.LastIndexOf('/') > 0 ? transform.Find(name.Substring(0, name.LastIndexOf('/'))) : transform;
+            // under the prefab's object a, and "../b" an object b beside this one (a grid's item template).
+            Transform from = transform;
+            for (; name.StartsWith("../") && from.parent != null; name = name.Substring(3)) from = from.parent;
+            Transform under = name.LastIndexOf('/') > 0 ? from.Find(name.Substring(0, name.LastIndexOf('/'))) : from;
             Transform old = null;
             if (under != null)
                 foreach (Transform c in under)
