@@ -53,14 +53,15 @@ public class HeroJobsTests
         UICamera.Click(HubButton("jiniangB"));
         Player.Step(2);
         Assert.True(Panel(PANEL_ID.MainScene_SoulPanel).isVisable);
-        Assert.Equal("45/40", Text(Souls + "1205/progressLabel"));
-        Assert.Equal("Lv10", Text(Souls + "3101/leveltxt"));
-        Assert.Equal("Lv8", Text(Souls + "5103/leveltxt"));
+        Assert.Equal("45/40", Text(Souls + "1205/notHas/progressLabel"));
+        Assert.Equal("Lv10", Text(Souls + "3101/has/leveltxt"));
+        Assert.Equal("Lv8", Text(Souls + "5103/has/leveltxt"));
         Assert.Null(Program.Find(Souls + "6202"));  // neither owned nor enough fragments
         Assert.Null(Program.Find(Souls + "jiniang"));  // the slots past the list are hidden
 
         Click("MainScene/jiniangjiemian(Clone)/Pistoler");  // type 4: Brina only
         Assert.NotNull(Program.Find(Souls + "5103"));
+        Assert.Null(Program.Find(Souls + "5103/notHas"));  // Dora's slot, reused: her progress is hidden
         Assert.Null(Program.Find(Souls + "3101"));
         Assert.Null(Program.Find(Souls + "1205"));
         Click("MainScene/jiniangjiemian(Clone)/Sniper");  // type 6: Dora and Aria
@@ -81,7 +82,7 @@ public class HeroJobsTests
         Reply(2057, new CreateSoulResponse());
         Player.Step(2);
         Assert.Equal("Dora", Text("MainScene/GetSoulPanel(Clone)/nameText"));
-        Assert.Equal("Lv1", Text(Souls + "1205/leveltxt"));
+        Assert.Equal("Lv1", Text(Souls + "1205/has/leveltxt"));
         Close();
     }
 
@@ -158,7 +159,7 @@ public class HeroJobsTests
         SetSoul(new CacheSoul() { id = 501, level = 11, exp = 40 });
         Reply(2053, new UpSoulLvResponse());
         Assert.True(detail.bSendOk);
-        Assert.Equal("txtLevel:11", detail.progressTxt.text);
+        Assert.Equal("Level:11", detail.progressTxt.text);
         Assert.Equal("Text #210311", Text(Detail + "tabs/LevelUpView/desLab"));
         Click(Detail + "tabs/LevelUpView/yaoshui/button");
         Assert.Equal(804, ReadRequest<UpSoulLvRequest>(53).id);  // the next one, not the held one
@@ -222,7 +223,7 @@ public class HeroJobsTests
 
         // Quality 2 allows one: the next press only tips.
         Click(Detail + "tabs/AttributeInfoView/btnStrengthening");
-        Assert.Equal("txtJiaguBeforeGaizao", LastTip());
+        Assert.Equal("Remould her to a higher quality before strengthening her further.", LastTip());
         Close();
     }
 
@@ -336,10 +337,10 @@ public class HeroJobsTests
         Click(Detail + "Equip");
         Player.Step(1);
         string view = Detail + "tabs/EquipInfoView/";
-        Assert.Equal("Iron Blade", Text(view + "cname"));
-        Assert.Equal("Text #2079: 20", Text(view + "equipProps[0]"));
+        Assert.Equal("Iron Blade", Text(view + "curEquipView/cname"));
+        Assert.Equal("Text #2079: 20", Text(view + "curEquipView/equipProp"));
 
-        Click(view + "replaceBtn");
+        Click(view + "curEquipView/replaceBtn");
         Player.Step(5);
         Assert.Equal("lv.3", Text(view + "replaceGrid/equipReplaceItem(Clone)/levelLab"));
         Click(view + "replaceGrid/equipReplaceItem(Clone)/installBtn");
@@ -349,7 +350,7 @@ public class HeroJobsTests
         SetFields(3, 1, 801, 7, 0);
         SetFields(3, 1, 810, 7, 501);
         Reply(2051, new DressEquipResponse());
-        Assert.Equal("3", Text(view + "equipGrid/Level"));  // she wears the level-3 blade now
+        Assert.Equal("3", Text(view + "curEquipView/equipGrid/Level"));  // she wears the level-3 blade now
 
         Click(view + "OneKeyInstallBtn");
         // The suit's pieces in the bag, not those she wears: the level-0 blade comes back with armour and shield.
@@ -360,8 +361,8 @@ public class HeroJobsTests
         SetFields(3, 1, 808, 7, 501);
         SetFields(3, 1, 809, 7, 501);
         Reply(2900, new OneKeyEquipResponse());
-        Assert.StartsWith("[ffff00]", Text(view + "suitPro#1"));  // three pieces: the 3-piece tier is reached
-        Assert.StartsWith("[969696]", Text(view + "suitPro#2"));
+        Assert.StartsWith("[ffff00]", Text(view + "curEquipView/suitPro#1"));  // three pieces: the 3-piece tier is reached
+        Assert.StartsWith("[969696]", Text(view + "curEquipView/suitPro#2"));
         Click(view + "OneKeyInstallBtn");
         Assert.Equal("Notice #2100", LastTip());
 
@@ -370,6 +371,9 @@ public class HeroJobsTests
         SetSoul(new CacheSoul() { id = 501, equips = "0,0,0,0,0,0" });
         Reply(2902, new OneKeyUninstallResponse());
         Assert.All(((MainScene_HeroDetailPanel)Panel(PANEL_ID.MainScene_HeroDetailPanel)).model.equipDetails, e => Assert.False(e.hasEquip));
+        Assert.Null(Program.Find(view + "curEquipView"));  // no blade, props or suit lines left; the bag's blades to install
+        Player.Step(5);
+        Assert.NotNull(Program.Find(view + "installGrid/equipReplaceItem(Clone)"));
         Close();
     }
 }
