@@ -290,7 +290,6 @@ public class TextureBanner : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        tlmp = GetComponentInParent<TimeLimitMachinePanel>();
         bgTexture = transform.gameObject.transform.Find("Background").GetComponent<UITexture>();
         endTimeLabel = TransformHelper.FindChild<UILabel>(transform, "ActEndTime/Label");
         bulidScoreLabel = TransformHelper.FindChild<UILabel>(transform, "Buttons/btnBulidScoreReward/Reward_box/Label");
