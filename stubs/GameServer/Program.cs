@@ -187,7 +187,7 @@ public static class GameServer
     /// <summary>
     /// Frames: 4-byte big-endian length of the rest, 4-byte big-endian code, (to the client only) 4-byte big-endian error,
     /// then the protobuf body. Request C is answered with C + 2000, error 0 and the body from replies/C+2000.json; a
-    /// replies/C+2000.cache.json is pushed as a cache packet (2015) just before; a request whose field 1 is V may have its own C+2000.V.json.
+    /// replies/C+2000.cache.json (and C+2000.V.cache.json for each V of field 1) is pushed as a cache packet (2015) just before; a request whose field 1 is V may have its own C+2000.V.json.
     /// </summary>
     static void Serve(TcpClient client)
     {
@@ -210,17 +210,21 @@ public static class GameServer
                 Print(body, 0, body.Length, "  ", sb);
                 Console.Write(sb.ToString());
 
-                // The changed units the server pushes ahead of its answer (a cache packet, 2015), where a file gives them.
-                string cacheFile = Path.Combine(repliesDir, (code + 2000) + ".cache.json");
-                if (File.Exists(cacheFile))
-                {
-                    Send(stream, 2015, Load(cacheFile) ?? new byte[0]);
-                    Console.WriteLine("game: push 2015 (from " + cacheFile + ")");
-                }
+                // The changed units the server pushes ahead of its answer (a cache packet, 2015), where a file gives them:
+                // <C+2000>.cache.json, then <C+2000>.V.cache.json for each number V of the request's field 1 (each mail claimed).
+                List<string> cacheFiles = new List<string>() { Path.Combine(repliesDir, (code + 2000) + ".cache.json") };
+                ulong v;
+                for (int next = 1; next < body.Length && body[next - 1] == 8 && ReadVarint(body, ref next, body.Length, out v); next++)
+                    cacheFiles.Add(Path.Combine(repliesDir, (code + 2000) + "." + v + ".cache.json"));
+                foreach (string cacheFile in cacheFiles)
+                    if (File.Exists(cacheFile))
+                    {
+                        Send(stream, 2015, Load(cacheFile) ?? new byte[0]);
+                        Console.WriteLine("game: push 2015 (from " + cacheFile + ")");
+                    }
                 string file = Path.Combine(repliesDir, (code + 2000) + ".json");
                 // A request whose field 1 is a number V (a list's type) is answered from <C+2000>.V.json where there is one.
                 int at = 1;
-                ulong v;
                 if (body.Length > 1 && body[0] == 8 && ReadVarint(body, ref at, body.Length, out v) && File.Exists(Path.Combine(repliesDir, (code + 2000) + "." + v + ".json")))
                     file = Path.Combine(repliesDir, (code + 2000) + "." + v + ".json");
                 byte[] reply = File.Exists(file) ? Load(file) : null;
