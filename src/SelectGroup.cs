@@ -20,8 +20,8 @@ public class SelectBtn : MonoBehaviour
 }
 
 /// <summary>
-/// 页签组：同时只选中一个。SetIndex(n) 选中第 n 个(从 1 数)并回调 callBack(n)；
-/// 组没启用时点击无效，启用时选中 nowSelect。
+/// 页签组：同时只选中一个。SetIndex(n) 只选中第 n 个(从 1 数)，调用方自己再调它的处理方法；
+/// 点击页签时选中它并回调 callBack(n)。组没启用时点击无效，启用时选中 nowSelect。
 /// </summary>
 public class SelectGroup : MonoBehaviour
 {
@@ -48,8 +48,11 @@ public class SelectGroup : MonoBehaviour
             int index = i + 1;
             UIEventListener.Get(selects[i].gameObject).onClick = go =>
             {
-                if (enabled)
-                    SetIndex(index);
+                if (!enabled)
+                    return;
+                SetIndex(index);
+                if (callBack != null)
+                    callBack(index);
             };
         }
     }
@@ -59,7 +62,5 @@ public class SelectGroup : MonoBehaviour
         nowSelect = index;
         for (int i = 0; i < selects.Length; i++)
             selects[i].SetSelect(i + 1 == index);
-        if (callBack != null)
-            callBack(index);
     }
 }

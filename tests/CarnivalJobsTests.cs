@@ -77,8 +77,8 @@ public class CarnivalJobsTests
         Close();
     }
 
-    // The final prize is locked for every tier before day 5, whatever the score. On day 5 all tabs are open: the forces
-    // war's goto, below the war's level, shows its tip; the final prize (352) lists the tier reached, the one above the
+    // The final prize is locked for every tier before day 5, whatever the score. On day 5 all tabs are open: a tab asks
+    // for its first page once (346), the forces war's goto, below the war's level, shows its tip; the final prize (352) lists the tier reached, the one above the
     // score and the claimed one; its claim (353) shows the reward and asks for the prize's state again.
     [Fact]
     public void CarnivalFinalPrizeOpensOnDayFiveAndTheForcesWarGotoWaitsForItsLevel()
@@ -101,8 +101,9 @@ public class CarnivalJobsTests
         Player.Step(3);
         Assert.All(Last<CarnivalActivityPanel>().locks, l => Assert.False(l.activeSelf));
         Click("MainScene/CarnivalPanel(Clone)/tabs/tab5");
+        ReadRequest(346);
         Click(Page + "titles/btn_title2");
-        ReadRequest(350);
+        Assert.Equal(350, NextRequest());  // the tab asked for its first page once
         Reply(2350, new CarnivalForcesWarWinResponse() { num = 1 });
         ActCarnivalRewardItem[] rows = Rows();
         Assert.All(States(rows), s => Assert.Equal(ActCarnivalRewardItem.BtnState.Btn_Go_To, s));
