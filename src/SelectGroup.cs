@@ -20,8 +20,8 @@ public class SelectBtn : MonoBehaviour
 }
 
 /// <summary>
-/// 页签组：同时只选中一个。SetIndex(n) 只选中第 n 个(从 1 数)，调用方自己再调它的处理方法；
-/// 点击页签时选中它并回调 callBack(n)。组没启用时点击无效，启用时选中 nowSelect。
+/// 页签组：同时只选中一个。SetIndex(n) 只选中 index 为 n 的页签，调用方自己再调它的处理方法；
+/// 点击页签时选中它并回调 callBack(它的 index)。组没启用时点击无效，启用时选中 nowSelect。
 /// </summary>
 public class SelectGroup : MonoBehaviour
 {
@@ -45,14 +45,14 @@ public class SelectGroup : MonoBehaviour
     {
         for (int i = 0; i < selects.Length; i++)
         {
-            int index = i + 1;
-            UIEventListener.Get(selects[i].gameObject).onClick = go =>
+            SelectBtn btn = selects[i];
+            UIEventListener.Get(btn.gameObject).onClick = go =>
             {
                 if (!enabled)
                     return;
-                SetIndex(index);
+                SetIndex(btn.index);
                 if (callBack != null)
-                    callBack(index);
+                    callBack(btn.index);
             };
         }
     }
@@ -61,6 +61,6 @@ public class SelectGroup : MonoBehaviour
     {
         nowSelect = index;
         for (int i = 0; i < selects.Length; i++)
-            selects[i].SetSelect(i + 1 == index);
+            selects[i].SetSelect(selects[i].index == index);
     }
 }

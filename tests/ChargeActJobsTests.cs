@@ -14,17 +14,45 @@ public class ChargeActJobsTests
         return new RoleBuy() { entry_id = id, buy = buy };
     }
 
-    // The hub from the hub's chargeActivity button: the overflow state (2302) shows the fund's tab, the charge list
-    // (2310) the tabs of its open entries, as 2310.json opens them (entries 0, 3 to 5 and 7).
+    // The hub from the hub's chargeActivity button: the overflow state (2302) shows the over-recharge gift's tab, the
+    // charge list (2310) the tabs of its open entries, as 2310.json opens them (entries 0, 2 to 5, 7 and 8; the hub
+    // never shows entries 1 and 6, the grow fund and the continuous recharge).
     static void OpenHub()
     {
         UICamera.Click(HubButton("chargeActivity"));
         Player.Step(2);
         Reply(2302, new GetPaymentActStateResponse() { overflow_gift = 1 });
         GetRechargeActStateResponse states = new GetRechargeActStateResponse();
-        for (int i = 0; i < 10; i++) states.entrys.Add(new RechargeActivityItem() { entry_id = i, is_open = i == 0 || (i >= 3 && i <= 5) || i == 7 ? 1 : 0 });
+        for (int i = 0; i < 10; i++) states.entrys.Add(new RechargeActivityItem() { entry_id = i, is_open = i != 1 && i != 6 && i != 9 ? 1 : 0 });
         Reply(2310, states);
         Player.Step(2);
+    }
+
+    // The hub opens on the first-recharge gift (tab 14); the VIP reward tab (1) turns on the hub's VIP reward page,
+    // which asks for its states (313): VIP 1's reward is claimable for Ann (VIP 3), its claim sends 314 and asks again.
+    [Fact]
+    public void HubOpensOnTheFirstRechargeGiftAndTheVipTabClaimsItsReward()
+    {
+        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { vipLv = 3 } });
+        OpenHub();
+        Assert.True(Panel(PANEL_ID.Actpayment_First_Recharge_Gift).isVisable);
+        Click(Hub + "tabs/vipReward");
+        Assert.False(Panel(PANEL_ID.Actpayment_First_Recharge_Gift).isVisable);
+        Player.Step();
+        ReadRequest(313);
+        GetVIPRechargeGiftStatusResponse states = new GetVIPRechargeGiftStatusResponse();
+        for (int id = 2; id <= 6; id++) states.role_buy.Add(Buy(id, 0));
+        Reply(2313, states);
+        VipReward vip = Last<ChargeActPanel>().vipRewardPanel.GetComponent<VipReward>();
+        Assert.Equal("Text #2019: 1", vip.tipLab.text);
+        Click(Hub + "vipRewardPanel/getBtn");
+        Assert.Equal(2, ReadRequest<VipRechargeGiftRequest>(314).entry_id);
+        Reply(2314, new VipRechargeGiftResponse());
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Assert.Equal(313, NextRequest());
+        Click(Hub + "tabs/singleRecharge");
+        Assert.False(vip.gameObject.activeSelf);
+        Close();
     }
 
     // Week/month cards from the hot button: the state (311) lists the month card (8) bought and unclaimed today, the
@@ -63,7 +91,7 @@ public class ChargeActJobsTests
         Close();
     }
 
-    // The grow fund's tab: bought funds list the claimable levels first, then the locked one (level 20, its tip 14),
+    // The grow fund (its panel; the hub keeps its tab hidden): bought funds list the claimable levels first, then the locked one (level 20, its tip 14),
     // then the claimed one. A claim sends its id (316); the reply shows its diamonds and asks for the state again.
     // Before the fund is bought each row only tells to buy (2022), and the buy button goes to the SDK stand-in:
     // nothing is sent.
@@ -72,7 +100,8 @@ public class ChargeActJobsTests
     {
         EnterMainScene();
         OpenHub();
-        Click(Hub + "tabs/growFund");
+        Assert.False(Program.Find(Hub + "tabs").transform.Find("growFund").gameObject.activeSelf);
+        GameTools.OpenPanelIDManage(PANEL_ID.ChargeAct_Grow_Up_Fund);
         Player.Step(2);
         ReadRequest(315);
         GetGrowUpFundStatusResponse res = new GetGrowUpFundStatusResponse() { cost_rmb = 6 };
@@ -193,15 +222,14 @@ public class ChargeActJobsTests
         Close();
     }
 
-    // The continuous recharge tab on day 3 of 7: day 1 claimed, day 2 claimable, day 3 not recharged (its button leads
+    // The continuous recharge (its panel; the hub keeps its tab hidden) on day 3 of 7: day 1 claimed, day 2 claimable, day 3 not recharged (its button leads
     // to the store), days 4 to 7 not reached (no button). Day 2's claim sends its id (370); the reply shows its reward
     // and asks for the days again.
     [Fact]
     public void ContinuousRechargeLightsTheDaysAndClaimsDayTwo()
     {
         EnterMainScene();
-        OpenHub();
-        Click(Hub + "tabs/continuousRecharge");
+        GameTools.OpenPanelIDManage(PANEL_ID.ContinuousRechargePanel);
         Player.Step(2);
         ReadRequest(369);
         GetActContinuousRechargeResponse res = new GetActContinuousRechargeResponse() { cur_day = 3 };

@@ -275,6 +275,19 @@ public class UIButton : UIButtonColor
     }
 }
 
+/// <summary>A prefab's button that turns its target on or off when clicked (a tab that shows its own page).</summary>
+public class UIButtonActivate : MonoBehaviour
+{
+    public GameObject target;
+    public bool state = true;
+
+    private void OnClick()
+    {
+        if (target != null)
+            NGUITools.SetActive(target, state);
+    }
+}
+
 public class UIToggle : MonoBehaviour
 {
     private static List<UIToggle> list = new List<UIToggle>();

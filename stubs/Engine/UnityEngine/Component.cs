@@ -86,9 +86,11 @@ namespace UnityEngine
             // placeholder depth, of the other objects only the fields a view names are filled.
             bool deep = depth >= Player.placeholderDepth && (view == null || !view.ContainsKey("+" + gameObject.name));
             if (deep && view == null) return;
-            // Only the game's own classes: a stand-in component's fields are its own business.
-            for (Type t = GetType(); t.Assembly != typeof(Component).Assembly; t = t.BaseType)
+            // The game's own classes; a stand-in component's fields are its own business, but for those a view names on
+            // its object ("object.field": a tab's target).
+            for (Type t = GetType(); t != typeof(Component); t = t.BaseType)
             {
+                bool own = t.Assembly != typeof(Component).Assembly;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (!Object.IsSerialized(f)) continue;
@@ -96,8 +98,8 @@ namespace UnityEngine
                     object v = f.GetValue(this);
                     string[] names = null;
                     // "object.field" names what the field of a script on that object holds, before "field" for all.
-                    if (view != null && !view.TryGetValue(gameObject.name + "." + f.Name, out names)) view.TryGetValue(f.Name, out names);
-                    if (deep && names == null) continue;
+                    if (view != null && !view.TryGetValue(gameObject.name + "." + f.Name, out names) && own) view.TryGetValue(f.Name, out names);
+                    if ((deep || !own) && names == null) continue;
                     // An object the view names is part of the prefab: the fields of its components count from the top again.
                     int d = names != null ? -1 : depth;
                     if (ft.IsArray && IsFillable(ft.GetElementType()))
@@ -108,11 +110,11 @@ namespace UnityEngine
                             if (a.GetValue(i) == null) a.SetValue(Blank(names != null && i < names.Length ? names[i] : f.Name + "[" + i + "]", ft.GetElementType(), d, a), i);
                         f.SetValue(this, a);
                     }
-                    // Unity's serializer leaves no list field null: a list is at least empty; the view names its items.
-                    else if (v == null && ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsFillable(ft.GetGenericArguments()[0]))
+                    // Unity's serializer leaves no list field null: a list is at least empty (of numbers too); the view names its items.
+                    else if (v == null && ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
                     {
                         System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(ft);
-                        if (names != null) foreach (string n in names) list.Add(Blank(n, ft.GetGenericArguments()[0], d));
+                        if (names != null && IsFillable(ft.GetGenericArguments()[0])) foreach (string n in names) list.Add(Blank(n, ft.GetGenericArguments()[0], d));
                         f.SetValue(this, list);
                     }
                     // A view's empty list for a field: the prefab leaves it empty (the code sets it).
@@ -137,13 +139,20 @@ namespace UnityEngine
         {
             // A view's name with '/' is a path under this object, and a name one of its children has is that child:
             // one object of the prefab that several fields hold (a grid's items as buttons too), but a name repeated
-            // in one array is that many objects. Else "a/b" puts a new object b under the prefab's object a.
-            Transform old = name.Contains("/") ? transform.Find(name) : null;
+            // in one array is that many objects. Else "a/b" puts a new object b under the prefab's object a. A name "/a"
+            // is the object a under the prefab's root (the page a tab turns on).
+            Transform self = transform;
+            if (name.StartsWith("/"))
+            {
+                while (self.gameObject.view == null && self.parent != null) self = self.parent;
+                name = name.Substring(1);
+            }
+            Transform old = name.Contains("/") ? self.Find(name) : null;
             if (old == null && !name.Contains("/"))
-                foreach (Transform c in transform)
+                foreach (Transform c in self)
                     if (old == null && c.name == name && (taken == null || !Holds(taken, c.gameObject))) old = c;
             if (old != null) return type == typeof(GameObject) ? old.gameObject : type == typeof(Transform) ? old : (Object)old.gameObject.GetComponent(type);
-            Transform under = name.LastIndexOf('/') > 0 ? transform.Find(name.Substring(0, name.LastIndexOf('/'))) : transform;
+            Transform under = name.LastIndexOf('/') > 0 ? self.Find(name.Substring(0, name.LastIndexOf('/'))) : self;
             GameObject go = new GameObject(name.Substring(name.LastIndexOf('/') + 1), false);
             go.placeholder = true;
             go.fillDepth = depth + 1;
