@@ -22,8 +22,8 @@ public class ActivityJobsTests
     // Job 51: the activity button opens the activity hub, which asks for the activity states (173); the time exchange
     // alone is on, so its tab alone shows and opens the exchange page, which asks for its entries (174). The page lists
     // today's entries only (the window began on the server's day before, an hour before its midnight, so today is
-    // day 1), with the exchanges left. A used-up entry's button takes no click; an open one asks to confirm, then
-    // sends its id (175); the reply's success counts one more exchange and shows the reward.
+    // day 1), with the exchanges left. A used-up entry's button (and its row) takes no click; an open one asks to
+    // confirm, then sends its id (175); the reply's success counts one more exchange and shows the reward.
     [Fact]
     public void ActivityHubOpensTheTimeExchangeOfTodayAndExchangesOnce()
     {
@@ -50,6 +50,7 @@ public class ActivityJobsTests
         Assert.Equal(new[] { "2", "0" }, System.Array.ConvertAll(rows, r => r.labExchangeNum.text));
 
         UICamera.Click(rows[1].btnExchange);
+        UICamera.Click(rows[1].gameObject);  // the row itself has no collider: its button takes the taps
         Assert.Null(Last<ConfirmPanel>());
         UICamera.Click(rows[0].btnExchange);
         Player.Step(2);

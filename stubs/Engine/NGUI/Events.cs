@@ -159,7 +159,7 @@ public class UICamera : MonoBehaviour
     }
 
     /// <summary>The camera hits only objects with a collider on. An object without any stands for a prefab's collider,
-    /// which a disabled button on the object has switched off.</summary>
+    /// which a disabled button on the object has switched off, unless its view says the prefab gives it none.</summary>
     private static bool Touchable(GameObject go)
     {
         Collider[] colliders = go.GetComponents<Collider>();
@@ -168,7 +168,7 @@ public class UICamera : MonoBehaviour
             if (c.enabled)
                 return true;
         }
-        if (colliders.Length > 0)
+        if (colliders.Length > 0 || go.noCollider)
             return false;
         foreach (UIButton button in go.GetComponents<UIButton>())
         {

@@ -17,6 +17,8 @@ namespace UnityEngine
         internal int fillDepth;
         // The prefab's view (<path>.view.json): the names of the objects its fields hold, where a file gives them.
         internal Dictionary<string, string[]> view;
+        // A prefab's object that the view says has no collider: NGUI's camera never hits it.
+        internal bool noCollider;
         Transform m_transform;
 
         public string tag = "Untagged";
@@ -88,6 +90,8 @@ namespace UnityEngine
             string[] types;
             // Its "-" entry names the objects the prefab holds inactive (a dialog that the code opens).
             if (v != null && v.TryGetValue("-", out types) && Array.IndexOf(types, name) >= 0) activeSelfValue = false;
+            // Its "!" entry names the objects the prefab holds without a collider (a list row whose button takes the taps).
+            if (v != null && v.TryGetValue("!", out types) && Array.IndexOf(types, name) >= 0) noCollider = true;
             if (v != null && v.TryGetValue("/" + name, out types) && m_transform.childCount == 0)
                 // A child the view names is the prefab's own object: its fields fill as the prefab root's do.
                 foreach (string child in types)

@@ -153,6 +153,7 @@ namespace UnityEngine
             go.placeholder = src.placeholder;
             go.fillDepth = src.fillDepth;
             go.view = src.view;
+            go.noCollider = src.noCollider;
             go.activeSelfValue = src.activeSelf;
             go.transform.localPosition = src.transform.localPosition;
             go.transform.localRotation = src.transform.localRotation;
