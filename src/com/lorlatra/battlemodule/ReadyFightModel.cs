@@ -60,7 +60,7 @@ namespace com.lorlatra.battlemodule
         public string pos_lock = "";
         public List<int> pos_lock_array
         {
-            get { return GameTools.GetListByStringToInt(pos_lock.TrimEnd(',')); }
+            get { return GameTools.GetListByStringToInt("[" + pos_lock.TrimEnd(',') + "]"); }
         }
         public List<int> allowedSoulTypes = new List<int>();
 
