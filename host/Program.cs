@@ -13,15 +13,16 @@ public static class Program
 {
     // The scene table: per Unity scene, the first-commit components its objects hold for the code to go on (each on
     // an object of its own; the art of the scene is missing, so each object is a placeholder). PlatformScene holds
-    // the GameMain object; Main the UI root 2DUI, which the code finds by name ("name=type"); fight_LogicV2 also holds
-    // the UI camera the end state turns back on and a UI root (the formation finds its camera under it); BossScene_Logic
-    // the boss camera, 2D root and boss stand the boss code finds by name and the UI root of its camera.
+    // the GameMain object; Main, fight_LogicV2 and startPlot the UI root 2DUI, which the code finds by name ("name=type")
+    // and a plot hides; fight_LogicV2 also holds the UI camera the end state turns back on and a UI root (the formation
+    // finds its camera under it); BossScene_Logic the boss camera, 2D root and boss stand the boss code finds by name
+    // and the UI root of its camera.
     static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>()
     {
         { "PreLoadScene", new[] { "LoadingPanelV2" } },
         { "Main", new[] { "TriggerGameState", "2DUI=UnityEngine.Transform" } },
-        { "fight_LogicV2", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurLevelManager", "UnityEngine.Camera", "UIRoot" } },
-        { "startPlot", new[] { "TriggerGameState", "CurNewBattleGuideManager" } },
+        { "fight_LogicV2", new[] { "TriggerGameState", "2DUI=UnityEngine.Transform", "com.lorlatra.battlemodule.CurLevelManager", "UnityEngine.Camera", "UIRoot" } },
+        { "startPlot", new[] { "TriggerGameState", "2DUI=UnityEngine.Transform", "CurNewBattleGuideManager" } },
         { "BossScene_Logic", new[] { "TriggerGameState", "MainView=UnityEngine.Camera", "2DUI=UnityEngine.Transform", "BossP&S=UnityEngine.Transform", "UIRoot", "com.lorlatra.battlemodule.CurBossManager" } },
         { "guild_fight", new[] { "TriggerGameState", "com.lorlatra.battlemodule.CurGuildFightManager" } },
     };

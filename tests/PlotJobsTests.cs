@@ -30,7 +30,7 @@ public class PlotJobsTests
             Assert.True(DataPool.shareFightData.readyFightModel.isDriverByLocal);
             Assert.Equal(CurLevelState.Ready.ToString(), CurNewBattleGuideStateManagerV2.Instance.fsm.curState.stateName);
 
-            Click("juqing/btnSkip");
+            Click("2DUI/juqing/goSyn/btnSkip");
             Player.Step(30);
 
             Assert.Equal(CurLevelState.Fight.ToString(), CurNewBattleGuideStateManagerV2.Instance.fsm.curState.stateName);
