@@ -257,7 +257,8 @@ public class ModeJobsTests
 
     // Job 40: the tower's main reply draws one floor per cfg_ntower row, the current one (2) open to a challenge;
     // its report shows the floor's opponent from the role's tower list, whose fight goes through the pipeline: the
-    // enemy request (97), the attack (91) with the formation and ship, the finish request of a tower battle.
+    // enemy request (97), the attack (91) with the formation and ship, the finish request of a tower battle; a win
+    // shows the tower's win panel, which returns to the tower.
     [Fact]
     public void TowerDrawsItsFloorsAndFightsTheCurrentOne()
     {
@@ -285,6 +286,11 @@ public class ModeJobsTests
         AtkTowerRequest atk = ReadRequest<AtkTowerRequest>(91);
         Assert.Equal(("0,0,0,0,502,0,0,501,0", 8L), (atk.matrix, atk.rsId));
         Assert.Equal(BattleType.BATTLE_TOWER, FightToFinish(2091, btl => new AtkTowerResponse() { battle = btl }, floor).type);
+        Reply(2062, new BattleFinishResponse() { type = BattleType.BATTLE_TOWER, win = 1 });
+        Player.Step();
+        Assert.NotNull(Last<TowerWinPanel>());
+        Player.Step(30 * 10);
+        ReadRequest(90);
         // The tower formation the fight saved stays with the role (other tests start from none): drop it.
         DataPool pool = Singleton<DataPool>.Instance;
         PersistentModel.Reset(pool.loginVo.player != null ? (object)pool.loginVo.player.playerId : "", pool.roleId, PersistentModel.GetIdentity(PersistentModel.Kind.Tower), PersistentModel.mName);
@@ -425,7 +431,8 @@ public class ModeJobsTests
     // Job 38: at level 15 the fight door's second tab opens the event challenge; the first chapter open today is
     // picked and its main request (80) sent; the reply's units fill the level rows; a challenge with no attempts
     // left only tips (8119); with attempts it asks for the level's enemy (84), whose reply takes the fight model:
-    // battle type 3, the event's map (const 76), the blocked positions and the soul types not disabled.
+    // battle type 3, the event's map (const 76), the blocked positions and the soul types not disabled; the ready
+    // scene's formation takes the blocked place out of play.
     [Fact]
     public void EventChallengeShowsItsLevelsAndChallengesOne()
     {
@@ -466,6 +473,14 @@ public class ModeJobsTests
         Assert.Equal(new[] { 1, 3, 4, 6, 7 }, model.allowedSoulTypes.ToArray());
         Assert.Equal((4, 3303), (model.enemyMatrix[0].pos, model.enemyMatrix[0].soulId));
         Assert.Equal("fightStart", Singleton<GameStateManager>.Instance.fsm.curStateName);
+        WaitForReady();
+        System.Collections.Generic.List<int> locked = new System.Collections.Generic.List<int>();
+        foreach (com.lorlatra.battlemodule.MatrixUnit[] row in UnityNormalSingleton<LevelReady_MatrixMgr>.Instance.leftMatrix)
+            foreach (com.lorlatra.battlemodule.MatrixUnit cell in row)
+                if (cell.isLock) locked.Add(GlobalFightConfig.MapConfig.LocalPos_To_ServerPos(cell.row, cell.coloum));
+        Assert.Equal(new[] { 1 }, locked.ToArray());
+        Click("ReadyFightScene/SelectHeroPanelV2(Clone)/back_btn");
+        Player.Step(30 * 5);
         Close();
     }
 
