@@ -99,14 +99,24 @@ namespace UnityEngine
             foreach (string typeName in types)
                 foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
                     if (a.GetType(typeName) != null && GetComponent(typeName) == null) AddComponent(a.GetType(typeName));
-            // Its "name.member" entries: values the prefab gives those scripts (a scroll view's movement); the objects
-            // their fields hold are named in FillFields.
+            // Its "name.member" entries: values the prefab gives those scripts (a scroll view's movement, a button's methods
+            // to call); the objects their fields hold are named in FillFields.
             foreach (KeyValuePair<string, string[]> e in v)
                 if (e.Key.StartsWith(name + "."))
                     foreach (Component c in components)
                     {
                         FieldInfo m = c.GetType().GetField(e.Key.Substring(name.Length + 1));
-                        if (m != null && !typeof(Object).IsAssignableFrom(m.FieldType) && !m.FieldType.IsArray) m.SetValue(c, m.FieldType.IsEnum ? Enum.Parse(m.FieldType, e.Value[0]) : Convert.ChangeType(e.Value[0], m.FieldType));
+                        // A button's "On Click" list: each name is a method of the script above it that the prefab calls.
+                        if (m != null && m.FieldType == typeof(List<EventDelegate>))
+                            foreach (string method in e.Value)
+                                for (Transform p = m_transform.parent; p != null; p = p.parent)
+                                {
+                                    Component target = p.gameObject.components.Find(t => t.GetType().GetMethod(method, Type.EmptyTypes) != null);
+                                    if (target == null) continue;
+                                    ((List<EventDelegate>)m.GetValue(c)).Add(new EventDelegate(() => target.GetType().GetMethod(method, Type.EmptyTypes).Invoke(target, null)));
+                                    break;
+                                }
+                        else if (m != null && !typeof(Object).IsAssignableFrom(m.FieldType) && !m.FieldType.IsArray) m.SetValue(c, m.FieldType.IsEnum ? Enum.Parse(m.FieldType, e.Value[0]) : Convert.ChangeType(e.Value[0], m.FieldType));
                     }
             fillDepth = depth;
         }
