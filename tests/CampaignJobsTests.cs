@@ -138,7 +138,15 @@ public class CampaignJobsTests
         PanelUnit carrier = Panel(PANEL_ID.CarrierBattleResultsPanel);
         for (int i = 0; i < 30 * 30 && !carrier.isVisable; i++)
             Player.Step();
+        // cfg_ship: the enemy's 19502 has more ship fire than 19501 (6 to 5 a level), so the carrier fight is lost.
+        Assert.Equal(CarrierBattleResult.LOSE, Singleton<ShipFightModel>.Instance.carrierBattleResult);
         Click("FightScene/CarrierBattleResultsPanel(Clone)/GotoButton");
+        // The speed button (role level 12, const 48 asks 10) doubles the fight's speed, and back.
+        UILabel speed = Program.Find("FightScene/FightControlPanelV2(Clone)/buttomLeft2/add_speed_btn").GetComponent<UILabel>();
+        Click("FightScene/FightControlPanelV2(Clone)/buttomLeft2/add_speed_btn");
+        Assert.Equal(("X2", 2f), (speed.text, Time.timeScale));
+        Click("FightScene/FightControlPanelV2(Clone)/buttomLeft2/add_speed_btn");
+        Assert.Equal(("X1", 1f), (speed.text, Time.timeScale));
         for (int i = 0; i < 30 * 150 && CurLevelStateManagerV2.Instance.fsm.curStateName != "End"; i++)
             Player.Step();
         Player.Step(30 * 3);

@@ -336,7 +336,7 @@ public class ModeJobsTests
 
     // Job 41: the fight door's fourth tab lists the chapter's expeditions from cfg_expedition (the first open, its
     // stage cleared; the second locked behind stage 102); the first one's ready panel refuses to start with no
-    // heroine placed (8099); with two placed (as the choosing panel sets them) and the rented ship it sends the
+    // heroine placed (8099); with two chosen from the choosing panel and the rented ship it sends the
     // start request (125); the server's cache adds the expedition, and its reply closes the ready panel and shows
     // the expedition under way.
     [Fact]
@@ -360,10 +360,15 @@ public class ModeJobsTests
         UICamera.Click(Btn(ready, "attackBtn"));
         Assert.Equal(GameTools.GetErrCodeText(8099), LastTip());
 
-        ExpeditionModel model = Singleton<DataPool>.Instance.expeditionModel;
-        model.setExpeditionHeroList(1, Singleton<DataPool>.Instance.herosDic[501]);
-        model.setExpeditionHeroList(2, Singleton<DataPool>.Instance.herosDic[502]);
-        model.isRentShip = true;
+        // Each box takes a heroine of its soul type (cfg_expedition: 6 then 4) from the choosing list.
+        Player.Step();
+        Click("MainScene/expeditionSelectPanel(Clone)/cell[0]");
+        Player.Step(2);
+        Click("MainScene/jiniangjiemian(Clone)/soulGrid/3101");
+        Click("MainScene/expeditionSelectPanel(Clone)/cell[1]");
+        Player.Step(2);
+        Click("MainScene/jiniangjiemian(Clone)/soulGrid/5103");
+        Singleton<DataPool>.Instance.expeditionModel.isRentShip = true;
         UICamera.Click(Btn(ready, "attackBtn"));
         StartExpeditionRequest start = ReadRequest<StartExpeditionRequest>(125);
         Assert.Equal((1, 0L, 501L, 502L, 0L), (start.expeditionId, start.shipDbId, start.soulDbId1, start.soulDbId2, start.soulDbId3));
