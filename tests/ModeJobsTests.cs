@@ -191,7 +191,8 @@ public class ModeJobsTests
 
         for (int i = 0; i < 3; i++)
             Singleton<CurMorraManager>.Instance.GetPkLeftPlayerData(i).dbID = 501 + i;
-        morra.OnMatch();
+        Player.Step();
+        Click("MainScene/MorraPanel(Clone)/mBtnMatch");
         MatchFistRequest match = ReadRequest<MatchFistRequest>(211);
         Assert.Equal((0, "501,502,503"), (match.type, match.matrix));
         MatchFistResponse matched = new MatchFistResponse() { result = RelaxResult.RELAX_FIST_MATCHED, fister = new FistUnit() { name = "Bea" } };
@@ -225,6 +226,11 @@ public class ModeJobsTests
         Reply(2210, new GetFistInfoResponse() { fist_num = 0 });
         MorraPanel.instance.OnMatch();
         Assert.Equal(GameTools.GetErrCodeText(175), LastTip());
+        // The return button cancels any match (211, type 1), closes the panel and shows the hub again.
+        Click("MainScene/MorraPanel(Clone)/mBtnBack");
+        Assert.Equal(1, ReadRequest<MatchFistRequest>(211).type);
+        Assert.False(Panel(PANEL_ID.MORRAPANEL).isVisable);
+        Assert.True(Panel(PANEL_ID.MainUI2).isVisable);
 
         CurMorraManager rule = Singleton<CurMorraManager>.Instance;
         Assert.False(rule.GetMorraResult((int)MORRA.Fist, (int)MORRA.Cloth));
@@ -394,7 +400,7 @@ public class ModeJobsTests
     // Job 43: the hub's boss button switches to the boss state, whose scene (BossScene_Logic in the host's table)
     // starts the boss manager: the boss ready scene and the boss main request (220). Roles present and kill points
     // under const 86: the ready state and the hero selection panel with the day's boss and the morale. Attacking
-    // with an empty formation only tips (1053) and stays ready. A main reply arriving outside the boss state is
+    // with an empty formation only tips (1053) and stays ready; the hero list places a soul by a tap. A main reply arriving outside the boss state is
     // dropped.
     [Fact]
     public void WorldBossEntersTheReadyStateAndChecksTheFormation()
@@ -417,6 +423,10 @@ public class ModeJobsTests
         UICamera.Click(select.transform.Find("bottomRight/startFightBtn").gameObject);
         Assert.Equal(GameTools.GetErrCodeText(1053), LastTip());
         Assert.Equal(BossCurLevelState.ready, CurBossManager.current.curLevelState);
+        // The panel's hero list places a soul by a tap.
+        Click("BossReadyFightScene/BossSelectHeroPanelV2(Clone)/heroList/heroGrid/501 : 3101 :  Aria");
+        Assert.Equal("1/4", select.labMySoulNum.text);
+        DataPool.shareFightData.persistentData.ResetAllMarixUnit();
         Close();
 
         // Late: in the hub the boss main reply changes nothing.

@@ -12,15 +12,27 @@ public class EventDelegate
 
     public bool oneShot;
 
+    // A delegate a prefab holds: the script and the name of its method (Instantiate points it at the copy's script).
+    public MonoBehaviour target;
+    public string methodName;
+
     public EventDelegate(Callback call)
     {
         mCallback = call;
     }
 
+    public EventDelegate(MonoBehaviour target, string methodName)
+    {
+        this.target = target;
+        this.methodName = methodName;
+    }
+
     public bool Execute()
     {
+        if (mCallback == null && target != null)
+            target.GetType().GetMethod(methodName, Type.EmptyTypes).Invoke(target, null);
         if (mCallback == null)
-            return false;
+            return target != null;
         mCallback();
         return true;
     }

@@ -111,9 +111,9 @@ namespace UnityEngine
                             foreach (string method in e.Value)
                                 for (Transform p = m_transform.parent; p != null; p = p.parent)
                                 {
-                                    Component target = p.gameObject.components.Find(t => t.GetType().GetMethod(method, Type.EmptyTypes) != null);
+                                    Component target = p.gameObject.components.Find(t => t is MonoBehaviour && t.GetType().GetMethod(method, Type.EmptyTypes) != null);
                                     if (target == null) continue;
-                                    ((List<EventDelegate>)m.GetValue(c)).Add(new EventDelegate(() => target.GetType().GetMethod(method, Type.EmptyTypes).Invoke(target, null)));
+                                    ((List<EventDelegate>)m.GetValue(c)).Add(new EventDelegate((MonoBehaviour)target, method));
                                     break;
                                 }
                         else if (m != null && !typeof(Object).IsAssignableFrom(m.FieldType) && !m.FieldType.IsArray) m.SetValue(c, m.FieldType.IsEnum ? Enum.Parse(m.FieldType, e.Value[0]) : Convert.ChangeType(e.Value[0], m.FieldType));

@@ -230,6 +230,8 @@ namespace UnityEngine
                         IList l = (IList)v;
                         for (int i = 0; i < l.Count; i++)
                             if (l[i] is Object && map.TryGetValue((Object)l[i], out m)) l[i] = m;
+                            else if (l[i] is EventDelegate && ((EventDelegate)l[i]).target != null && map.TryGetValue(((EventDelegate)l[i]).target, out m))
+                                l[i] = new EventDelegate((MonoBehaviour)m, ((EventDelegate)l[i]).methodName);
                     }
                 }
             }
