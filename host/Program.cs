@@ -1,5 +1,5 @@
 // The host: does what Unity does at start. It loads the first scene (the GameMain object), runs the frames at about
-// 30 a second, and takes commands from stdin: frames N, click PATH, input PATH TEXT, show [PATH], quit.
+// 30 a second, and takes commands from stdin: frames N, click PATH, drag PATH > PATH, input PATH TEXT, show [PATH], quit.
 // PATH is the object path from the scene root, e.g. ReadyLinkPtScene/btns[3]; name#k is the k-th child of that name.
 using System;
 using System.Collections.Generic;
@@ -14,13 +14,13 @@ public static class Program
     // The scene table: per Unity scene, the first-commit components its objects hold for the code to go on (each on
     // an object of its own; the art of the scene is missing, so each object is a placeholder). PlatformScene holds
     // the GameMain object; Main, fight_LogicV2 and startPlot the UI root 2DUI, which the code finds by name ("name=type")
-    // and a plot hides; fight_LogicV2 also holds the UI camera the end state turns back on and a UI root (the formation
-    // finds its camera under it); BossScene_Logic the boss camera, 2D root and boss stand the boss code finds by name
+    // and a plot hides; Main also the UI camera a drag goes by; fight_LogicV2 also holds the UI camera the end state
+    // turns back on and a UI root (the formation finds its camera under it); BossScene_Logic the boss camera, 2D root and boss stand the boss code finds by name
     // and the UI root of its camera.
     static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>()
     {
         { "PreLoadScene", new[] { "LoadingPanelV2" } },
-        { "Main", new[] { "TriggerGameState", "2DUI=UnityEngine.Transform" } },
+        { "Main", new[] { "TriggerGameState", "2DUI=UnityEngine.Transform", "UICamera" } },
         { "fight_LogicV2", new[] { "TriggerGameState", "2DUI=UnityEngine.Transform", "com.lorlatra.battlemodule.CurLevelManager", "UnityEngine.Camera", "UIRoot" } },
         { "startPlot", new[] { "TriggerGameState", "2DUI=UnityEngine.Transform", "CurNewBattleGuideManager" } },
         { "BossScene_Logic", new[] { "TriggerGameState", "MainView=UnityEngine.Camera", "2DUI=UnityEngine.Transform", "BossP&S=UnityEngine.Transform", "UIRoot", "com.lorlatra.battlemodule.CurBossManager" } },
@@ -77,6 +77,7 @@ public static class Program
             lock (commands) if (commands.Count > 0) command = commands.Dequeue();
             bool go = true;
             // A tap or a keystroke is handled inside the next frame, as NGUI's camera does in its Update.
+            // A drag runs two frames of its own (UICamera.Drag): the press, then the move and the release.
             if (command != null && (command.StartsWith("click") || command.StartsWith("input")))
             {
                 string tap = command;
@@ -137,6 +138,15 @@ public static class Program
                     foreach (UILabel label in go.GetComponents<UILabel>()) label.text = text;
                 }
                 break;
+            case "drag":
+                // drag FROM > TO: a touch that presses FROM and is let go over TO (paths may hold spaces).
+                string[] ends = command.Substring(4).Split(new[] { " > " }, StringSplitOptions.None);
+                GameObject from = Find(ends[0].Trim()), to = ends.Length > 1 ? Find(ends[1].Trim()) : null;
+                if (from == null || to == null)
+                    Console.WriteLine("no active object " + (from == null ? ends[0] : ends.Length > 1 ? ends[1] : "").Trim());
+                else
+                    UICamera.Drag(from, to);
+                break;
             case "show":
                 if (parts.Length > 1)
                     Console.Write(go != null ? Show(go.transform, 0) : "");
@@ -145,7 +155,7 @@ public static class Program
                 Console.WriteLine("--");
                 break;
             default:
-                Console.WriteLine("commands: frames N, click PATH, input PATH TEXT, show [PATH], quit");
+                Console.WriteLine("commands: frames N, click PATH, drag PATH > PATH, input PATH TEXT, show [PATH], quit");
                 break;
         }
         return true;

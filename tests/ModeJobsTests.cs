@@ -173,7 +173,7 @@ public class ModeJobsTests
     }
 
     // Job 44: btnMorra asks whether morra is open (214); open, the morra panel shows, asks for the role's record
-    // (210) and lists the role's souls to pick from; three picked and the match asked for (211, type 0, their db
+    // (210) and lists the role's souls to pick from; three dragged onto the positions and the match asked for (211, type 0, their db
     // ids), a matched opponent's three units are kept and the PK panel opens with both players' names.
     [Fact]
     public void MorraOpensFromTheHubAndMatchesThreeHeroes()
@@ -189,8 +189,11 @@ public class ModeJobsTests
         Assert.Equal(("5/2/3", "4"), (morra.labPerformance.text, morra.labMorraNums.text));
         Assert.Equal(3, morra.mGrid.transform.childCount);
 
+        // Each soul is dragged from the list onto a position (TexPos:i), which takes it off the list.
+        MorraScene_HeroGrid[] icons = morra.mGrid.GetComponentsInChildren<MorraScene_HeroGrid>();
         for (int i = 0; i < 3; i++)
-            Singleton<CurMorraManager>.Instance.GetPkLeftPlayerData(i).dbID = 501 + i;
+            UICamera.Drag(System.Array.Find(icons, g => g.dbId == 501 + i).gameObject, morra.mPosArr[i].gameObject);
+        Assert.Empty(morra.mGrid.GetComponentsInChildren<MorraScene_HeroGrid>());
         Player.Step();
         Click("MainScene/MorraPanel(Clone)/mBtnMatch");
         MatchFistRequest match = ReadRequest<MatchFistRequest>(211);

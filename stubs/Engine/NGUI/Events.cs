@@ -1,5 +1,5 @@
 // Stand-in for NGUI's events and controls (the UI plug-in is not rebuilt here): real delegates, and controls that keep their
-// state; input comes only from UICamera.Click, which sends what NGUI's camera sends on a click.
+// state; input comes only from UICamera.Click and UICamera.Drag, which send what NGUI's camera sends on a click and a drag.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -156,18 +156,56 @@ public class UICamera : MonoBehaviour
     {
         if (!go.activeInHierarchy || !Touchable(go))
             return;
-        current = FindObjectOfType<UICamera>();
-        currentCamera = current != null ? current.GetComponent<Camera>() : null;
-        currentTouch = new MouseOrTouch();
-        currentTouch.current = go;
-        hoveredObject = go;
-        lastWorldPosition = go.transform.position;
+        Touch(go);
         // A tap: the touch presses the object, is let go on it, then clicks it.
         Notify(go, "OnPress", true);
         Notify(go, "OnPress", false);
         Notify(go, "OnClick", null);
         currentTouch = null;
         current = null;
+    }
+
+    /// <summary>Stand-in only: a drag, as the camera makes it from a touch that presses `from` in one frame (OnPress true), and
+    /// in the next has moved up, so the drag starts, and is let go over `to` (OnDragStart on `from`; OnDrag and OnDragEnd on
+    /// the dragged object; OnDrop on `to`; OnPress false on `from`). Runs those two frames; called between frames.</summary>
+    public static void Drag(GameObject from, GameObject to)
+    {
+        if (!from.activeInHierarchy || !Touchable(from))
+            return;
+        Player.Step(() =>
+        {
+            Touch(from);
+            Notify(from, "OnPress", true);
+            currentTouch = null;
+            current = null;
+        });
+        Player.Step(() =>
+        {
+            Touch(from);
+            currentTouch.totalDelta = new Vector2(0f, 100f);
+            Notify(from, "OnDragStart", null);
+            // The object the touch drags: the pressed one, unless its handler handed the touch to another.
+            GameObject dragged = currentTouch.dragged != null ? currentTouch.dragged : from;
+            Notify(dragged, "OnDrag", currentTouch.totalDelta);
+            hoveredObject = to;
+            lastWorldPosition = to.transform.position;
+            Notify(dragged, "OnDragEnd", null);
+            Notify(to, "OnDrop", dragged);
+            Notify(from, "OnPress", false);
+            currentTouch = null;
+            current = null;
+        });
+    }
+
+    /// <summary>A new touch on the object, sent by the scene's UI camera.</summary>
+    private static void Touch(GameObject go)
+    {
+        current = FindObjectOfType<UICamera>();
+        currentCamera = current != null ? current.GetComponent<Camera>() : null;
+        currentTouch = new MouseOrTouch();
+        currentTouch.current = go;
+        hoveredObject = go;
+        lastWorldPosition = go.transform.position;
     }
 
     /// <summary>The camera hits only objects with a collider on. An object without any stands for a prefab's collider,

@@ -117,8 +117,9 @@ namespace UnityEngine
                         if (names != null && IsFillable(ft.GetGenericArguments()[0])) foreach (string n in names) list.Add(Blank(n, ft.GetGenericArguments()[0], d));
                         f.SetValue(this, list);
                     }
-                    // A view's empty list for a field: the prefab leaves it empty (the code sets it).
-                    else if (v == null && IsFillable(ft) && (names == null || names.Length > 0)) f.SetValue(this, Blank(names != null ? names[0] : f.Name, ft, d));
+                    // A view's empty list for a field: the prefab leaves it empty (the code sets it). A field of an abstract
+                    // script type (a tween) holds the script the view puts on the object it names.
+                    else if (v == null && (IsFillable(ft) || names != null && typeof(Component).IsAssignableFrom(ft)) && (names == null || names.Length > 0)) f.SetValue(this, Blank(names != null ? names[0] : f.Name, ft, d));
                 }
             }
         }

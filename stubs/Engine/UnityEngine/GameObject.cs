@@ -121,6 +121,8 @@ namespace UnityEngine
                                     break;
                                 }
                         else if (m != null && !typeof(Object).IsAssignableFrom(m.FieldType) && !m.FieldType.IsArray) m.SetValue(c, m.FieldType.IsEnum ? Enum.Parse(m.FieldType, e.Value[0]) : Convert.ChangeType(e.Value[0], m.FieldType));
+                        // "object.enabled": [false], a script the prefab holds switched off (a tween the code plays).
+                        else if (m == null && c is Behaviour && e.Key == name + ".enabled") ((Behaviour)c).enabled = bool.Parse(e.Value[0]);
                     }
             fillDepth = depth;
         }

@@ -694,9 +694,9 @@ namespace com.lorlatra.battlemodule
             goResultWIn.SetActive(false);
             goResultLose.SetActive(false);
 
-            // The result objects are turned off before switching to LevelEnd, which leaves the
-            // screen.
-            Singleton<CurMorraManager>.Instance.SwitchState(CurLevelState.LevelEnd);
+            // The result objects are turned off before switching to ENDROUND, which closes this
+            // panel.
+            Singleton<CurMorraManager>.Instance.SwitchState(CurLevelState.ENDROUND);
         }
     }
 }
