@@ -15,8 +15,8 @@ public static class Program
     // an object of its own; the art of the scene is missing, so each object is a placeholder). PlatformScene holds
     // the GameMain object; Main, fight_LogicV2 and startPlot the UI root 2DUI, which the code finds by name ("name=type")
     // and a plot hides; Main also the UI camera a drag goes by; fight_LogicV2 also holds the UI camera the end state
-    // turns back on and a UI root (the formation finds its camera under it); BossScene_Logic the boss camera, 2D root and boss stand the boss code finds by name
-    // and the UI root of its camera.
+    // turns back on and a UI root (the formation finds its camera under it); BossScene_Logic the boss camera, 2D root
+    // and boss stand the boss code finds by name and the UI root of its camera.
     static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>()
     {
         { "PreLoadScene", new[] { "LoadingPanelV2" } },
