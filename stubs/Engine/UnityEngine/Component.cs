@@ -151,12 +151,13 @@ namespace UnityEngine
             }
             for (; name.StartsWith("../") && from.parent != null; name = name.Substring(3)) from = from.parent;
             Transform under = name.LastIndexOf('/') > 0 ? from.Find(name.Substring(0, name.LastIndexOf('/'))) : from;
+            string leaf = name.Substring(name.LastIndexOf('/') + 1);
             Transform old = null;
             if (under != null)
                 foreach (Transform c in under)
-                    if (old == null && c.name == name.Substring(name.LastIndexOf('/') + 1) && (taken == null || !Holds(taken, c.gameObject))) old = c;
+                    if (old == null && c.name == leaf && (taken == null || !Holds(taken, c.gameObject))) old = c;
             if (old != null) return type == typeof(GameObject) ? old.gameObject : type == typeof(Transform) ? old : (Object)old.gameObject.GetComponent(type);
-            GameObject go = new GameObject(name.Substring(name.LastIndexOf('/') + 1), false);
+            GameObject go = new GameObject(leaf, false);
             go.placeholder = true;
             go.fillDepth = depth + 1;
             go.transform.SetParentQuiet(under, false);
