@@ -222,6 +222,39 @@ public class ChargeActJobsTests
         Close();
     }
 
+    // The daily recharge tab (its tiers, 320, by cost) with 40 recharged today: the tier of 30 claimable first, then the
+    // one of 98 (58 to go, its button leads to the store), then the claimed one of 6. The claim sends the tier (321);
+    // the reply shows its reward and asks for the tiers again.
+    [Fact]
+    public void DailyRechargeListsItsTiersAndClaimsTheReachedOne()
+    {
+        EnterMainScene();
+        OpenHub();
+        Click(Hub + "tabs/dailyRecharge");
+        Player.Step(2);
+        ReadRequest(320);
+        GetDailyTotalRechargeGiftResponse res = new GetDailyTotalRechargeGiftResponse() { recharge_rmb = 40 };
+        int[] costs = { 98, 6, 30 };
+        for (int id = 1; id <= 3; id++) res.entrys.Add(new DailyTotalRechargeItem() { id = id, rmb_cost = costs[id - 1], gold = 100 * id });
+        res.role_buy.Add(Buy(2, 1));
+        res.role_buy.Add(Buy(3, 0));
+        Reply(2320, res);
+        Player.Step(3);
+        DailyRechargeItemPanel[] rows = Program.Find("MainScene/meirichongzhiPanel(Clone)/scrollView/grid").GetComponentsInChildren<DailyRechargeItemPanel>();
+        Assert.Equal(new[] { 3, 1, 2 }, System.Array.ConvertAll(rows, r => r.model.unit.id));
+        Assert.Equal("Num #2028: 58", rows[1].numLab.text);
+        Assert.True(rows[2].alreadyGet.activeSelf);
+        UICamera.Click(rows[0].get);
+        Assert.Equal(3, ReadRequest<DailyRechargeGiftRequest>(321).entry_id);
+        Reply(2321, new DailyRechargeGiftResponse());
+        Assert.NotNull(Program.Find("MainScene/huodewupinjiemian(Clone)"));
+        Assert.Equal(320, NextRequest());
+        UICamera.Click(rows[1].goCharge);
+        Player.Step(2);
+        Assert.True(Panel(PANEL_ID.MainScene_VIPPanel).isVisable);
+        Close();
+    }
+
     // The continuous recharge (its panel; the hub keeps its tab hidden) on day 3 of 7: day 1 claimed, day 2 claimable, day 3 not recharged (its button leads
     // to the store), days 4 to 7 not reached (no button). Day 2's claim sends its id (370); the reply shows its reward
     // and asks for the days again.
