@@ -77,6 +77,40 @@ public class CarnivalJobsTests
         Close();
     }
 
+    // Tabs 2 and 3 each have one category: skills unlocked (328) and equipment by quality (334). Each lists its own
+    // tiers, reached first, then the one not reached, then the claimed one; none of the tab before stays in the grid.
+    [Fact]
+    public void CarnivalTabsTwoAndThreeListTheirOwnTiers()
+    {
+        OpenCarnival(5);
+        ReadRequest(322);
+        Reply(2322, new CarnivalRoleLevelResponse() { role_lv = 15, has_reward = 1 << 1 });
+        Assert.Equal(3, Rows().Length);
+
+        Click("MainScene/CarnivalPanel(Clone)/tabs/tab2");
+        ReadRequest(328);
+        CarnivalSoulSkillUnlockResponse skills = new CarnivalSoulSkillUnlockResponse() { has_reward = 1 << 1 };
+        skills.soul_skill_unlock.Add(new SoulSkillUnlock() { unlock_num = 2, soul_num = 12 });
+        skills.soul_skill_unlock.Add(new SoulSkillUnlock() { unlock_num = 3, soul_num = 10 });
+        skills.soul_skill_unlock.Add(new SoulSkillUnlock() { unlock_num = 4, soul_num = 3 });
+        Reply(2328, skills);
+        ActCarnivalRewardItem[] rows = Rows();
+        Assert.Equal(new[] { ActCarnivalRewardItem.BtnState.Btn_get, ActCarnivalRewardItem.BtnState.Btn_Go_To, ActCarnivalRewardItem.BtnState.Btn_get_finish }, States(rows));
+        Assert.Equal(new[] { "Text #3008: 10 3", "Text #3008: 15 4", "Text #3008: 5 2" }, System.Array.ConvertAll(rows, r => r.lab_desc.text));
+
+        Click("MainScene/CarnivalPanel(Clone)/tabs/tab3");
+        ReadRequest(334);
+        CarnivalEquipQualityResponse equips = new CarnivalEquipQualityResponse() { has_reward = 1 << 1 };
+        equips.equip_quality.Add(new EquipQuality() { quality = 2, equip_num = 8 });
+        equips.equip_quality.Add(new EquipQuality() { quality = 3, equip_num = 10 });
+        equips.equip_quality.Add(new EquipQuality() { quality = 4, equip_num = 4 });
+        Reply(2334, equips);
+        rows = Rows();
+        Assert.Equal(new[] { ActCarnivalRewardItem.BtnState.Btn_get, ActCarnivalRewardItem.BtnState.Btn_No_touch, ActCarnivalRewardItem.BtnState.Btn_get_finish }, States(rows));
+        Assert.Equal("[ff0000]4 / 15[-]", rows[1].lab_condition.text);
+        Close();
+    }
+
     // The final prize is locked for every tier before day 5, whatever the score. On day 5 all tabs are open: a tab asks
     // for its first page once (346), the forces war's goto, below the war's level, shows its tip; the final prize (352) lists the tier reached, the one above the
     // score and the claimed one; its claim (353) shows the reward and asks for the prize's state again.
