@@ -29,6 +29,13 @@ public class GuildJobsTests
             skill_lv_1 = 1, skill_lv_2 = 1, skill_lv_3 = 1, skill_lv_4 = 1, skill_lv_5 = 1 };
     }
 
+    // The cache update the server pushes before the dissolve and leave replies (2252.cache.json, 2256.cache.json):
+    // CacheResponse {cache: {optType 2, roler {union_id 0, union_job 0}}} (zeros protobuf-net would leave out).
+    static void NoGuildCache()
+    {
+        UnitySingleton<LoginNetLogicHandler>.Instance.HandleLogic(2015, 0, new byte[] { 0x0A, 0x0A, 0x08, 0x02, 0x32, 0x06, 0xE0, 0x01, 0x00, 0x80, 0x02, 0x00 });
+    }
+
     static string Text(string path)
     {
         return Program.Find(path).GetComponent<UILabel>().text;
@@ -95,8 +102,9 @@ public class GuildJobsTests
     }
 
     // The refusals and removals the guild replies carry: a failed search and an empty random list only tip; a member
-    // (job 3) sees "leave" where a leader sees "dissolve", and leaving sends the exit request, whose reply clears the
-    // guild name and shows the list; a kick reply drops the member's row and asks for the guild again.
+    // (job 3) sees "leave" where a leader sees "dissolve", and leaving sends the exit request, whose reply (after the
+    // cache update that clears the guild id) clears the guild name and shows the list with its guilds; a kick reply
+    // drops the member's row and asks for the guild again.
     [Fact]
     public void RefusedSearchesLeavingAndKicking()
     {
@@ -141,10 +149,15 @@ public class GuildJobsTests
         Assert.Equal("Leave the guild?", Text("MainScene/ConfirmPanelV2(Clone)/txtDesc"));
         Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
         ReadRequest(256);
+        NoGuildCache();
         Reply(2256, new ExitUnionReponse());
         Assert.Equal("", Singleton<DataPool>.Instance.roleInfo.union_name);
         Assert.True(Panel(PANEL_ID.Guild_noJoin_Panel).isVisable);
         Assert.False(Panel(PANEL_ID.Guild_guanli_Panel).isVisable);
+        ReadRequest(242);
+        Reply(2242, new GetUnionListReponse() { page = 1, unit = { Guild(9001, "Iron Tide", 12, 1) } });
+        Player.Step(3);
+        Assert.Equal("Iron Tide", Text(NoGuild + "/grid/guild(Clone)/guildNameLab"));
         Close();
     }
 
@@ -209,6 +222,35 @@ public class GuildJobsTests
         Reply(2254, new MemberDonateReponse() { type = 2, reward = new CommonReward() { gold = 500 } });
         Assert.Equal("Guild money +2000, contribution +2.", LastTip());
         ReadRequest(241);
+        Close();
+    }
+
+    // Job 29, dissolving: the founder alone dissolves the guild; the server's cache update clears the guild id and job
+    // before the reply, so the guild list goes to the no-guild panel and familyB opens it again with the no-guild tabs.
+    [Fact]
+    public void DissolveShowsTheGuildList()
+    {
+        EnterAtLevel15(new CacheUnit() { optType = 2, roler = new CacheRoler() { union_id = 9100, union_job = 1 } });
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(241);
+        Reply(2241, new GetUnionInfoReponse() { name = "Sea Wolves", level = 1, emblem_id = 3, mem_job = 1, member_num = 1 });
+        Click("MainScene/Guild_mine_Panel(Clone)/guildGuanli");
+        Click("MainScene/Guild_guanli_Panel(Clone)/dissolveGuild");
+        Player.Step(1);
+        Click("MainScene/ConfirmPanelV2(Clone)/btnOK");
+        ReadRequest(252);
+        NoGuildCache();
+        Reply(2252, new DismissUnionReponse());
+        Assert.Equal(1, ReadRequest<GetUnionListRequest>(242).page);
+        Reply(2242, new GetUnionListReponse() { page = 1, unit = { Guild(9001, "Iron Tide", 12, 1), Guild(9003, "Gale Wing", 8, 3) } });
+        Player.Step(3);
+        Assert.Equal("Gale Wing", Text(NoGuild + "/grid/guild(Clone)#1/guildNameLab"));
+        Assert.Null(Program.Find("MainScene/GuildPanel(Clone)/myGuildTabs"));
+        Click("MainScene/GuildPanel(Clone)/fanghuiB");
+        UICamera.Click(HubButton("familyB"));
+        ReadRequest(242);
+        Assert.NotNull(Program.Find("MainScene/GuildPanel(Clone)/noGuildTabs"));
+        Assert.True(Panel(PANEL_ID.Guild_noJoin_Panel).isVisable);
         Close();
     }
 
