@@ -209,6 +209,38 @@ public class ModeJobsTests
         Close();
     }
 
+    // A won round (2213, win 1) kills the opponent's hero once: the left score reads "1" and stays so through the
+    // death's idle pose, and one 212 asks for the next round.
+    [Fact]
+    public void MorraWonRoundCountsOnce()
+    {
+        EnterMainScene(Soul(501, 3101), Soul(502, 5103), Soul(503, 3303));
+        UICamera.Click(HubButton("btnMorra"));
+        Reply(2214, new GetFistOpenStateResponse() { open = 1 });
+        Reply(2210, new GetFistInfoResponse() { fist_num = 4 });
+        MorraScene_HeroGrid[] icons = MorraPanel.instance.mGrid.GetComponentsInChildren<MorraScene_HeroGrid>();
+        for (int i = 0; i < 3; i++)
+            UICamera.Drag(icons[i].gameObject, MorraPanel.instance.mPosArr[i].gameObject);
+        Player.Step();
+        Click("MainScene/MorraPanel(Clone)/mBtnMatch");
+        MatchFistResponse matched = new MatchFistResponse() { result = RelaxResult.RELAX_FIST_MATCHED, fister = new FistUnit() { name = "Bea" } };
+        for (int i = 0; i < 3; i++)
+            matched.fister.unit.Add(new com.torlebex.xxjn.proto.MatrixUnit() { soulId = 3101, pos = i, level = 9, quality = 1 });
+        Reply(2211, matched);
+        Player.Step(45);
+        ReadRequest(212);
+        Reply(2212, new FistResponse() { result = RelaxResult.RELAX_FIST_ROUND, finger = 1, fingerDef = 3 });
+        Player.Step(30 * 5);
+        Click("MainScene/Morra(Clone)/button/AttackB");
+        ReadRequest(213);
+        Reply(2213, new AtkFistResponse() { result = RelaxResult.RELAX_FIST_ATKED, win = 1 });
+        Player.Step(30 * 5);
+        ReadRequest(212);
+        MorraPKPanel pk = Panel(PANEL_ID.MainScene_MORRAPKPANEL).mRoot.GetComponent<MorraPKPanel>();
+        Assert.Equal(("1", "0"), (pk.labLeftFraction.text, pk.labRightFraction.text));
+        Close();
+    }
+
     // Morra closed: the tip (3067) names the next opening, the first of the even-placed times still ahead today,
     // or tomorrow's first once all are past. No tries left: matching only tips (175). The throw rule: own minus
     // the opponent's at -1 or 2 loses (Fist 1, Cloth 2, Scissor 3), anything else does not.

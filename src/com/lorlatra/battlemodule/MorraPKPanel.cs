@@ -277,7 +277,7 @@ namespace com.lorlatra.battlemodule
 
             hero.GetComponent<SkeletonAnimation>().state.Complete += delegate
             {
-                // After the one-shot "win" pose it returns to the looping idle clip by name.
+                // After the one-shot "win" pose it returns to the idle clip by name (loop is still false).
                 hero.GetComponent<SkeletonAnimation>().AnimationName = AnimationClipNameEnum.Idle.ToString();
             };
             shield.SetActive(true);
@@ -312,8 +312,10 @@ namespace com.lorlatra.battlemodule
 
             rightHeroAnim.GetComponent<SkeletonAnimation>().loop = false;
             rightHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = ("dead");
-            rightHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += delegate
+            Action<Spine.AnimationState, int, int> onDead = null;
+            rightHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += onDead = delegate
             {
+                rightHeroAnim.GetComponent<SkeletonAnimation>().state.Complete -= onDead;
                 SetHeroSortingOrderZero(leftHeroAnim);
                 SetHeroSortingOrderZero(rightHeroAnim);
                 rightHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = AnimationClipNameEnum.Idle.ToString();
@@ -346,8 +348,10 @@ namespace com.lorlatra.battlemodule
 
             leftHeroAnim.GetComponent<SkeletonAnimation>().loop = false;
             leftHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = ("dead");
-            leftHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += delegate
+            Action<Spine.AnimationState, int, int> onDead = null;
+            leftHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += onDead = delegate
             {
+                leftHeroAnim.GetComponent<SkeletonAnimation>().state.Complete -= onDead;
                 SetHeroSortingOrderZero(leftHeroAnim);
                 SetHeroSortingOrderZero(rightHeroAnim);
                 leftHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = AnimationClipNameEnum.Idle.ToString();
@@ -451,8 +455,10 @@ namespace com.lorlatra.battlemodule
                         rightHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = ("win");
                         goShieldRight.SetActive(true);
                         //播放完后播放Idle动作
-                        rightHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += delegate
+                        Action<Spine.AnimationState, int, int> onWin = null;
+                        rightHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += onWin = delegate
                         {
+                            rightHeroAnim.GetComponent<SkeletonAnimation>().state.Complete -= onWin;
                             AnimateCompleteEqual();
                             rightHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = AnimationClipNameEnum.Idle.ToString();
                         };
@@ -474,8 +480,10 @@ namespace com.lorlatra.battlemodule
                         goShieldLeft.SetActive(true);
                         leftHeroAnim.GetComponent<SkeletonAnimation>().loop = false;
                         leftHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = ("win");
-                        leftHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += delegate
+                        Action<Spine.AnimationState, int, int> onWin = null;
+                        leftHeroAnim.GetComponent<SkeletonAnimation>().state.Complete += onWin = delegate
                         {
+                            leftHeroAnim.GetComponent<SkeletonAnimation>().state.Complete -= onWin;
                             SetHeroSortingOrderZero(leftHeroAnim);
                             SetHeroSortingOrderZero(rightHeroAnim);
                             leftHeroAnim.GetComponent<SkeletonAnimation>().AnimationName = AnimationClipNameEnum.Idle.ToString();
