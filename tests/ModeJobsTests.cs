@@ -70,6 +70,12 @@ public class ModeJobsTests
     // its end and the end scene's finish request.
     static BattleFinishRequest FightToFinish(int replyCode, System.Func<Battle, object> reply, BattleRole enemy)
     {
+        FightToEnd(replyCode, reply, enemy);
+        return ReadRequest<BattleFinishRequest>(62);
+    }
+
+    static void FightToEnd(int replyCode, System.Func<Battle, object> reply, BattleRole enemy)
+    {
         Battle btl = new Battle() { seconds = 3, atker = new BattleRole() { ship = new ShipUnit() { id = 19502, level = 1, morale = 50 } }, defer = enemy };
         btl.atker.unit.Add(new BattleUnit() { pos = 7, soulId = 3101 });
         btl.atker.unit.Add(new BattleUnit() { pos = 4, soulId = 5103 });
@@ -82,7 +88,6 @@ public class ModeJobsTests
         for (int i = 0; i < 30 * 150 && CurLevelStateManagerV2.Instance.fsm.curStateName != "End"; i++)
             Player.Step();
         Player.Step(30 * 3);
-        return ReadRequest<BattleFinishRequest>(62);
     }
 
     // Opens the arena from the hub as the fight door's tab (the role reply carries the chapter-star list the door
@@ -506,12 +511,13 @@ public class ModeJobsTests
     // scores and both teams' five ships fill it (own team red: own score left, its share on the slider). The enemy
     // flagship cannot be attacked before the four ships it relies on (cfg_military_forces_war_ship) are taken
     // (1068); an enemy ship can: the target request (502) names it. Below level 20 the button only tips const 40.
+    // A won fight's result panel shows the souls of the war's formation.
     [Fact]
     public void ForcesWarShowsBothFleetsAndTargetsAShip()
     {
         CacheUnit role = RoleWithTower();
         role.roler.level = 19;
-        EnterMainScene(role);
+        EnterMainScene(role, Ship, Soul(501, 3101), Soul(502, 5103));
         UICamera.Click(HubButton("junshiB"));
         Assert.Equal(StaticDataPool.configConstPool.GetCfgConstVo(40).desc, LastTip());
         Singleton<DataPool>.Instance.roleInfo.level = 20;
@@ -520,7 +526,7 @@ public class ModeJobsTests
         MilitaryMainPanel war = Panel(PANEL_ID.MilitaryMainPanel).mRoot.GetComponent<MilitaryMainPanel>();
         ReadRequest(501);
         GetForcesWarMainResponse main = new GetForcesWarMainResponse() { score = 120, score_rank = 4, next_rank_score = 150, group_rank = 1, group_num = 2,
-            team = (int)MilitaryManager.EnumMilitaryGroup.RED, team_1_score = 300, team_2_score = 100 };
+            team = (int)MilitaryManager.EnumMilitaryGroup.RED, team_1_score = 300, team_2_score = 100, military_num = 5 };
         for (int i = 0; i < 5; i++)
         {
             main.team_1_ships.Add(new com.torlebex.xxjn.proto.ShipDat() { id = 100 + i, count = 3, ship_id = i + 1, team_id = 1 });
@@ -535,6 +541,22 @@ public class ModeJobsTests
         Assert.Equal(GameTools.GetErrCodeText(1068), LastTip());
         UICamera.Click(war.enemyShip[1]);
         Assert.Equal(2, ReadRequest<GetForcesWarAttackTargetRequest>(502).ship_id);
+
+        BattleRole gus = new BattleRole() { id = 7001, name = "Gus", ship = new ShipUnit() { id = 19502, level = 1, morale = 50 } };
+        gus.unit.Add(new BattleUnit() { level = 10, pos = 4, soulId = 3303 });
+        Reply(2502, new GetForcesWarAttackTargetResponse() { target_role = { gus } });
+        UICamera.Click(Last<MilitarySelectPkHeroPanel>().transform.Find("Container/GameObject/Grid/goEnemy1/BtnAttack").gameObject);
+        WaitForReady();
+        ReadRequest(507);
+        Reply(2507, new GetMilitaryEnemyResponse() { result = MilitaryResult.SUCCESS, defer = gus });
+        PlaceTwoSoulsAndFight();
+        ReadRequest(503);
+        FightToEnd(2503, btl => new ForcesWarAttackResponse() { battle = btl }, gus);
+        ReadRequest(504);
+        Reply(2504, new ForcesWarBattleFinishResponse() { win = 1 });
+        Assert.Equal(new[] { 5103, 3101 }, Last<MilitaryWinPanel>().herosExp.ConvertAll(h => h.avatarId).ToArray());
+        DataPool pool = Singleton<DataPool>.Instance;
+        PersistentModel.Reset(pool.loginVo.player != null ? (object)pool.loginVo.player.playerId : "", pool.roleId, PersistentModel.GetIdentity(PersistentModel.Kind.MilitaryFight), PersistentModel.mName);
         Close();
     }
 }

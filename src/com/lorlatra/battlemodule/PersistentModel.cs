@@ -81,9 +81,11 @@ namespace com.lorlatra.battlemodule
             instances.Clear();
         }
 
-        /// <summary>世界 boss 出击(PK_BOSS)和削弱(BBOSS_WORLD_WEAKENED)的机娘就是 boss 阵型里的机娘：三者是同一份阵型。</summary>
+        /// <summary>世界 boss 出击(PK_BOSS)和削弱(BBOSS_WORLD_WEAKENED)的机娘就是 boss 阵型里的机娘：三者是同一份阵型。军团战结算(cacheSoulInBattle)的机娘就是军团战出战(MilitaryFight)的阵型。</summary>
         public static string GetIdentity(Kind kind)
         {
+            if (kind == Kind.cacheSoulInBattle)
+                return Kind.MilitaryFight.ToString();
             return (kind == Kind.BBOSS_WORLD_WEAKENED || kind == Kind.PK_BOSS ? Kind.WorldBossPKPeek : kind).ToString();
         }
 
