@@ -212,10 +212,13 @@ public static class GameServer
 
                 // The changed units the server pushes ahead of its answer (a cache packet, 2015), where a file gives them:
                 // <C+2000>.cache.json, then <C+2000>.V.cache.json for each number V of the request's field 1 (each mail claimed).
-                List<string> cacheFiles = new List<string>() { Path.Combine(repliesDir, (code + 2000) + ".cache.json") };
+                List<ulong> ones = new List<ulong>();
                 ulong v;
                 for (int next = 1; next < body.Length && body[next - 1] == 8 && ReadVarint(body, ref next, body.Length, out v); next++)
-                    cacheFiles.Add(Path.Combine(repliesDir, (code + 2000) + "." + v + ".cache.json"));
+                    ones.Add(v);
+                List<string> cacheFiles = new List<string>() { Path.Combine(repliesDir, (code + 2000) + ".cache.json") };
+                foreach (ulong one in ones)
+                    cacheFiles.Add(Path.Combine(repliesDir, (code + 2000) + "." + one + ".cache.json"));
                 foreach (string cacheFile in cacheFiles)
                     if (File.Exists(cacheFile))
                     {
@@ -224,9 +227,8 @@ public static class GameServer
                     }
                 string file = Path.Combine(repliesDir, (code + 2000) + ".json");
                 // A request whose field 1 is a number V (a list's type) is answered from <C+2000>.V.json where there is one.
-                int at = 1;
-                if (body.Length > 1 && body[0] == 8 && ReadVarint(body, ref at, body.Length, out v) && File.Exists(Path.Combine(repliesDir, (code + 2000) + "." + v + ".json")))
-                    file = Path.Combine(repliesDir, (code + 2000) + "." + v + ".json");
+                if (ones.Count > 0 && File.Exists(Path.Combine(repliesDir, (code + 2000) + "." + ones[0] + ".json")))
+                    file = Path.Combine(repliesDir, (code + 2000) + "." + ones[0] + ".json");
                 byte[] reply = File.Exists(file) ? Load(file) : null;
                 Send(stream, code + 2000, reply ?? new byte[0]);
                 Console.WriteLine("game: reply " + (code + 2000) + " (" + (reply == null ? "empty" : reply.Length + " bytes from " + file) + ")");
