@@ -368,11 +368,11 @@ public class ActCarnivalItemPanel : MonoBehaviour
 		Stream ms = new MemoryStream(data);
 
 		//如果奖励表格不为空，先清空里面的东西
-		foreach (Transform child in reward_grid.transform)
+		for (int c = reward_grid.transform.childCount - 1; c >= 0; c--)
 		{
 			// DestroyImmediate empties the grid now so the reposition below does not lay out the
 			// old items with the new ones.
-			GameObject.DestroyImmediate(child.gameObject);
+			GameObject.DestroyImmediate(reward_grid.transform.GetChild(c).gameObject);
 		}
 
 
