@@ -51,6 +51,7 @@ public class ActCarnivalRewardItem : DragItemPanel
     private int condition_1 = 0;
     private int condition_2 = 0;
     private int table_id = 0;
+    private Vector3 lab_condition_pos;
 
 
     /// <summary>
@@ -58,6 +59,7 @@ public class ActCarnivalRewardItem : DragItemPanel
     /// only change the state the handlers read.
     /// </summary>
     void Awake () {
+        lab_condition_pos = lab_condition.transform.localPosition;
         UIEventListener.Get(this.btn_goto).onClick += btnClickGoto;
         UIEventListener.Get(this.btn_get).onClick += btnClickGet;
     }
@@ -94,6 +96,7 @@ public class ActCarnivalRewardItem : DragItemPanel
 
         string showDesc = "";
         string showCondition = "";
+        lab_condition.transform.localPosition = lab_condition_pos;
 
         switch (carnivalTitle)
         {
@@ -293,6 +296,7 @@ public class ActCarnivalRewardItem : DragItemPanel
                 break;
             case BtnState.Btn_get:
                 btn_get.SetActive(true);
+                btn_get.GetComponent<Collider>().enabled = true;
                 btn_goto.SetActive(false);
                 get_finish.SetActive(false);
 
