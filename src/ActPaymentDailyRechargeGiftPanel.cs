@@ -83,15 +83,17 @@ public class ActPaymentDailyRechargeGiftPanel : MonoBehaviour
         this.listRoleBuy = res.role_buy;
         // Sorting in place also reorders res.entrys, since both refer to the same list.
         this.listDailyRechargeItem.Sort(new Comparison<DailyRechargeItem>(this.SortItemId));
-        // An empty list skips the drawing; a list with only one entry would throw on index 1.
+        // An empty list skips the drawing; a list with only one entry draws only the left pack.
         if (res.entrys.Count <= 0)
         {
             return;
         }
         this.AddItem(this.listDailyRechargeItem[0], this.gridLeft, this.labCostRmbLeft, this.labDiamondLeft);
-        this.AddItem(this.listDailyRechargeItem[1], this.gridRight, this.labCostRmbRight, this.labDiamondRight);
+        if (this.listDailyRechargeItem.Count > 1)
+            this.AddItem(this.listDailyRechargeItem[1], this.gridRight, this.labCostRmbRight, this.labDiamondRight);
         this.BtnCanTouch(this.listDailyRechargeItem[0], this.btnBuyLeft, this.labBuyFinishLeft);
-        this.BtnCanTouch(this.listDailyRechargeItem[1], this.btnBuyRight, this.labBuyFinishRight);
+        if (this.listDailyRechargeItem.Count > 1)
+            this.BtnCanTouch(this.listDailyRechargeItem[1], this.btnBuyRight, this.labBuyFinishRight);
     }
 
     private int SortItemId(DailyRechargeItem smL, DailyRechargeItem smR)
