@@ -878,9 +878,9 @@ public class TowerModel : Singleton<TowerModel>
 
     public bool isJoinTower(long dbId)
     {
-        // A plain substring test on the JSON text, so one dbId can match inside a longer id or a
-        // value.
-        return battled.Contains(dbId.ToString());
+        // Checks whether the dbId is present as a key in the JSON object.
+        var json = SimpleJSON.JSONNode.Parse(battled).AsObject;
+        return json[dbId.ToString()] != null;
     }
 
 
