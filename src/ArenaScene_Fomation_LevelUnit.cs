@@ -18,6 +18,7 @@ public class ArenaScene_Fomation_LevelUnit : DragItemPanel {
     public UILabel LabDamageStatisticsNum;
     public GameObject view;
     private int Damage=0;
+    private Dictionary<UIWidget, Color> widgetColors = new Dictionary<UIWidget, Color>();
     /// <summary>
     /// args[0] is a BattleExp; the dead flag is optional and defaults to false.
     /// </summary>
@@ -115,10 +116,14 @@ public class ArenaScene_Fomation_LevelUnit : DragItemPanel {
     }
     public void showIsDead() {
         deadIcon.SetActive(isDead);
-        // Only blacks out widgets when dead; it never restores their colour for a live hero.
+        // Blacks out widgets when dead; a live hero gets each widget's first seen colour back.
         foreach (Transform item in view.transform) {
-            if (item.GetComponent<UIWidget>() != null && isDead)
-                item.GetComponent<UIWidget>().color = new Color(0, 0, 0, 1);
+            UIWidget widget = item.GetComponent<UIWidget>();
+            if (widget == null)
+                continue;
+            if (!widgetColors.ContainsKey(widget))
+                widgetColors[widget] = widget.color;
+            widget.color = isDead ? new Color(0, 0, 0, 1) : widgetColors[widget];
         }
     }
 }
