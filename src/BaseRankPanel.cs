@@ -90,7 +90,7 @@ public abstract class BaseRankPanel : PanelUnit
 
                 RankPanel Panel = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.RankPanel] as RankPanel;
                 Panel.refreshTime.text = GameTools.GetErrCodeText(8126, hehe.ToString("HH:mm"));
-                Panel.refreshTime.gameObject.SetActive(false);
+                Panel.refreshTime.gameObject.SetActive(true);
             }
             else
             {
