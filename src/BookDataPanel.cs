@@ -24,6 +24,7 @@ public class BookDataPanel : MonoBehaviour {
     bool showui = true;
 
     bool isselectyuehui = true;
+    bool dialoglistened = false;
     int jiesuolevel = 2;
     Transform levelitems;
     public SoulModel model;
@@ -386,11 +387,18 @@ public class BookDataPanel : MonoBehaviour {
             tiplabel.applyGradient = currentlevel < i + 2;
         }
         selectlevel = currentlevel;
+        if (showUnit != null) {
+            showUnit.OnRemove();
+            showUnit = null;
+        }
         LoadSpine(model.heroVo.id + "_data" + selectlevel);
         JiNiangdialog(selectlevel);
-        // Updatedataui runs on every OnEnable, so this listener is added again each time;
+        // Updatedataui runs on every OnEnable, so this listener is added only the first time;
         // OnDestroy removes it once.
-        Messenger.AddListener(NotiConst.uiLogiv_yuehuiclick_Signal.ToString(), ClickShowDialog);
+        if (!dialoglistened) {
+            Messenger.AddListener(NotiConst.uiLogiv_yuehuiclick_Signal.ToString(), ClickShowDialog);
+            dialoglistened = true;
+        }
     }
 
     void LoadSpinebg(int level) {
