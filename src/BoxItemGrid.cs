@@ -433,6 +433,8 @@ public class BoxItemGrid : DragItemPanel
 
 	//刷新底图品质特效
 	public void ShowQualityFx(){
+		if (PinzhiViolet != null) PinzhiViolet.SetActive(false);
+		if (PinzhiOrange != null) PinzhiOrange.SetActive(false);
 		BoxRewardType boxReword = (BoxRewardType)args [0];
 		if (boxReword >= BoxRewardType.reward) {
 			
