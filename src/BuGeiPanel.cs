@@ -99,6 +99,8 @@ public class BuGeiPanel : PanelUnit
             else
             {
                 basePanel.btns[0].GetComponent<SetButtonAtate>().SetState(true);
+                basePanel.label[1].gameObject.SetActive(true);
+                basePanel.btns[0].gameObject.SetActive(true);
                 // Cancels any running countdown so only one refresh stays scheduled.
                 if (cdTimer.Active)
                     cdTimer.Cancel();
