@@ -39,6 +39,8 @@ public class CarnivalActivityPanel : MonoBehaviour
     {
         // Closes every panel once the account is past day 7.
         closePanelByTime();
+        if (createRoleDays() > 7)
+            return;
         addCarnivalBtns();
         initCarnivalActivityPanelViewBtn();
         updateRubys(null);
