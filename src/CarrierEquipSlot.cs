@@ -50,7 +50,7 @@ public class CarrierEquipSlot : DragItemPanel
             // An equipment id of 0 means the slot is open but empty.
             if (shipEquipId != 0)
             {
-                closeSign.SetActive(true);
+                closeSign.SetActive(false);
                 icon.gameObject.SetActive(true);
                 equipQuality.gameObject.SetActive(true);
                 GameTools.ShowShipEquipIcon(icon, shipEquipId);
