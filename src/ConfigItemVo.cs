@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using CodeStage.AntiCheat.ObscuredTypes;
 using SimpleJSON;
 using UnityEngine;
@@ -165,28 +166,28 @@ public class ConfigItemVo
 					'"'
 				});
 			}
-			// float.Parse uses the current culture, so a comma-decimal locale can misread these
-			// cells. The float is converted to ObscuredFloat implicitly on assignment.
-			this.hp_up_lv = float.Parse(arr[14]);
-			this.atk_up_lv = float.Parse(arr[15]);
-			this.def_up_lv = float.Parse(arr[16]);
-			this.light_resist_up_lv = float.Parse(arr[17]);
-			this.entity_resist_up_lv = float.Parse(arr[18]);
-			this.dec_damage_up_lv = float.Parse(arr[19]);
-			this.inc_damage_up_lv = float.Parse(arr[20]);
-			this.hp = float.Parse(arr[21]);
-			this.atk = float.Parse(arr[22]);
-			this.def = float.Parse(arr[23]);
-			this.crit = float.Parse(arr[24]);
-			this.dodge = float.Parse(arr[25]);
-			this.light_resist = float.Parse(arr[26]);
-			this.entity_resist = float.Parse(arr[27]);
-			this.dec_damage = float.Parse(arr[28]);
-			this.inc_damage = float.Parse(arr[29]);
-			this.fire_range = float.Parse(arr[30]);
-			this.move_speed = float.Parse(arr[31]);
-			this.atk_speed = float.Parse(arr[32]);
-			this.crit_multi = float.Parse(arr[33]);
+			// float.Parse uses the invariant culture, so these cells are read with a dot decimal
+			// separator on any locale. The float is converted to ObscuredFloat implicitly on assignment.
+			this.hp_up_lv = float.Parse(arr[14], CultureInfo.InvariantCulture);
+			this.atk_up_lv = float.Parse(arr[15], CultureInfo.InvariantCulture);
+			this.def_up_lv = float.Parse(arr[16], CultureInfo.InvariantCulture);
+			this.light_resist_up_lv = float.Parse(arr[17], CultureInfo.InvariantCulture);
+			this.entity_resist_up_lv = float.Parse(arr[18], CultureInfo.InvariantCulture);
+			this.dec_damage_up_lv = float.Parse(arr[19], CultureInfo.InvariantCulture);
+			this.inc_damage_up_lv = float.Parse(arr[20], CultureInfo.InvariantCulture);
+			this.hp = float.Parse(arr[21], CultureInfo.InvariantCulture);
+			this.atk = float.Parse(arr[22], CultureInfo.InvariantCulture);
+			this.def = float.Parse(arr[23], CultureInfo.InvariantCulture);
+			this.crit = float.Parse(arr[24], CultureInfo.InvariantCulture);
+			this.dodge = float.Parse(arr[25], CultureInfo.InvariantCulture);
+			this.light_resist = float.Parse(arr[26], CultureInfo.InvariantCulture);
+			this.entity_resist = float.Parse(arr[27], CultureInfo.InvariantCulture);
+			this.dec_damage = float.Parse(arr[28], CultureInfo.InvariantCulture);
+			this.inc_damage = float.Parse(arr[29], CultureInfo.InvariantCulture);
+			this.fire_range = float.Parse(arr[30], CultureInfo.InvariantCulture);
+			this.move_speed = float.Parse(arr[31], CultureInfo.InvariantCulture);
+			this.atk_speed = float.Parse(arr[32], CultureInfo.InvariantCulture);
+			this.crit_multi = float.Parse(arr[33], CultureInfo.InvariantCulture);
 			// server_name comes from cell 34, before intensify_cons in cell 35. This is the
 			// reverse of the field declaration order.
 			this.server_name = arr[34];
