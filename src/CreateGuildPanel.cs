@@ -17,8 +17,8 @@ public class CreateGuildPanel : PanelUnit {
     public UI2DSprite spr2DFrameMyself { get { return basePanel.sprite[6]; } }
 
     /// <summary>
-    /// Handlers are added here on every enable and never removed in OnDisable, so each later enable
-    /// adds one more BtnClick and BtnClickEmblem call per click.
+    /// Handlers are added here on every enable and removed again in OnDisable, so each click
+    /// makes one BtnClick or BtnClickEmblem call.
     /// </summary>
     public override void OnEnable()
     {
@@ -43,6 +43,8 @@ public class CreateGuildPanel : PanelUnit {
         HidePressSprite();
     }
     public override void OnDisable() {
+        foreach (GameObject go in basePanel.btns) { UIEventListener.Get(go).onClick -= BtnClick; }
+        for (int i = 0; i < 5; i++) { UIEventListener.Get(basePanel.sprite[i].gameObject).onClick -= BtnClickEmblem; }
         for (int i = 0; i < spr2DEmblemList.Count; i++) { spr2DEmblemList[i].sprite2D = null; }
         spr2DEmblemList.Clear();
         spr2DEmblemMyself.sprite2D = null;
@@ -91,7 +93,7 @@ public class CreateGuildPanel : PanelUnit {
         int fromLeft = emblemChoseCount - opNum;
 
         for (int i = startNum; i < fromRight; i++) ShowEmblemSprite(i+1, spr2DEmblemList[i%emblemChoseCount], i%emblemChoseCount);
-        for (int i = 0; i < fromLeft; i++) ShowEmblemSprite(i+1, spr2DEmblemList[(opNum+i)%emblemChoseCount], (opNum+i)%emblemChoseCount);
+        for (int i = 0; i < fromLeft; i++) ShowEmblemSprite(i+1, spr2DEmblemList[(startNum+opNum+i)%emblemChoseCount], (startNum+opNum+i)%emblemChoseCount);
     }
 
     /// <summary>
