@@ -97,6 +97,7 @@ public class CurLevelReadyState : FsmState
         if (listDialogVo != null && listDialogVo.Count > 0 && CurLevelManager.current.nStar == 0)
         {
             listDialogVo.Sort(SortDialogById);
+            dialIndex = 0;
             AddDialogTipPanel();
         }
         else {
