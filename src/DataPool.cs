@@ -1613,10 +1613,10 @@ public class DataPool : Singleton<DataPool>
         }
         // Order is hp, atk, def, light_resist; getHeroAttribute reads the result by these
         // positions.
-        result.Add(hp_grow - hp_strength_grow);
-        result.Add(atk_grow - atk_strength_grow);
-        result.Add(def_grow - def_strength_grow);
-        result.Add(light_resist_grow - light_resist_strength_grow);
+        result.Add(hp_grow + hp_strength_grow);
+        result.Add(atk_grow + atk_strength_grow);
+        result.Add(def_grow + def_strength_grow);
+        result.Add(light_resist_grow + light_resist_strength_grow);
 
         return result.ToArray();
     }

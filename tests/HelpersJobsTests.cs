@@ -224,7 +224,7 @@ public class HelpersJobsTests
             new[] { GameTools.SurpTimeString(3725), GameTools.SurpTimeString(0), GameTools.SurpTimeString(90061) });
     }
 
-    // A hero's stats are base + growth(quality) * level, less the strengthen steps above the table's quality;
+    // A hero's stats are base + growth(quality) * level, plus the strengthen steps above the table's quality;
     // remould needs the fragments and gold of the hero's quality and stops at the top quality; the fashion
     // needs its level and deaths.
     [Fact]
@@ -248,7 +248,7 @@ public class HelpersJobsTests
         Assert.Equal(new float[] { 1700, 170, 90, 3, 50, 20 }, new[] { stats[0], stats[1], stats[2], stats[3], stats[7], stats[11] });
         Assert.Equal(3 * SystemDataContant.fireRangeCoefficient, pool.getHeroAttribute(1, false)[3]);
         hero.quality = 2;
-        Assert.Equal(1200 + (60 - 5) * 10, pool.getHeroAttribute(1)[0]);
+        Assert.Equal(1200 + (60 + 5) * 10, pool.getHeroAttribute(1)[0]);
 
         hero.quality = 1;
         Assert.Equal(DataPool.GaiZaoJudgeResult.can, pool.canGaiZao(1));
