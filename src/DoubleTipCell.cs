@@ -111,7 +111,7 @@ public class DoubleTipCell : MonoBehaviour
             txtDesc.color = Color.white;
             this.canGo = true;
         }
-        else if (wealWeekVo.id < nowDay)
+        else if (wealWeekVo.id < nowDay || (nowDay == 0 && wealWeekVo.id != 7))
         {
             spTime.gameObject.SetActive(true);
             spTime.spriteName = "close";
