@@ -132,9 +132,9 @@ public class EctypeItem : DragItemPanel
 
         UILabel passNumber = TransformHelper.FindChild<UILabel>(transform, "PassNumber");
 
-        // The stage name is only written when the label is empty, so text already set on the label
-        // is kept even after the item is reused for another stage.
-        if (string.IsNullOrEmpty(passNumber.text))
+        // The stage name is written whenever the label does not already show it, so a reused item
+        // shows its current stage.
+        if (passNumber.text != unitInfo.vo.name)
         {
             passNumber.text = unitInfo.vo.name;
         }
