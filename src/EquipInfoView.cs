@@ -656,6 +656,7 @@ public class EquipInfoView : MonoBehaviour {
             }
             else
             {
+                curEquipView.SetActive(false);
                 if (heroModel.curSelectItemModel.hasBack)
                 {
                     installEquipView.SetActive(true);
