@@ -171,7 +171,7 @@ public class EventChallengPanel : PanelUnit {
         CfgArenaTitleVo nextArenaTitle = StaticDataPool.arenaTitleConfigPool.configs.Find(t => t.id == titleValue + 1);
         labJunxian.text = curArenaTitle.name;
         // Shows current fame against the fame floor of the next rank, for example "340/500".
-        labJunxianShengWang.text = Singleton<EventModel>.Instance.arenaFame.ToString() + "/" + nextArenaTitle.fame_floor;
+        labJunxianShengWang.text = Singleton<EventModel>.Instance.arenaFame.ToString() + (nextArenaTitle != null ? "/" + nextArenaTitle.fame_floor : "");
         labTitleGold.text = curArenaTitle.gold.ToString();
         labTitleScore.text = curArenaTitle.arena_score.ToString();
         GameTools.ShowTitleIcon(spr2dTitleIcon, curArenaTitle.id);
@@ -270,8 +270,7 @@ public class EventChallengPanel : PanelUnit {
                 item.InitModel(new object[] { Singleton<EventModel>.Instance.units[i] });
 
             // A double-drop marker is created only once per level node and then reused. The list
-            // only collects markers created during this call, so markers that already existed are
-            // not shown or hidden later.
+            // collects every marker found or created during this call.
             GameObject doubelItem = TransformHelper.FindChild(item.transform, "EventDoubelItem");
             if (doubelItem == null) {
                 
@@ -286,11 +285,13 @@ public class EventChallengPanel : PanelUnit {
                         doubelItem.transform.localPosition = new Vector3(-138f, 66f, 0);
                     else if (i == 2)
                         doubelItem.transform.localPosition = new Vector3(257f, 139f, 0);
-                    doubelItemList.Add(doubelItem);
                 }
             }
             if (doubelItem != null)
+            {
                 doubelItem.SetActive(false);
+                doubelItemList.Add(doubelItem);
+            }
         }
     }
 
