@@ -70,9 +70,9 @@ public class ExpeditionGoBackPanel : MonoBehaviour {
         }
         for (int i = 0; i < cell.Length; i++)
         {
-            // Cells beyond the model's hero count are skipped, not hidden, so they keep their
+            // Cells whose slot holds no hero are skipped, not hidden, so they keep their
             // previous state.
-            if (i + 1 > Singleton<DataPool>.Instance.expeditionModel.expeditionHeroList.Count)
+            if (i >= cacheExpedition.soulDbId.Count || cacheExpedition.soulDbId[i] == 0)
                 continue;
             cell[i].SetActive(true);
             cell[i].GetComponent<ExpeditionHeroBoxItem>().InitModel(i+1);
