@@ -179,13 +179,19 @@ public class ExpeditionPanel : PanelUnit
         basePanel.label[0].text = GameTools.GetErrCodeText(8103, new string[] { Singleton<DataPool>.Instance.expeditionDic.Count.ToString(), staticVo.teamNum.ToString() });
 
         List<ExpeditionInfo> newExpedition = Singleton<DataPool>.Instance.expeditionModel.getExpeditionList(chapterId, this);
+        int cellIndex = 0;
+        foreach (var cell in basePanel.cell)
+        {
+            if (cell != null) cell.gameObject.SetActive(cellIndex < newExpedition.Count);
+            cellIndex++;
+        }
         if(newExpedition.Count>0)
         {
             noOpen.SetActive(false);
             for (int i = 0; i < newExpedition.Count; i++)
             {
-                // Only as many slots as there are expeditions are filled; cells past the list keep
-                // their earlier content.
+                // Only as many slots as there are expeditions are filled; cells past the list are
+                // hidden above.
                 if (basePanel.cell[i] != null) basePanel.cell[i].GetComponent<ExpeditionItem>().InitModel(newExpedition[i]);
             }
         }
