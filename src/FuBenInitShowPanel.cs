@@ -28,6 +28,7 @@ public class FuBenInitShowPanel : PanelUnit
 
     public float levelScrollX = 0;
     public float levelScrollclipOffsetX = 0;
+    private bool levelScrollBaseSaved = false;
 
     private DateTime doubleEndTime;
 
@@ -140,8 +141,12 @@ public class FuBenInitShowPanel : PanelUnit
     {
         // The resting scroll position and clip offset are saved here, and later scroll offsets are
         // added to them. Reading them after a scroll would build on the shifted values.
-        levelScrollX = level_UIScrollView.transform.localPosition.x;
-        levelScrollclipOffsetX = level_UIScrollView.panel.clipOffset.x;
+        if (!levelScrollBaseSaved)
+        {
+            levelScrollX = level_UIScrollView.transform.localPosition.x;
+            levelScrollclipOffsetX = level_UIScrollView.panel.clipOffset.x;
+            levelScrollBaseSaved = true;
+        }
 
         ShowLabLevelAndExp();
         OnSelectedChapterIdChanged(null, DataPool.ectypeModel.curSelectChapter);
