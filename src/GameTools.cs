@@ -1443,17 +1443,17 @@ public static class GameTools
         if (smL.level > smR.level)
             return -1;
         else if (smL.level < smR.level)
-            return 0;
+            return 1;
 
         if (smL.quality > smR.quality)
             return -1;
         else if (smL.quality < smR.quality)
-            return 0;
+            return 1;
 
         if (smL.id > smR.id)
             return 1;
         else if (smL.id < smR.id)
-            return 0;
+            return -1;
 
         return 0;
     }
@@ -3329,7 +3329,7 @@ public static class GameTools
         for (int i = 0; scoreGrid != null && array != null && i < array.Count; i++)
         {
             GameObject child;
-            if (i < dragList.Count - 1)
+            if (i < dragList.Count)
             {
                 child = (dragList[i] as Transform).gameObject;
                 child.SetActive(true);
