@@ -298,7 +298,7 @@ public class GridBuffer : MonoBehaviour {
         {
             childIndex--;
             // Still inside the lead rows, so no recycling back is needed yet.
-            if (childIndex > viewRowCount)
+            if (childIndex >= viewRowCount)
                 return;
             if (curUpdateRowCount > 0)
             {
@@ -845,7 +845,7 @@ public class GridBuffer : MonoBehaviour {
                         else
                         {
                             temp.SetAsFirstSibling();
-                            SetObjInfo(_listData[beginIndex], temp.gameObject);
+                            SetObjInfo(_listData[beginIndex - 1], temp.gameObject);
 
                             curUpdateRowCount--;
                             listIndex--;
