@@ -19,9 +19,11 @@ public class GrowFundItem : DragItemPanel
     public override void InitModel(object curargs)
     {
         var args = (object[])curargs;
+        if (this.model != null)
+            this.model.updateSignal -= InitView;
         this.model = (GrowFunModel)args[0];
-        // The subscription is removed in OnDisable. Re-running InitModel on the same item adds one
-        // more InitView subscription each time.
+        // The subscription is removed in OnDisable. Re-running InitModel on the same item first drops
+        // the previous model's InitView subscription.
         model.updateSignal += InitView;
         InitView(model);
     }
