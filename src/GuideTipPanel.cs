@@ -94,12 +94,11 @@ public class GuideTipPanel : MonoBehaviour
             if (wordIndex < word.Length)
             {
                 // An NGUI tag is revealed whole. For "[b][i]x" the first tick shows "[b]" and the
-                // next shows "[b][i]x". Every '[' needs a later ']' that is not the last
-                // character.
+                // next shows "[b][i]x". Every '[' needs a later ']'.
                 if (word[wordIndex] == '[')
                 {
                     int closeIndex = word.IndexOf(']', wordIndex);
-                    if (word[closeIndex + 1] == '[')
+                    if (closeIndex + 1 >= word.Length || word[closeIndex + 1] == '[')
                         wordIndex = closeIndex;
                     else
                         wordIndex = closeIndex + 1;
