@@ -17,6 +17,7 @@ public class GuildFightHeroAnimationMgr : MonoBehaviour
     public string animationName;
     public bool isAttakeAnimationIng = false;
     private List<AnimatorMgr.CommandInfo> commands;
+    private Action<Spine.AnimationState, int, int> lastCompleteHandler;
 
     /// <summary>
     /// Switches the clip only when the resolved name differs, so repeated calls with the same clip
@@ -56,8 +57,8 @@ public class GuildFightHeroAnimationMgr : MonoBehaviour
                 break;
         }
 
-        // Event and Complete handlers are attached on every real change and never detached here,
-        // so each switch adds one more subscription.
+        // Event and Complete handlers are attached on every real change, replacing the ones
+        // attached by the previous switch.
         if (animationName != newAnimationName)
         {
 
@@ -78,9 +79,12 @@ public class GuildFightHeroAnimationMgr : MonoBehaviour
                 skeletonAnimation.timeScale = 1;
             }
 
+            skeletonAnimation.state.Event -= handleTriggerAnimationCommand;
             skeletonAnimation.state.Event += handleTriggerAnimationCommand;
 
 
+            skeletonAnimation.state.Complete -= lastCompleteHandler;
+            lastCompleteHandler = onAnimationCompeleteHandler;
             skeletonAnimation.state.Complete += onAnimationCompeleteHandler;
 
         }
