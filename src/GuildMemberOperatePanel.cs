@@ -195,8 +195,14 @@ public class GuildMemberOperatePanel : MonoBehaviour {
 
 	void InitBtnOnClick()
 	{
-		// Handlers are added on each enable and never removed, so reopening the popup adds
-		// BtnOnClick again.
+		// Handlers are set on each enable. Any earlier BtnOnClick is removed first, so reopening
+		// the popup keeps a single handler.
+		UIEventListener.Get(btnAddFriend).onClick -= BtnOnClick;
+		UIEventListener.Get(btnPrivateTalk).onClick -= BtnOnClick;
+		UIEventListener.Get(btnShengZhi).onClick -= BtnOnClick;
+		UIEventListener.Get(btnJiangZhi).onClick -= BtnOnClick;
+		UIEventListener.Get(btnKick).onClick -= BtnOnClick;
+		UIEventListener.Get(btnMark).onClick -= BtnOnClick;
 		UIEventListener.Get(btnAddFriend).onClick += BtnOnClick;
 		UIEventListener.Get(btnPrivateTalk).onClick += BtnOnClick;
 		UIEventListener.Get(btnShengZhi).onClick += BtnOnClick;
