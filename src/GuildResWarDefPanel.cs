@@ -131,7 +131,7 @@ public class GuildResWarDefPanel : MonoBehaviour
             case "sponsorAttBtn1":
                 if (Singleton<DataPool>.Instance.mGuildManager.mGuildModel.mainResWarInfo.can_attack > 0)
                 {
-                    if (Singleton<GuildModel>.Instance.curSelectmodel.id > 0)
+                    if (Singleton<GuildModel>.Instance.curSelectmodel != null && Singleton<GuildModel>.Instance.curSelectmodel.id > 0)
                     {
                         Singleton<GuildModel>.Instance.isCaptain = true;
                         Core.GGameMsgProcess.GetInstance().SendReadyBattleMessage(Singleton<GuildModel>.Instance.curSelectmodel.id);
