@@ -159,12 +159,13 @@ public class GuildResWarDragHeroGrid : MonoBehaviour
                     // and hides its model before the slot takes the new hero.
                     GuildResWarSelectHeroPanel.instance.UpdateSelectHeroList(posScript.DBID, true);
                     Singleton<GuildResWarDragHeroPool>.Instance.PushDragHeroModel(posScript.DBID);
+                    var replacedDbId = posScript.DBID;
                     posScript.DBID = dbId;
                     mDragModelSource = MorraScene_DragHeroGrid.DragModelSource.fromPos;
                     Singleton<GuildModel>.Instance.SetPkLeftPlayerData(posindex1, heroInfo);
-                    // This looks up the pool entry for the newly placed dbId, so the source reset
-                    // applies to the dropped hero.
-                    GuildResWarDragHeroGrid replaced = Singleton<GuildResWarDragHeroPool>.Instance.HasHeroModel(dbId);
+                    // This looks up the pool entry for the previous occupant, so the source reset
+                    // applies to the hero returned to the list.
+                    GuildResWarDragHeroGrid replaced = Singleton<GuildResWarDragHeroPool>.Instance.HasHeroModel(replacedDbId);
                     replaced.mDragModelSource = MorraScene_DragHeroGrid.DragModelSource.fromGrid;
                     GuildResWarSelectHeroPanel.instance.UpdateSelectHeroList(dbId, false);
                 }
