@@ -143,6 +143,10 @@ public class GuildResWarPanel : PanelUnit
             cannotAttackTip.gameObject.SetActive(true);
             cannotAttackTip.text = GameTools.GetErrCodeText(2188);
         }
+        else
+        {
+            cannotAttackTip.gameObject.SetActive(false);
+        }
         #region 滑窗内容刷新
         // 如果滑动窗口是加载动画情况下
         if (isPlayAnimation == true)
