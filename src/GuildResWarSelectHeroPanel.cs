@@ -289,7 +289,7 @@ public class GuildResWarSelectHeroPanel : MonoBehaviour
                 Cfg_Job_Info config_Job_Info = StaticDataPool.configJobInfopool.GetStateDataVoById((int)Singleton<GuildModel>.Instance.type);
 
                 jobIconBg.gameObject.SetActive(true);
-                jobIcon.spriteName = name;
+                jobIcon.spriteName = GetJobIconName(HotFixTool.RenewEnum<BingZhongType>(Singleton<GuildModel>.Instance.type));
                 jobNameLab.text = config_Job_Info.job;
                 jobDesLab.text = config_Job_Info.des;
             }
@@ -369,6 +369,20 @@ public class GuildResWarSelectHeroPanel : MonoBehaviour
         _grid.pkData.heroID = (int)soulId;
         _grid.pkData.heroName = config.name;
         return _grid;
+    }
+
+    private string GetJobIconName(BingZhongType type)
+    {
+        switch (type)
+        {
+            case BingZhongType.NowRange: return "gedou1";
+            case BingZhongType.LongRange: return "tuji1";
+            case BingZhongType.Tank: return "zhuangjia1";
+            case BingZhongType.Doctor: return "zhiyuan1";
+            case BingZhongType.Assassin: return "sheji1";
+            case BingZhongType.Magician: return "juji1";
+            default: return jobIcon.spriteName;
+        }
     }
 
     System.Collections.IEnumerator GridReSort(Action callBack = null)
