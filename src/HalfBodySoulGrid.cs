@@ -38,7 +38,8 @@ public class HalfBodySoulGrid : DragItemPanelV2
 		ConfigHeroVo vo = heroModel.heroVo;
 		GameTools.ShowSoulIcon (rolePic, vo.avatar_id);
 
-        GameTools.ShowQualityIcon(roleQuality, heroModel.cacheSoul.quality);
+        if (heroModel.cacheSoul != null)
+            GameTools.ShowQualityIcon(roleQuality, heroModel.cacheSoul.quality);
         // Troop-type sprite name is the enum name followed by "1".
         SoulType2.spriteName = FixTool.GetArrStringToString(new string[] { ((com.lorlatra.battlemodule.BingZhongType)heroModel.heroVo.type).ToString(), 1 + "" });
 
@@ -50,8 +51,8 @@ public class HalfBodySoulGrid : DragItemPanelV2
 		UILabel strength = transform.FindChild<UILabel>("strengthText");
 		if(strength)
 		{
-			// A missing cacheSoul shows strength 0 here, yet the star, level and name lines below
-			// read cacheSoul without a check.
+			// A missing cacheSoul shows strength 0 here; the star and level lines below are
+			// skipped for it.
 			if(heroModel.cacheSoul != null)strength.text = heroModel.cacheSoul.strength.ToString();
 			else	  strength.text = "0";
 		}
@@ -68,12 +69,15 @@ public class HalfBodySoulGrid : DragItemPanelV2
 			}
 		}
 
-        GameTools.ShowSoulStar(hero_star_view_mgr, heroModel.cacheSoul.soulId, heroModel.cacheSoul.refactor_num);
+        if (heroModel.cacheSoul != null)
+        {
+            GameTools.ShowSoulStar(hero_star_view_mgr, heroModel.cacheSoul.soulId, heroModel.cacheSoul.refactor_num);
 
-        level_label.text = GameTools.GetErrCodeText(501, new string[] { heroModel.cacheSoul.level.ToString() });
+            level_label.text = GameTools.GetErrCodeText(501, new string[] { heroModel.cacheSoul.level.ToString() });
+        }
 
 		if (name_label != null)
-			name_label.text = FixTool.GetArrStringToString (new string[]{ heroModel.heroVo.name, heroModel.cacheSoul.strength > 0 ? FixTool.GetArrStringToString (new string[]{ "+", heroModel.cacheSoul.strength.ToString () }) : "" });
+			name_label.text = FixTool.GetArrStringToString (new string[]{ heroModel.heroVo.name, heroModel.cacheSoul != null && heroModel.cacheSoul.strength > 0 ? FixTool.GetArrStringToString (new string[]{ "+", heroModel.cacheSoul.strength.ToString () }) : "" });
 
 	}
 	
