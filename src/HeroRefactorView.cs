@@ -285,7 +285,7 @@ public class HeroRefactorView : MonoBehaviour
         // With 5 bands, min 10 and max 60, each band is 10. Value 35 gives 25/10 = 2, plus 1 = 3.
         // Value 60 gives 5 and stays 5, so the top value is not pushed past the last band.
         var num = (maxAddNum - minAddNum) / SystemDataContant.maxColorSoulRefactorAttribute;
-        int multiple = (attributeAddNum - minAddNum) / num;
+        int multiple = num == 0 ? (maxAddNum == minAddNum ? SystemDataContant.maxColorSoulRefactorAttribute : (attributeAddNum - minAddNum) * SystemDataContant.maxColorSoulRefactorAttribute / (maxAddNum - minAddNum)) : (attributeAddNum - minAddNum) / num;
         multiple += multiple == SystemDataContant.maxColorSoulRefactorAttribute ? 0 : 1;  
         // The band number is cast to QualityType. A band with no matching case returns an empty
         // string.
