@@ -48,8 +48,8 @@ public class JiNiangAnimationSlot : MonoBehaviour  {
             if (animtionName != idleName)
             {
                 PlaySound(animtionName);
-                // Adds a handler on every non-idle clip, so the handlers pile up over repeated
-                // taps.
+                // Keeps a single completion handler across repeated non-idle clips.
+                skeletonAnimation.state.Complete -= onAnimationCompeleteHandler;
                 skeletonAnimation.state.Complete += onAnimationCompeleteHandler;
                 skeletonAnimation.state.TimeScale = clickMark;
                 isPlay = false;
