@@ -40,6 +40,7 @@ public class KillAllTask : KillSoliderTask
         state.SwitchAttackSubState(AttackSubState.releaseSkill);
         // Subscribed only after the skill is switched in; the handler unsubscribes itself so it
         // fires once.
+        state.OnQuitUseSkillSignal -= OnQuitUseSkillSignal;
         state.OnQuitUseSkillSignal += OnQuitUseSkillSignal;
        
 
