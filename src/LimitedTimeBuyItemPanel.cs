@@ -49,6 +49,8 @@ public class LimitedTimeBuyItemPanel : DragItemPanel {
     private int nLeftSingleNum = 0;
     /** 剩余全角色可以购买次数 */
     private int nLeftMultiNum = 0;
+    /** 物品天数是否为当天 */
+    private bool isToday = true;
 
     private void Awake() {
         goExchange.SetActive(false);
@@ -122,6 +124,7 @@ public class LimitedTimeBuyItemPanel : DragItemPanel {
 
     public void ShowMark(RoleNum roleNum, MultiNum multiNum, int time) {
 
+        isToday = timeBuyItem.day - time == 0;
         btnBuy.isEnabled = false;
         // day minus time gives three cases. Below 0, the day is past and masked. At 0, it is today
         // and buyable if under the limits. Above 0, it is upcoming and shows days until it opens.
@@ -159,10 +162,10 @@ public class LimitedTimeBuyItemPanel : DragItemPanel {
         int endBuy = endTime;
         System.DateTime tNow = GameTools.GetDateTimeFromServerTime();
         // Whole hours since the epoch. Modulo 24 gives the UTC hour, and +8 shifts it to the
-        // sale's time zone. For example, 18 UTC becomes 26, which never wraps past 24.
+        // sale's time zone. For example, 18 UTC becomes 2 after wrapping past 24.
         int serverTime = Singleton<DataPool>.Instance.GetServerTime() / 3600;
         int hour = serverTime % 24;
-        int hourHK = hour + 8;
+        int hourHK = (hour + 8) % 24;
         sprMask.gameObject.SetActive(false);
         // startTime and endTime are hours of the day. If the sale is before its window, a
         // countdown runs to the start, and TimeStart then re-checks the window.
@@ -196,6 +199,7 @@ public class LimitedTimeBuyItemPanel : DragItemPanel {
 
     /** 时间倒计时未到 执行 */
     void TimeStart() {
+        if(!isToday) return;
         StateTime(timeBuyItem.start_time, timeBuyItem.end_time);
     }
 
