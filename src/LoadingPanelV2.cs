@@ -207,6 +207,7 @@ public class LoadingPanelV2 : MonoBehaviour
             {
                 yield return new WaitForEndOfFrame();
             }
+            yield return null;
         }
         toProgress = 100;
         while (displayProgress < toProgress)
