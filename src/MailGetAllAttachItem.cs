@@ -64,9 +64,9 @@ public class MailGetAllAttachItem : DragItemPanel
             return "";
         }
 
-        // int.Parse throws on a subject that is not a plain number; unlike MailItem, this does not
-        // split on '_'.
-        var vo = StaticDataPool.staticLanguagePool.GetStaticDataVo(int.Parse(str));
+        // Like MailItem, the subject is split on '_' and the language table id is the first part.
+        string[] parts = str.Split('_');
+        var vo = StaticDataPool.staticLanguagePool.GetStaticDataVo(int.Parse(parts[0]));
         if (vo == null)
         {
             Debug.LogError("-- silent -- vo == null   表 数据不合法 -- ~~ ");
