@@ -506,6 +506,8 @@ public class MailPanel : MonoBehaviour
 
         InitCurrMailSendTime(mail);
         StartAutoDeleteTime(mail);
+        if (!listMail.Contains(mail))
+            return;
 
         SendReadMail(mail);
         //新邮件刷新
