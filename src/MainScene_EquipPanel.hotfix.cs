@@ -130,7 +130,9 @@ public class MainScene_EquipPanel : BaeTab_ItemModelPanel
 
 		grid.onInitializeItem = InitItem;
 		// The wrap content is enabled only after its range and callback are set.
-		grid.enabled = true;
+		if (grid.enabled) grid.SortBasedOnScrollMovement();
+		else grid.enabled = true;
+		if (onAllFinished != null) onAllFinished();
 	}
 	
 	void SwapEquip(ref CacheItem equipL, ref CacheItem equipR)
@@ -278,7 +280,7 @@ public class MainScene_EquipPanel : BaeTab_ItemModelPanel
 			enchansethings = "";
 			// value2 is a comma-separated list of unit type ids; a part that is not a number makes
 			// int.Parse throw.
-			var linshi = temp.value2.Split(',');
+			var linshi = temp.value2.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 			foreach (var VARIABLE in linshi)
 			{
 				//筛选兵种
