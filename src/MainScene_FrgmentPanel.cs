@@ -92,11 +92,12 @@ public class MainScene_FrgmentPanel : BaeTab_ItemModelPanel
     public override void FreshItemView(List<CacheItem> curSelectItem, Action onAllFinished = null)
     {
         // The list is sorted before the first element becomes the selection, so the default pick
-        // is the top of the sorted order. If the list is empty, the previous selection is left as
-        // it was.
+        // is the top of the sorted order. If the list is empty, the selection is cleared.
         curSelectItem.Sort(GameTools.FrgmentSortOrder);
         if (curSelectItem.Count > 0)
             Singleton<PackageModel>.Instance.fragmentSelect = curSelectItem[0];
+        else
+            Singleton<PackageModel>.Instance.fragmentSelect = null;
         // Items are split into rows of eight. For example, 19 items give rows of 8, 8 and 3. Each
         // cell is wrapped in its own object array to serve as the spawn arguments for one item.
         CacheItem[][] itemColums = FixUtil.SpliteToArrays_CertainCols(curSelectItem.ToArray(), 8);
