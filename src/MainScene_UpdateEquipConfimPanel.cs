@@ -107,6 +107,7 @@ public class MainScene_UpdateEquipConfimPanel : PanelUnit
 		mRoot.transform.Find ("bg").gameObject.SetActive (true);
 		initLevel.text = GameTools.GetErrCodeText(8158,new string[]{res.oldLv.ToString()});
 		nowLevel.text = res.newLv+"";
+		baoJiNum.gameObject.SetActive (res.crit>0);
 		if(res.crit>0)
 			baoJiNum.text = GameTools.GetErrCodeText(8159,new string[]{res.crit.ToString()});
 		else
