@@ -313,7 +313,7 @@ public class MainScene_UpgradeEquipPanel : PanelUnit
 	/// decided by the server.
 	/// </summary>
 	public void upgradeEquip(){
-		if (model.item.level >= SystemDataContant.curEquipLevelLimit) {
+		if (model.item.level >= SystemDataContant.curEquipLevelLimit || model.item.level >= StaticDataPool.configConstPool.GetCfgConstVo(16).value) {
 			Singleton<SceneMgr>.Instance.CreateTip(GameTools.GetErrCodeText(8156));
 			return;
 		}
