@@ -62,7 +62,7 @@ public class MainScene_UseConfirmPanel : MainScene_BaseUseConfirmPanel
                 {
                     Debug.LogError("this ?!!!!!!!");
                 }
-                model.maxUseNum = Mathf.Min(curCacheItem.num, model.maxUseNum);
+                model.maxUseNum = Mathf.Min(curCacheItem == null ? 0 : curCacheItem.num, model.maxUseNum);
             }
         }
         model.useNumChangeSignal += OnUseNumChanged;
