@@ -327,12 +327,14 @@ public class MainUI : PanelUnit
         basePanel.btns[8].GetComponent<MoneyTweenSignal>().limitLv = 3;
         basePanel.btns[9].GetComponent<MoneyTweenSignal>().limitLv = 5;
 
-        // Below the level, a lock overlay is added to the button on every enable. At or above it,
+        // Below the level, a lock overlay is added to the button unless one exists. At or above it,
         // an existing overlay found by its assigned name is hidden. The name set below is what
         // that lookup relies on.
         if (Singleton<DataPool>.Instance.roleInfo.level < 3)
         {
-            GameObject yuehui =  GameTools.AddChildInitialize(basePanel.btns[8],UI.MainUI_YuehuiLock);
+            GameObject yuehui = basePanel.btns[8].transform.FindChild("MainUI_YuehuiLock");
+            if (yuehui == null)
+                yuehui =  GameTools.AddChildInitialize(basePanel.btns[8],UI.MainUI_YuehuiLock);
             if(yuehui !=null)
             {
                 yuehui.transform.localPosition = new Vector3(0, 0, 0);
@@ -350,7 +352,9 @@ public class MainUI : PanelUnit
 
         if (Singleton<DataPool>.Instance.roleInfo.level < 5)
         {
-            GameObject yiliao = GameTools.AddChildInitialize(basePanel.btns[9], UI.MainUI_YiliaoLock);
+            GameObject yiliao = basePanel.btns[9].transform.FindChild("MainUI_YiliaoLock");
+            if (yiliao == null)
+                yiliao = GameTools.AddChildInitialize(basePanel.btns[9], UI.MainUI_YiliaoLock);
             if(yiliao !=null)
             {
                 yiliao.transform.localPosition = new Vector3(0, 0, 0);
@@ -641,10 +645,12 @@ public class MainUI : PanelUnit
 
     private void addHotBtn(string _buttonName, string _buttonIcon, Vector3 pos, Vector3 scale)
     {
-        // Each call instantiates a new hot button. The button's GameObject name is the key
-        // ClickBtn switches on.
+        // A hot button is instantiated only if none with this name exists yet. The button's
+        // GameObject name is the key ClickBtn switches on.
         m_topLeftArea = mRoot.transform.FindChild("topleft");
-        GameObject obj = GameTools.AddChildInitialize(m_topLeftArea, UI.MainUIHotBtn);
+        GameObject obj = m_topLeftArea.transform.FindChild(_buttonName);
+        if (obj == null)
+            obj = GameTools.AddChildInitialize(m_topLeftArea, UI.MainUIHotBtn);
         obj.name = _buttonName;
         obj.GetComponent<UI2DSprite>().sprite2D = HotResources.Load<SpriteRenderer>(FixTool.GetArrStringToString("UI/MainUI/picture/", _buttonIcon)).sprite;//替换图片
         obj.transform.localPosition = pos;
@@ -1239,6 +1245,9 @@ public class MainUI : PanelUnit
         isActExcDiamondDial = false;
         isActSingleRecharge = false;
         isActContinuousRecharge = false;
+        isActRechargeGiftDiamond = false;
+        isActDailyTotalRechargeGiftDiamond = false;
+        isActSingleRechargeDiamond = false;
 
         GGameMsgProcess.GetInstance().SendGetAllPaymentActStatePack();
         GGameMsgProcess.GetInstance().SendGetAllActivityPack();
