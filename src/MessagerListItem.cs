@@ -24,6 +24,9 @@ public class MessagerListItem :  DragItemPanel {
 		// The type is chosen by guild membership at init time; it is not updated if that
 		// membership changes later.
 		type = Singleton<DataPool>.Instance.roleInfo.union_id==0?MessagerType.Mine_Message:MessagerType.Guild_Message;
+		UIEventListener.Get(cancleApplyBtn.gameObject).onClick-=BtnClick;
+		UIEventListener.Get(joinBtn.gameObject).onClick-=BtnClick;
+		UIEventListener.Get(rejectBtn.gameObject).onClick-=BtnClick;
 		UIEventListener.Get(cancleApplyBtn.gameObject).onClick+=BtnClick;
 		UIEventListener.Get(joinBtn.gameObject).onClick+=BtnClick;
 		UIEventListener.Get(rejectBtn.gameObject).onClick+=BtnClick;
