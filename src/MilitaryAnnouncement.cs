@@ -36,13 +36,10 @@ public class MilitaryAnnouncement : MonoBehaviour {
 	}
 
 	void OnDisable(){
-		// Only banners that have fully left are destroyed; the rest are dropped from the list
-		// without calling OnDestroy.
+		// All banners are destroyed and dropped from the list.
 		if (cur_units != null && cur_units.Count > 0) {
 			for (int i = cur_units.Count-1; i >=0; i--) {
-				if (cur_units [i].reallyOver) {
-					cur_units [i].OnDestroy ();
-				} 
+				cur_units [i].OnDestroy ();
 			}	
 			cur_units.Clear ();
 		}
@@ -51,6 +48,7 @@ public class MilitaryAnnouncement : MonoBehaviour {
 		if (totrans2 != null && totrans2.IsActive())
 			totrans2.Kill(false);
 		dic.Clear ();
+		cur_chat_unit = null;
 	}
 
 	private Dictionary<int,string> dic = new Dictionary<int, string>();
