@@ -27,7 +27,7 @@ public class NextSkillDescTipsPanel : MonoBehaviour
         string[] arena_paramters = nextCfgSkillValue.arena_paramters.Split(':');
         // The first field is dropped; the next two fill the range text template 2049.
         List<string> allowRecord = CollectionHelper.WhereArray(arena_paramters, (t, index) => index > 0);
-        if (allowRecord.Count > 0)
+        if (allowRecord.Count > 1)
             labSkillRange.text = GameTools.GetReplaceStriing(GameTools.GetErrCodeText(2049), allowRecord[0],
                 allowRecord[1]);
         else
