@@ -43,7 +43,7 @@ public class NoticeData : Singleton<NoticeData>
         string lastString = PlayerPrefs.GetString("POP_NOTICE_MARK");
         if (lastString == "")
         {
-            return notices.Count > 0;
+            return notices != null && notices.Count > 0;
         }
         else
         {
@@ -54,7 +54,7 @@ public class NoticeData : Singleton<NoticeData>
                 return false;
             }
             else
-                return notices.Count > 0;
+                return notices != null && notices.Count > 0;
         }
     }
 }
