@@ -10,11 +10,15 @@ public class OnlineRewardV2 : MonoBehaviour
     public GameObject texiao;
     public Collider button;
 
+    private void Awake()
+    {
+        // The listener is added on awake and removed on destroy, so an inactive button still receives
+        // state-change signals.
+        Messenger.AddListener(NotiConst.gameModel_onlinereward_statechange_signal.ToString(), UpdateView);
+    }
+
     private void OnEnable()
     {
-        // The listener is added on enable and removed on disable, so an inactive button receives
-        // no state-change signals.
-        Messenger.AddListener(NotiConst.gameModel_onlinereward_statechange_signal.ToString(), UpdateView);
         UpdateView();
     }
 
@@ -75,7 +79,7 @@ public class OnlineRewardV2 : MonoBehaviour
         }
     }
     
-    void OnDisable()
+    void OnDestroy()
     {
         Messenger.RemoveListener(NotiConst.gameModel_onlinereward_statechange_signal.ToString(), UpdateView);
     }
