@@ -185,6 +185,8 @@ public class QianDaoPanel : MonoBehaviour
         if (!RoleModel.Instance.signIned)
         {
             btnName.text = GameTools.GetErrCodeText(3065); //今日签到
+            btnRetroact.SetActive(true);
+            btnName.gameObject.SetActive(true);
         }
         else
         {
