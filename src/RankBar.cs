@@ -106,7 +106,7 @@ public class RankBar : DragItemPanel
                 // Both arena types show a title looked up by id from num; an id missing from the
                 // config makes Find return null.
                 CfgArenaTitleVo titleVoDaily = StaticDataPool.arenaTitleConfigPool.configs.Find(t => (t.id == model.unit.num));
-                desc1.text = titleVoDaily.name==null? "": titleVoDaily.name; 
+                desc1.text = (titleVoDaily == null || titleVoDaily.name==null)? "": titleVoDaily.name; 
                 titleIcon.gameObject.SetActive(true);
                 GameTools.ShowTitleIcon(titleIcon, model.unit.num);
                 break;
@@ -117,7 +117,7 @@ public class RankBar : DragItemPanel
             case RankType.Arena_RealTime:
                 descTypeName[1].gameObject.SetActive(true);
                 CfgArenaTitleVo titleVoRealTime = StaticDataPool.arenaTitleConfigPool.configs.Find(t => (t.id == model.unit.num));
-                desc1.text = titleVoRealTime.name == null ? "" : titleVoRealTime.name; 
+                desc1.text = (titleVoRealTime == null || titleVoRealTime.name == null) ? "" : titleVoRealTime.name; 
                 titleIcon.gameObject.SetActive(true);
                 GameTools.ShowTitleIcon(titleIcon, model.unit.num);
                 break;
