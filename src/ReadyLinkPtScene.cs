@@ -369,7 +369,7 @@ public class Login : PanelUnit
         ServerListUI.SetActive(false);
         basePanel.btns[0].SetActive(false);
         basePanel.btns[1].SetActive(false);
-        basePanel.view[2].SetActive(false);
+        if (goLogo) goLogo.SetActive(false);
         basePanel.view[1].SetActive(true);
 
         var argsArray = new ArrayList();
