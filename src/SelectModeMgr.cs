@@ -35,15 +35,15 @@ public class selectModeMgr : MonoBehaviour {
             case mStarNum.ThreeStart:
                 easyIcon.GetComponent<UIWidget>().color = Color.white;
                 easySelect[0].GetComponent<UIWidget>().color = Color.white;
-                // Handlers are added with +=, so each call to SetStar adds the callback again and
-                // one click then fires it once per earlier call.
-                UIEventListener.Get(easySelect[0]).onClick += OnClickCallBack;
+                // Handlers are assigned with =, so each call to SetStar replaces the earlier callback and
+                // one click fires it once.
+                UIEventListener.Get(easySelect[0]).onClick = OnClickCallBack;
                 normalIcon.GetComponent<UIWidget>().color = Color.white;
                 normalSelect[0].GetComponent<UIWidget>().color = Color.white;
-                UIEventListener.Get(normalSelect[0]).onClick += OnClickCallBack;
+                UIEventListener.Get(normalSelect[0]).onClick = OnClickCallBack;
                 hardIcon.GetComponent<UIWidget>().color = Color.white;
                 hardSelect[0].GetComponent<UIWidget>().color = Color.white;
-                UIEventListener.Get(hardSelect[0]).onClick += OnClickCallBack;
+                UIEventListener.Get(hardSelect[0]).onClick = OnClickCallBack;
                 break;
         }
     }
