@@ -82,18 +82,18 @@ public class ServerMessageModel : Singleton<ServerMessageModel>
         {
             Debug.Log("-- silent -- the Message Proto is not start time");
         }
-        // Minutes to seconds; an interval of 0 makes the divisions below throw.
+        // Minutes to seconds; an interval of 0 is not scheduled.
         mee.interval = mee.interval * 60;
         listMessageProto.Add(mee);
+        if (mee.interval <= 0) { Debug.LogError("-- silent -- error !!! ServerMessageModel.OnResponseServerNotice() ---->>>> mee.interval == 0"); return; }
 
 
-        // Before the start, timeCount is 0 or negative; a start 90 s away with a 600 s interval
-        // gives timeTolLong -90, timeCount 0 and remainder -90, so the first branch waits 690 s
-        // rather than 90.
+        // Before the start, timeTolLong is negative; a start 90 s away with a 600 s interval
+        // gives timeTolLong -90, so the second branch waits 90 s until the start.
         int timeTolLong = GameTools.GetServerTimeToCliend() - mee.start;
         var timeCount = timeTolLong / (mee.interval);
         var timeInterval = timeTolLong % (mee.interval);
-        if ((timeCount >= 0) && (timeCount < mee.count))
+        if ((timeTolLong >= 0) && (timeCount < mee.count))
         {
             int timeEnd = mee.interval - timeInterval;
             RealTimeEventManager.Instance.AddTimeEvent(timeEnd, showOneServerMessageWithTimeEnd);
