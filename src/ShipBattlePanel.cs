@@ -95,6 +95,11 @@ public class ShipBattlePanel : MonoBehaviour
     /// </summary>
     public void OnEnable()
     {
+        state = State.none;
+        left_win_Fx.SetActive(false);
+        right_win_Fx.SetActive(false);
+        left_MingZhong_list.ForEach(fx => fx.SetActive(false));
+        right_MingZhong_list.ForEach(fx => fx.SetActive(false));
         Before_none();
 		isskip = false;
     }
