@@ -62,11 +62,14 @@ public class ShipEquipChangeUsePanel : MonoBehaviour
     {
         btnTwoTitle.ForEach(t => UIEventListener.Get(t).onClick += OnBtnClickTwoTitle);
         InitBtnAndLabel();
-        // Start subscribes to event 2107 and the slot-change signal, but OnDisable removes them.
-        // After a disable/enable cycle, they stay unsubscribed.
         selectManagerTwoTitle.SetStar((int)shipEquipTwoTitleType);
 
         InitView();
+    }
+
+    void OnEnable()
+    {
+        // Event 2107 and the slot-change signal are subscribed on each enable, as OnDisable removes them.
         GameMain.Instance.evt.AddListener(2107, Response_DressShipEquip);
         Singleton<ShipModel>.Instance.zhaungBeiPosChangeSignal += Hide;
     }
