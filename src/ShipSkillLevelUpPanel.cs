@@ -55,6 +55,9 @@ public class ShipSkillLevelUpPanel : MonoBehaviour
     void OnDisable()
     {
         GameMain.Instance.evt.RemoveListener(2101, ResponseShipSkillUpFinish);
+
+        UIEventListener.Get(btnSure).onClick -= BtnOnClick;
+        UIEventListener.Get(btnCanel).onClick -= BtnOnClick;
     }
 
     /// <summary>
