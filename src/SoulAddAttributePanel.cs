@@ -68,18 +68,18 @@ public class SoulAddAttributePanel : MonoBehaviour
         {
             attr += medicalList[i].attrNum;
             UILabel label = m_medicalObj1.transform.GetChild(i).GetComponent<UILabel>();
-            label.text = string.Format(LanguageMgr.Get("txtTotalDamageIncreased"), i + 1, model.heroVo.name, medicalList[i]);
+            label.text = string.Format(LanguageMgr.Get("txtTotalDamageIncreased"), i + 1, model.heroVo.name, attr);
             // Chapters not yet reached get the gradient style; label i counts as unlocked once the
             // chapter is at least i plus 1.
             label.applyGradient = level < i + 1;
         }
-        // attr is summed but never read.
+        // attr restarts from zero for the second label group.
         attr = 0;
         for (int i = 0; i < m_medicalObj2.transform.childCount; i++)
         {
             attr += medicalList[i].attrNum;
             UILabel label = m_medicalObj2.transform.GetChild(i).GetComponent<UILabel>();
-            label.text = string.Format(LanguageMgr.Get("txtTotalDamageIncreased"), i + 1, model.heroVo.name, medicalList[i]);
+            label.text = string.Format(LanguageMgr.Get("txtTotalDamageIncreased"), i + 1, model.heroVo.name, attr);
             label.applyGradient = level < i + 1;
         }
     }
