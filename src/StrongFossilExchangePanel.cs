@@ -74,7 +74,7 @@ public class StrongFossilExchangePanel : MonoBehaviour
             return;
         curSelectItemVo = StaticDataPool.configItemPool.GetConfigItemVo(curSelectItem.itemId);
         // The quality decides which configured item is the target; for any other quality an error
-        // is logged and exchangeItemVo keeps its earlier value.
+        // is logged and the method returns without setting anything more.
         if (type == ExchangeType.Compose)
         {
             //1.获得可合成的物品
@@ -86,7 +86,11 @@ public class StrongFossilExchangePanel : MonoBehaviour
             {
                 exchangeItemVo = StaticDataPool.configItemPool.GetConfigItemVo(GameTools.GetConstForClientValue(89));
             }
-            else Debug.LogError("advance strong gossil donnot compose.");
+            else
+            {
+                Debug.LogError("advance strong gossil donnot compose.");
+                return;
+            }
 
             // Integer ratio of sell prices, e.g. target 30 and fragment 10 give 3, so composing
             // needs at least 3 fragments.
@@ -104,7 +108,11 @@ public class StrongFossilExchangePanel : MonoBehaviour
             {
                 exchangeItemVo = StaticDataPool.configItemPool.GetConfigItemVo(GameTools.GetConstForClientValue(87));
             }
-            else Debug.LogError("primary strong gossil donnot resolve.");
+            else
+            {
+                Debug.LogError("primary strong gossil donnot resolve.");
+                return;
+            }
 
             // Resolving can use any count from 1 up, since each fragment yields exchangeRatio
             // items.
@@ -139,7 +147,11 @@ public class StrongFossilExchangePanel : MonoBehaviour
             {
                 exchangeItemVo = StaticDataPool.configItemPool.GetConfigItemVo(GameTools.GetConstForClientValue(89));
             }
-            else Debug.LogError("advance strong gossil donnot compose.");
+            else
+            {
+                Debug.LogError("advance strong gossil donnot compose.");
+                return;
+            }
 
             currMinUseNum = exchangeItemVo.sell_price / curSelectItemVo.sell_price;
             exchangeRatio = exchangeItemVo.sell_price / curSelectItemVo.sell_price;
@@ -155,7 +167,11 @@ public class StrongFossilExchangePanel : MonoBehaviour
             {
                 exchangeItemVo = StaticDataPool.configItemPool.GetConfigItemVo(GameTools.GetConstForClientValue(87));
             }
-            else Debug.LogError("primary strong gossil donnot resolve.");
+            else
+            {
+                Debug.LogError("primary strong gossil donnot resolve.");
+                return;
+            }
 
             currMinUseNum = 1;
             exchangeRatio = curSelectItemVo.sell_price / exchangeItemVo.sell_price;
