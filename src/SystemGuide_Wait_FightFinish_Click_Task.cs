@@ -22,10 +22,10 @@ public class SystemGuide_Wait_FightFinish_Click_Task : SystemGuide_None_Click_Ta
                 return ;
             
             
-            // The curPanel cast assumes a WinPanel; the step completes only once its role panel is
+            // The curPanel must be a WinPanel; the step completes only once its role panel is
             // gone.
             WinPanel winPanel = (Singleton<SceneMgr>.Instance.current as EndScene).curPanel as WinPanel;
-                     if (winPanel.rolePanel != null)
+                     if (winPanel == null || winPanel.rolePanel != null)
                          return;
                      base.ExcuseTask();
         }
