@@ -208,6 +208,8 @@ public class TimeExchangePanel : DragItemPanel
 
     public void OnExchangeBtn(GameObject go)
     {
+        if (btnExchange && !btnExchange.GetComponent<Collider>().enabled)
+            return;
         // The exchange request is sent only after the player confirms. The current item is set
         // again right before the send, so the response reaches the row that was clicked.
         Singleton<SceneMgr>.Instance.CreateConfirmPanel(LanguageMgr.Get("affirmBuy"), (o) =>
