@@ -93,7 +93,7 @@ public class TimeWarch : MonoBehaviour
         this.callBack = callBack;
         leftAddString = lStr;
         rightAddString = rStr;
-        cd = p_time - Singleton<DataPool>.Instance.GetServerTime();
+        cd = p_time - Singleton<DataPool>.Instance.GetServerTime() + Time.time;
         isStart = true;
         // isShowSecond picks the day/hour/minute text, which has no seconds.
         needShowDay = isShowSecond;
