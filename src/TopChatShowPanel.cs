@@ -60,18 +60,16 @@ public class TopChatShowPanel : MonoBehaviour
         {
             if (cur_units.Count > 0)
             {
-                // Units are destroyed only when fully scrolled out; the list is cleared anyway, so
-                // a banner still on screen while the panel is disabled stays as a child object.
+                // Every unit is destroyed before the list is cleared, including a banner still on
+                // screen while the panel is disabled.
                 for (int i = cur_units.Count - 1; i >= 0; i--)
                 {
-                    if (cur_units[i].reallyOver)
-                    {
-                        cur_units[i].OnDestroy();
-                    }
+                    cur_units[i].OnDestroy();
                 }
                 cur_units.Clear();
             }
         }
+        cur_chat_unit = null;
 
         if (totrans != null)
         {
