@@ -25,6 +25,7 @@ namespace TaskUI
             }
             else
             {
+                getBtn.GetComponent<SetButtonAtate>().SetState(true);
                 taskBgOn.SetActive(true);
                 taskBgOff.SetActive(false);
 
