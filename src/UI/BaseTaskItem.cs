@@ -19,9 +19,11 @@ namespace TaskUI
 
         private void OnEnable()
         {
-            // Handlers are added on each OnEnable and never removed, so a pooled item that is
-            // enabled again gets extra subscriptions.
+            // Handlers are removed before being added on each OnEnable, so a pooled item that is
+            // enabled again keeps a single subscription.
+            UIEventListener.Get(getBtn.gameObject).onClick -= OnGetBtnClick;
             UIEventListener.Get(getBtn.gameObject).onClick += OnGetBtnClick;
+            UIEventListener.Get(forwardBtn.gameObject).onClick -= goBtnClick;
             UIEventListener.Get(forwardBtn.gameObject).onClick += goBtnClick;
         }
         public override void InitModel(object curargs)
