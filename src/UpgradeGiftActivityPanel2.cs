@@ -306,9 +306,13 @@ public class UpgradeGiftActivityPanel2 : MonoBehaviour
         {
             int itemId = (int)vo.itemList[index].itemId;
             // An item id of 0 is a placeholder with no cell. The index is still used, so a reused
-            // cell at that index keeps whatever it showed before.
+            // cell at that index is hidden.
             if (itemId == 0)//为0时不显示，作为占位符
+            {
+                if (right_itemsParent.transform.childCount > index)
+                    right_itemsParent.transform.GetChild(index).gameObject.SetActive(false);
                 continue;
+            }
             int itemNum = (int)vo.itemList[index].num;
 
             Transform bg;
@@ -321,6 +325,7 @@ public class UpgradeGiftActivityPanel2 : MonoBehaviour
             else
             {
                 bg = right_itemsParent.transform.GetChild(index);
+                bg.gameObject.SetActive(true);
             }
 
             ConfigItemVo itemVo = StaticDataPool.configItemPool.GetConfigItemVo(itemId);
