@@ -60,13 +60,14 @@ public class Yuehuispineanim : MonoBehaviour {
         }
         
         skeletonAnimation.AnimationName = play_name;
-        // Adds another handler on every call, so after n clips each Complete event fires n
-        // callbacks.
+        // Keeps a single handler subscribed, so each Complete event fires one callback.
+        skeletonAnimation.state.Complete -= onAnimationCompeleteHandler;
         skeletonAnimation.state.Complete += onAnimationCompeleteHandler;
     }
     public void onAnimationCompeleteHandler(Spine.AnimationState state, int trackIndex, int loopCount) {
         Playspinename(nextAnimtionName);
     }
     void OnDisable() {
+        skeletonAnimation.state.Complete -= onAnimationCompeleteHandler;
     }
 }
