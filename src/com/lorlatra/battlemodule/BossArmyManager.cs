@@ -681,6 +681,12 @@ namespace com.lorlatra.battlemodule
 
 			goCamera.transform.position = new Vector3(nCamreaMaxDistance, tf.position.y, tf.position.z);
 
+			if (AthleticsKiller == null)
+			{
+				RealTimeEventManager.Instance.AddTimeEvent(2.0f, PlayBossDieAnimation);
+				return;
+			}
+
 			AthleticsKiller.goAthletics.SetActive(true);
 
 			AthleticsKiller.bPKBoss = true;
@@ -920,7 +926,7 @@ namespace com.lorlatra.battlemodule
 			// The loop body does not depend on i, so every pass applies the same check.
 			for(int i=0; i<nBossHpStateCount; i++)
 			{
-				if (hp <= (int)mWordBossClientVo.state5 && mBossState != BossState.none)
+				if (hp > 0.0f && hp <= (int)mWordBossClientVo.state5 && mBossState != BossState.boss_blood05)
 				{
 					goBoss.GetComponent<SkeletonAnimation> ().AnimationName = BossState.boss_blood05.ToString ();
 					goBoss.GetComponent<SkeletonAnimation> ().loop = true;
