@@ -179,11 +179,12 @@ namespace com.lorlatra.battlemodule
             {
                 nReviveSoulNum += 1;
             }
+            if (nReviveSoulNum > nSoulNum) nReviveSoulNum = nSoulNum;
             // The partial slice goes to the first waiting card, and later cards get full slices;
             // earlier cards are treated as revived.
             if (nSoulNum == nReviveSoulNum)
             {
-                if (nOfficeNum != 0)
+                if (nOfficeNum != 0 && nSoulNum > 0)
                 {
                     ArrReviveDate[0].fReviveTime = nOfficeNum;
                     ArrReviveDate[0].spriteCD.gameObject.SetActive(true);
@@ -203,8 +204,8 @@ namespace com.lorlatra.battlemodule
             }
             else
             {
-                // If more cards wait than exist, the count difference goes negative and the index
-                // at 537 is out of range.
+                // The waiting count is capped at the number of cards, so the count difference
+                // stays in range.
                 for (int i = 0; i < nSoulNum - nReviveSoulNum; i++)
                 {
                     ArrReviveDate[i].fReviveTime = 0;
