@@ -46,7 +46,7 @@ namespace com.lorlatra.battlemodule
 		void Update(){
 			if(isCding){
 				cdTime -= Time.deltaTime;
-				// When the local countdown ends, OnSoul_Cd_Over checks cdTime against server time
+				// When the local countdown ends, OnSoul_Cd_Over checks that cdTime has run out
 				// before clearing; it does not reset isCding otherwise, so it retries each frame.
 				if(cdTime <= 0) OnSoul_Cd_Over();
 				else transform.Find("bg").GetComponent<UIBasicSprite>().fillAmount = cdTime /cdMaxTime;
@@ -59,7 +59,7 @@ namespace com.lorlatra.battlemodule
 		}
 		public void OnSoul_Cd_Over(){
 
-			if(cdTime <= GameTools.GetServerTimeToCliend()){
+			if(cdTime <= 0){
 				isCding = false;
 				// A soul already placed keeps its collider off after cooldown so it cannot be
 				// dragged again.
