@@ -130,11 +130,11 @@ namespace com.lorlatra.battlemodule
                         transform.localPosition = Vector3.zero;
                         MorraPanel.instance.UpdateSelectHeroList(mp.DBID, true);
                         Singleton<MorradragHeroPool>.Instance.PushDragHeroModel(mp.DBID);
+                        MorraScene_DragHeroGrid temp1 = Singleton<MorradragHeroPool>.Instance.HasHeroModel(mp.DBID);
+                        temp1.mDragModelSource = DragModelSource.fromGrid;
                         mp.DBID = dbId;
                         mDragModelSource = DragModelSource.fromPos;
                         Singleton<CurMorraManager>.Instance.SetPkLeftPlayerData(index, heroInfo);
-                        MorraScene_DragHeroGrid temp1 = Singleton<MorradragHeroPool>.Instance.HasHeroModel(dbId);
-                        temp1.mDragModelSource = DragModelSource.fromGrid;
                         MorraPanel.instance.UpdateSelectHeroList(dbId, false);
                         
                         
