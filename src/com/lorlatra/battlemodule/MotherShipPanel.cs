@@ -201,6 +201,10 @@ namespace com.lorlatra.battlemodule
             {
                 basePanel.btns[0].GetComponent<Collider>().enabled = false;
             }
+            else
+            {
+                basePanel.btns[0].GetComponent<Collider>().enabled = true;
+            }
             //等级不足 开放trun功能
             if (Singleton<DataPool>.Instance.roleInfo.level < costVo.value)
             {
