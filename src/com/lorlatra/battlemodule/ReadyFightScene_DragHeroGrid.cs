@@ -511,7 +511,7 @@ namespace com.lorlatra.battlemodule
                     model.ResetMarixUnit(sourceX, sourceY);
 
                     long tempDBid = DataPool.shareFightData.persistentData.modelData.curSoulDbId;
-                    int tempHeroId = DataPool.shareFightData.readyFightModel._curSelectHeroInfosList[dbId].heroId;
+                    int tempHeroId = DataPool.shareFightData.readyFightModel._curSelectHeroInfosList[tempDBid].heroId;
                     model.SetMatrixUnit(sourceX, sourceY, tempDBid, tempHeroId, false);
                     readyFightModel.RemoveOneHero(tempDBid);
                 }
