@@ -47,7 +47,7 @@ namespace com.lorlatra.battlemodule
             // least that many entries.
             for (int i = 0; i < SystemDataContant.curMotherShipSkillNum; i++)
             {
-                skilsGrid[i].InitModel(dbId, i);
+                skilsGrid[i].InitModel(new object[] { dbId, i });
 
             }
         }
