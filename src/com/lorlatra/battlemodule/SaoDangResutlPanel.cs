@@ -101,7 +101,7 @@ namespace com.lorlatra.battlemodule
 
 								return t.type == 0;
 						});
-						_exp += exp1.addExp;
+						if (exp1 != null) _exp += exp1.addExp;
 						_gold += reward.gold; 
 						for (int j = 0; j < itemDrops_temp.Count; j++) {
 								listItemDrops.Add (itemDrops_temp [j]);   
