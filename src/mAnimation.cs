@@ -63,11 +63,11 @@ public class mAnimation : MonoBehaviour {
         {
             if (animat != null) animat.enabled = false;
             timeDelay -= Time.deltaTime;
+            if (timeDelay <= 0) isPaly = true;
             return false;
         }
         else
         {
-            isPaly = true;
             if (animat != null) animat.enabled = true;
             return true;
         }
