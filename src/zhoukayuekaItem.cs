@@ -140,7 +140,7 @@ public class zhoukayuekaItem : MonoBehaviour {
 
         // A day count above 0 means the card is owned. buyState 1 then shows it as already
         // claimed, and any other state shows a claim button with no price.
-        if (info.cardInfo.day > 0)//购买后
+        if (info != null && info.cardInfo.day > 0)//购买后
         {
             m_timeLimitTxt.text = LanguageMgr.Get("youxiaoqi") + string.Format(LanguageMgr.Get("tianshu"), info.cardInfo.day); ;
             if (info.buyState == 1)
