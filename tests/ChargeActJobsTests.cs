@@ -255,6 +255,29 @@ public class ChargeActJobsTests
         Close();
     }
 
+    // The daily gift tab (303) on a day with one pack: the left pack shows its price and its diamonds, gold and item;
+    // the same list again, as after a buy, shows them once.
+    [Fact]
+    public void DailyGiftShowsASinglePack()
+    {
+        EnterMainScene();
+        OpenHub();
+        Click(Hub + "tabs/dailyGift");
+        Player.Step(2);
+        ReadRequest(303);
+        GetDailyRechargeGiftResponse res = new GetDailyRechargeGiftResponse();
+        res.entrys.Add(new DailyRechargeItem() { id = 1, rmb_cost = 6, display_diamond = 60, diamond = 60, gold = 100, item_1 = 10201, item_num_1 = 2 });
+        ActPaymentDailyRechargeGiftPanel panel = Panel(PANEL_ID.Actpayment_Daily_Recharge_Gift).mRoot.GetComponent<ActPaymentDailyRechargeGiftPanel>();
+        for (int i = 0; i < 2; i++)
+        {
+            Reply(2303, res);
+            Player.Step(3);
+            Assert.Equal(3, panel.gridLeft.transform.childCount);
+        }
+        Assert.False(string.IsNullOrEmpty(panel.labCostRmbLeft.text));
+        Close();
+    }
+
     // The continuous recharge (its panel; the hub keeps its tab hidden) on day 3 of 7: day 1 claimed, day 2 claimable, day 3 not recharged (its button leads
     // to the store), days 4 to 7 not reached (no button). Day 2's claim sends its id (370); the reply shows its reward
     // and asks for the days again.
