@@ -118,7 +118,7 @@ public class WelfareJobsTests
 
     // Job 46, free energy supply (second tab, 138): closed hours show when it opens; open and not taken, the button
     // counts down to the next poll and a tap tips and claims (139), whose reply asks for the state again; once taken
-    // the button hides.
+    // the button hides, and the next supply not yet taken shows it and its countdown again.
     [Fact]
     public void FreeEnergyShowsItsStateAndIsClaimed()
     {
@@ -142,6 +142,9 @@ public class WelfareJobsTests
         ReadRequest(138);
         Reply(2138, new GetFreeEnergyResponse() { tmZone = 1, reced = 1 });
         Assert.False(supply.basePanel.btns[0].activeSelf);
+        Reply(2138, new GetFreeEnergyResponse() { tmZone = 1, reced = 0, leftSeconds = 60 });
+        Assert.True(supply.basePanel.btns[0].activeSelf);
+        Assert.True(supply.basePanel.label[1].gameObject.activeSelf);
         Close();
     }
 
