@@ -41,6 +41,26 @@ public class GateJobsTests
         Close();
     }
 
+    // Job 38 at the top rank: cfg_arena_title has no rank above 3, so the fame shows without a next floor and the
+    // panel fills the rest.
+    [Fact]
+    public void EventChallengeShowsTheTopRanksFame()
+    {
+        EnterMainScene(Level(15));
+        Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";
+        UICamera.Click(HubButton("chuzhengB"));
+        Click("MainScene/FightDoor(Clone)/bottom/ScrollBottom/Grid/1");
+        Player.Step(3);
+        EventChallengPanel panel = (EventChallengPanel)Panel(PANEL_ID.EventChallengPanel1);
+        ReadRequest<GetEventMainRequest>(80);
+        GetEventMainResponse main = new GetEventMainResponse() { atk_num = 0, next_supply_atk_num = 1, supply_time = "[12, 18]", point = 1, open_box = "[0]", title = 3, arenaFame = 3400 };
+        main.unit.Add(new EventUnit() { difficult = 1, reward_point = 10, disable_soul_type = "[]", disable_matrix = "[0,0,0,0,0,0,0,0,0]" });
+        Reply(2080, main);
+        Player.Step();
+        Assert.Equal(("3400", "3000"), (panel.labJunxianShengWang.text, panel.labTitleGold.text));
+        Close();
+    }
+
     // Job 42: a cache update that raises Ann to level 20 opens the forces war; the reply to a target (502) opens
     // the pick panel, which names each enemy with its power and the score a win would give.
     [Fact]
