@@ -47,6 +47,20 @@ public class StoryJobsTests
         Close();
     }
 
+    // Job 56, a tip's text: a colour tag is revealed whole, also the colour reset that ends the text.
+    [Fact]
+    public void GuideTipRevealsATextEndingInATag()
+    {
+        EnterWithGuideStep(1);
+        GameObject go = GameTools.AddChildInitialize(Singleton<SceneMgr>.Instance.current.gameObject, FixTool.GetArrStringToString(UI.systemPanelPath, "/", UI.GuideTipPanel));
+        GuideTipPanel tip = go.GetComponent<GuideTipPanel>();
+        tip.Show("1#Bram#Hi [00ff00]Ann[-]", 0);
+        Player.Step(30 * 10);
+        Assert.True(tip.IsFinishShow());
+        Assert.Equal("Hi [00ff00]Ann[-]", tip.txtWalk.text);
+        Close();
+    }
+
     // Job 56, skip: the guide's skip button, shown after a while without a click, asks to confirm; the skip saves
     // the step with the skip flag and jumps to the first step of a higher opening level (3, level 15): the role
     // (level 12) gets no more guide, the confirmation closes, and the hub's button is given back.
