@@ -405,9 +405,9 @@ public class MainScene_UpgradeEquipPanel : PanelUnit
 		itemLv.text = model.item.level.ToString ();
 		levelTxt.text = model.itemVo.value1.ToString ();
 		string tmpS="";
-		// value2 holds comma-separated numeric ids; int.Parse throws on an empty or non-numeric
-		// entry.
-		string[] tmpArr = model.itemVo.value2.Split(new[]{','});
+		// value2 holds comma-separated numeric ids; empty entries are skipped, and int.Parse
+		// throws on a non-numeric one.
+		string[] tmpArr = model.itemVo.value2.Split(new[]{','}, StringSplitOptions.RemoveEmptyEntries);
 		foreach (string tmpId in tmpArr) {
 			tmpS= FixTool.GetArrStringToString(new string[]{tmpS,Singleton<DataPool>.Instance.getBingZhongName(int.Parse(tmpId)),","});
 		}
