@@ -555,7 +555,7 @@ public class ExpeditionReadyPanel : PanelUnit
             string _typeStr = "";
             // value2 holds comma-separated type ids. Each name is appended with a trailing comma,
             // which is then trimmed off.
-            string[] bingzhong = itemVo.value2.Split(',');
+            string[] bingzhong = itemVo.value2.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
             foreach (string str in bingzhong)
             {
