@@ -488,7 +488,7 @@ public class mSoulSkillDescription2 : DragItemPanel
                         string list_string = "";
                         // value2 is a comma list of unit type ids; a non-numeric entry makes
                         // int.Parse throw.
-                        string[] temp_str = itemVo.value2.Split(',');
+                        string[] temp_str = itemVo.value2.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (var item in temp_str)
                         {
                             list_string = FixTool.GetArrStringToString(list_string, Singleton<DataPool>.Instance.getBingZhongName(int.Parse(item)), ",");
