@@ -122,8 +122,9 @@ public class MainScene_ItemPanel : BaeTab_ItemModelPanel
 			}
 		}
 
-		// The first item after sorting is selected by default whenever the list is not empty.
+		// The first item after sorting is selected by default; an empty list clears the selection.
 		if (itemsOne != null && itemsOne.Length != 0 && itemsOne[0].Length != 0) Singleton<PackageModel>.Instance.itemTabSelect = itemsOne[0][0];
+		else Singleton<PackageModel>.Instance.itemTabSelect = null;
 
 		string row = UI.DragItem.prePath + "/" + UI.DragItem.daojuItem_row;
 		string item = UI.DragItem.prePath + "/" + UI.DragItem.daojuItem;
