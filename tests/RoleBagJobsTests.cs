@@ -354,6 +354,23 @@ public class RoleBagJobsTests
         Close();
     }
 
+    // Job 11, equipment tab: a piece whose unit types (cfg_item value2) are empty, the upgrade part 10005, is selected
+    // and its detail is filled whole: no unit types, its level limit (value1, 0) and its sell price.
+    [Fact]
+    public void EquipmentTabShowsAPieceWithoutUnitTypes()
+    {
+        CacheUnit part = Item(809, 10005, 1);
+        part.item.sellPrice = 15;
+        EnterMainScene(part);
+        UICamera.Click(HubButton("genakuB"));
+        UICamera.Click(Btn(Panel(PANEL_ID.MainScene_BagPanel), "zhuangbei"));
+        Player.Step();
+        MainScene_EquipPanel equip = (MainScene_EquipPanel)Panel(PANEL_ID.MainScene_EquipPanel);
+        Assert.Equal(new[] { "Upgrade Part", "", "0", "Sells for 15" }, new[] { equip.curSelecItemNameLabel.text,
+            equip.curSelecItemBingZhongLabel.text, equip.curSelecItemLimitLevelLabel.text, equip.curSelecItemPriceLabel.text });
+        Close();
+    }
+
     // Job 9, head frame: the avatar button asks for the frame list (13); 2013 lists the frames of cfg_headframe that
     // it names, a frame short of its max_num locked; wearing an owned one sends it (18), and after the cache's new
     // frame 2018 marks it worn.
