@@ -82,4 +82,27 @@ public class EquipStrengthJobsTests
         Assert.Equal("Text #2200: 2\n", Text(View + "resultTipsView/oneKeyStrenthenProLab"));
         Close();
     }
+
+    // At the table's cap (const 16: level 10) and below Ann's level 12, Aria's blade has no cost row for the next level:
+    // the strengthen panel's upgrade button only tips 8156 and sends nothing.
+    [Fact]
+    public void StrengthenStopsAtTheTablesCap()
+    {
+        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { gold = 50000 } },
+            new CacheUnit() { optType = 1, soul = new CacheSoul() { id = 501, soulId = 3101, level = 10, quality = 2, equips = "801,0,0,0,0,0", skill_lv_1 = 1, skill_lv_2 = 1, skill_lv_3 = 1, skill_lv_4 = 1, skill_lv_5 = 1 } },
+            Item(801, 10001, 1, 10, 501), Item(815, 10107, 50), Item(816, 23101, 50));
+        UICamera.Click(HubButton("jiniangB"));
+        Player.Step(2);
+        Click("MainScene/jiniangjiemian(Clone)/soulGrid/3101");
+        Player.Step(2);
+        Click("MainScene/jiniangshuxingjiemian(Clone)/Equip");
+        Player.Step(1);
+        Click(View + "curEquipView/strengthBtn");
+        MainScene_UpgradeEquipPanel upgrade = (MainScene_UpgradeEquipPanel)Panel(PANEL_ID.MainScene_UpgradeEquipPanel);
+        int sent = UnitySingleton<NetworkManager>.Instance.login_channel_unit.preCode;
+        UICamera.Click(upgrade.upgradeBtn);
+        Assert.Equal("Notice #8156", LastTip());
+        Assert.Equal(sent, UnitySingleton<NetworkManager>.Instance.login_channel_unit.preCode);
+        Close();
+    }
 }
