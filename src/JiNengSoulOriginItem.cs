@@ -76,7 +76,7 @@ public class JiNengSoulOriginItem : DragItemPanel
         string[] arena_paramter = cfgSkillValueVo.arena_paramters.Split(':');
         List<string> allowRecord = CollectionHelper.WhereArray(arena_paramter, (t, index) => index > 0);
         // A single field after the first would make allowRecord[1] out of range.
-        if (allowRecord.Count > 0)
+        if (allowRecord.Count > 1)
             labRange.text = allowRecord[0] + "x" + allowRecord[1];
         else
             labRange.text = "";
