@@ -606,7 +606,7 @@ public class mSoulSkillDescription2 : DragItemPanel
         //自定义限制的代码点
         string[] str_max_min = vo.arena_paramters.Split(':');
         var list_String = str_max_min.WhereArray((t, index) => { return index > 0; });
-        if (list_String.Count > 0)
+        if (list_String.Count > 1)
             range.text = GameTools.GetReplaceStriing(GameTools.GetErrCodeText(2049), list_String[0], list_String[1]);
         else
             range.text = "";
