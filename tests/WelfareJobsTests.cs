@@ -84,6 +84,24 @@ public class WelfareJobsTests
         Close();
     }
 
+    // Signed today with no make-up day left, the sign button hides; a new day, unsigned, brings it back as today's sign.
+    [Fact]
+    public void ANewDayBringsTheSignButtonBack()
+    {
+        EnterMainScene(Roler(new CacheRoler() { signInDays = 3, signIned = 1, signInBuDays = 0 }));
+        OpenWelfareTab(2);
+        QianDaoPanel panel = Last<QianDaoPanel>();
+        Assert.False(panel.btnRetroact.activeSelf);
+
+        RoleModel.Instance.signIned = false;  // as the cache sets it (a 0 is not written on the wire)
+        Assert.True(panel.btnRetroact.activeSelf);
+        Assert.True(panel.btnName.gameObject.activeSelf);
+        Assert.Equal("Text #3065", panel.btnName.text);
+        Click(QianDao + "btnRetroact");
+        Assert.Equal(0, ReadRequest<SignInRequest>(130).type);
+        Close();
+    }
+
     const string Online = "MainScene/bonus_onlineGiftPan(Clone)/";
 
     // Job 46, online gift (the welfare panel's first tab): the role's current gift (cache onlineId 1, no time left)
