@@ -120,8 +120,8 @@ public class SignItem : DragItemPanel
 		int buDays = RoleModel.Instance.signInBuDays;
 		bool signedToday = RoleModel.Instance.signIned;
 
-		// Worked example: signed 5, make-up 2, not signed today: day 6 can be signed now, day 7 is
-		// make-up, day 8 onward is not signed. Once signed today: days 6..7 are make-up.
+		// Worked example: signed 5, make-up 2, not signed today: day 6 can be signed now, days 7..8
+		// are make-up, day 9 onward is not signed. Once signed today (signed 6): days 7..8 are make-up.
 		if (indexDay <= signedDays)
 		{
 			signInState = SignInVo.SignInState.signIn;
