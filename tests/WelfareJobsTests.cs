@@ -300,6 +300,29 @@ public class WelfareJobsTests
         Close();
     }
 
+    // Closed and opened again before its list comes back, the daily list shows the items it had: a tap on a claim
+    // sends one claim (141), not one per opening.
+    [Fact]
+    public void DailyTasksOpenedAgainClaimOnce()
+    {
+        EnterMainScene();
+        UICamera.Click(HubButton("renwuB"));
+        ReadRequest(140);
+        ReadRequest(140);
+        Reply(2140, Tasks(0, 2, 2, 2));
+        Player.Step(2);
+        Click("MainScene/MainScene_TaskPanel(Clone)/topBG/fanhui/fanghuiB");
+        UICamera.Click(HubButton("renwuB"));
+        ReadRequest(140);
+        ReadRequest(140);
+
+        Click(Daily + "DailyTaskItem(Clone)#0/getBtn");
+        ReadRequest(141);
+        Reply(2141, new RecTaskResponse() { reward = new CommonReward() { gold = 500 } });
+        Assert.Equal(140, NextRequest());
+        Close();
+    }
+
     // An achievement tab lists its category only (cfg_task type_top); an unfinished one greys its claim button,
     // so a tap on it sends nothing; the daily list ignores the achievements' reply.
     [Fact]
