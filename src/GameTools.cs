@@ -2091,9 +2091,9 @@ public static class GameTools
         if (isClear)
         {
             // With isClear false, new entries are appended after the existing children.
-            foreach (Transform go in scoreGrid.transform)
+            for (int c = scoreGrid.transform.childCount - 1; c >= 0; c--)
             {
-                go.GetComponent<DragItemPanel>().CloseImmediate();
+                scoreGrid.transform.GetChild(c).GetComponent<DragItemPanel>().CloseImmediate();
             }
         }
 
