@@ -84,6 +84,24 @@ public class WelfareJobsTests
         Close();
     }
 
+    // Signed today with no make-up day left, the sign button hides; a new day, unsigned, brings it back as today's sign.
+    [Fact]
+    public void ANewDayBringsTheSignButtonBack()
+    {
+        EnterMainScene(Roler(new CacheRoler() { signInDays = 3, signIned = 1, signInBuDays = 0 }));
+        OpenWelfareTab(2);
+        QianDaoPanel panel = Last<QianDaoPanel>();
+        Assert.False(panel.btnRetroact.activeSelf);
+
+        RoleModel.Instance.signIned = false;  // as the cache sets it (a 0 is not written on the wire)
+        Assert.True(panel.btnRetroact.activeSelf);
+        Assert.True(panel.btnName.gameObject.activeSelf);
+        Assert.Equal("Text #3065", panel.btnName.text);
+        Click(QianDao + "btnRetroact");
+        Assert.Equal(0, ReadRequest<SignInRequest>(130).type);
+        Close();
+    }
+
     const string Online = "MainScene/bonus_onlineGiftPan(Clone)/";
 
     // Job 46, online gift (the welfare panel's first tab): the role's current gift (cache onlineId 1, no time left)
@@ -118,7 +136,7 @@ public class WelfareJobsTests
 
     // Job 46, free energy supply (second tab, 138): closed hours show when it opens; open and not taken, the button
     // counts down to the next poll and a tap tips and claims (139), whose reply asks for the state again; once taken
-    // the button hides.
+    // the button hides, and the next supply not yet taken shows it and its countdown again.
     [Fact]
     public void FreeEnergyShowsItsStateAndIsClaimed()
     {
@@ -142,6 +160,9 @@ public class WelfareJobsTests
         ReadRequest(138);
         Reply(2138, new GetFreeEnergyResponse() { tmZone = 1, reced = 1 });
         Assert.False(supply.basePanel.btns[0].activeSelf);
+        Reply(2138, new GetFreeEnergyResponse() { tmZone = 1, reced = 0, leftSeconds = 60 });
+        Assert.True(supply.basePanel.btns[0].activeSelf);
+        Assert.True(supply.basePanel.label[1].gameObject.activeSelf);
         Close();
     }
 
@@ -276,6 +297,29 @@ public class WelfareJobsTests
         Assert.Equal(0, ReadRequest<GetTaskListRequest>(140).type);
         Player.Step();
         Assert.Equal("500", Program.Find("MainScene/huodewupinjiemian(Clone)/grid/DropItemGridTiny(Clone)/num_property").GetComponent<UILabel>().text);
+        Close();
+    }
+
+    // Closed and opened again before its list comes back, the daily list shows the items it had: a tap on a claim
+    // sends one claim (141), not one per opening.
+    [Fact]
+    public void DailyTasksOpenedAgainClaimOnce()
+    {
+        EnterMainScene();
+        UICamera.Click(HubButton("renwuB"));
+        ReadRequest(140);
+        ReadRequest(140);
+        Reply(2140, Tasks(0, 2, 2, 2));
+        Player.Step(2);
+        Click("MainScene/MainScene_TaskPanel(Clone)/topBG/fanhui/fanghuiB");
+        UICamera.Click(HubButton("renwuB"));
+        ReadRequest(140);
+        ReadRequest(140);
+
+        Click(Daily + "DailyTaskItem(Clone)#0/getBtn");
+        ReadRequest(141);
+        Reply(2141, new RecTaskResponse() { reward = new CommonReward() { gold = 500 } });
+        Assert.Equal(140, NextRequest());
         Close();
     }
 
