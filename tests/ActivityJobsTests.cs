@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 50-53 of issue 28: recharge-driven activities, operational activities, dials, carnival.
+// Recharge-driven activities, operational activities, dials, carnival.
 public class ActivityJobsTests
 {
     static TimeExchangeItem Entry(int id, int day, int cost, int reward, int max)
@@ -19,7 +19,7 @@ public class ActivityJobsTests
         return null;
     }
 
-    // Job 51: the activity button opens the activity hub, which asks for the activity states (173); the time exchange
+    // The activity button opens the activity hub, which asks for the activity states (173); the time exchange
     // alone is on, so its tab alone shows and opens the exchange page, which asks for its entries (174). The page lists
     // today's entries only (the window began on the server's day before, an hour before its midnight, so today is
     // day 1), with the exchanges left. A used-up entry's button (and its row) takes no click; an open one asks to
@@ -63,7 +63,7 @@ public class ActivityJobsTests
         Close();
     }
 
-    // Job 52: with the dial running (the role's end time lies ahead), the mall's wheel tab opens the diamond dial and
+    // With the dial running (the role's end time lies ahead), the mall's wheel tab opens the diamond dial and
     // asks for its state (393); the reply lays out the dial's prizes, the score rewards and the score. Ten spins cost
     // more stones than the role holds: the buy tip shows and nothing is sent. One spin sends 394; its reward (2394)
     // adds one to the score. A score reward above the score sends nothing; the one reached sends its place (395), and

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 34-37 of issue 25: the campaign from the hub's chuzhengB (chapters, levels, star boxes, sweep, reset) and
+// The campaign from the hub's chuzhengB (chapters, levels, star boxes, sweep, reset) and
 // the fight reached by clicks from there to the result panel.
 [Collection("Player")]
 public class CampaignJobsTests
@@ -28,7 +28,7 @@ public class CampaignJobsTests
         return (FuBenInitShowPanel)Panel(PANEL_ID.FuBenInitShowPanel);
     }
 
-    // Job 34: the chapter shows its levels from cfg_ectype and the stars won; the 3-star box is claimed (64 → 2064)
+    // The chapter shows its levels from cfg_ectype and the stars won; the 3-star box is claimed (64 → 2064)
     // and kept; level 102 has no attacks left (tip 8093), a reset for diamonds (65 → 2065 and the server's cache)
     // gives them back; a sweep needs a ship with durability (else the repair panel), buys the missing sweep
     // tickets with diamonds and shows the rewards of the reply (63 → 2063).
@@ -98,7 +98,7 @@ public class CampaignJobsTests
         Close();
     }
 
-    // Jobs 35-36 by clicks: the level's fight button fills the fight model from cfg_ectype and starts the fight
+    // By clicks: the level's fight button fills the fight model from cfg_ectype and starts the fight
     // scene; the formation's list places souls by taps; the attack request carries the formation; after the
     // carrier fight and the armies' fight the finish reply opens the win panel with each soul's experience, and its
     // button brings the player back to the chapter.
@@ -170,7 +170,7 @@ public class CampaignJobsTests
         Close();
     }
 
-    // Job 37: the threat a troop type rolls against an enemy comes from its own type's row of cfg_init_threat, the
+    // The threat a troop type rolls against an enemy comes from its own type's row of cfg_init_threat, the
     // enemy type's "min:max" (min reached, max left out); an enemy or a friend of the formation, given only its
     // soul id, has the troop type of its cfg_soul row (3303: gedou); an unknown type adds no threat.
     [Fact]

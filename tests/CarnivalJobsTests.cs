@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Job 53: the carnival of a new role's first seven days, its categories and its final prize.
+// The carnival of a new role's first seven days, its categories and its final prize.
 public class CarnivalJobsTests
 {
     const string Page = "MainScene/jianianhuaPanel(Clone)/";

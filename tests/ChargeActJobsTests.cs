@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Job 50, part B: the charge activity hub of the mall and its tabs (week/month cards, grow fund, accumulative diamond
+// The charge activity hub of the mall and its tabs (week/month cards, grow fund, accumulative diamond
 // recharge, luck gift).
 public class ChargeActJobsTests
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Job 17 of issue 19 from the heroine's equip tab: the way into the strengthen panel and the one-key strengthen (901).
+// From the heroine's equip tab: the way into the strengthen panel and the one-key strengthen (901).
 public class EquipStrengthJobsTests
 {
     const string View = "MainScene/jiniangshuxingjiemian(Clone)/tabs/EquipInfoView/";
@@ -29,7 +29,7 @@ public class EquipStrengthJobsTests
         Reply(2015, set);
     }
 
-    // Job 17: jiniangB, Aria, the Equip tab: strengthBtn opens the strengthen panel on her blade (801). The one-key
+    // jiniangB, Aria, the Equip tab: strengthBtn opens the strengthen panel on her blade (801). The one-key
     // button opens the cost view (two levels: 3 stones, 3 fossils, 300 gold); OkB sends 901 and the reply after the
     // cache's level 2 shows the attack gained (2 a level). Then the stones are short: tip 2097 and no cost view. A second
     // one-key shows only its own level (the levels before it are taken again).

@@ -6,7 +6,7 @@ using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
 
-// Jobs 35-36 of issue 11: a fight from the fightStart state through the ready scene, the attack request and its
+// A fight from the fightStart state through the ready scene, the attack request and its
 // reply, the ship fight and the armies' fight to the finish request the client sends.
 [Collection("Player")]
 public class FightJobTests
@@ -137,7 +137,7 @@ public class FightJobTests
         return finish;
     }
 
-    // Jobs 35-36: the armies fight until one side is dead; the finish request reports the winners' surviving heroes
+    // The armies fight until one side is dead; the finish request reports the winners' surviving heroes
     // at their places with the HP the fight left them, and the seconds left on the clock.
     [Fact]
     public void FightRunsFromFightStartToTheFinishRequest()

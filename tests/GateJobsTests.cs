@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// The leftovers of issues 26 and 27: the event challenge and the forces war reached at the levels the cache sets.
+// The event challenge and the forces war reached at the levels the cache sets.
 public class GateJobsTests
 {
     static CacheUnit Level(int level)
@@ -11,7 +11,7 @@ public class GateJobsTests
         return new CacheUnit() { optType = 2, roler = new CacheRoler() { level = level } };
     }
 
-    // Job 38: a cache unit that sets level 15 opens the fight door's event tab; its main reply (80) leaves no
+    // A cache unit that sets level 15 opens the fight door's event tab; its main reply (80) leaves no
     // attempts; buying the double drop asks first (3210, the price of the first buy today), then sends 81, and the
     // reply tips the purchase (3212).
     [Fact]
@@ -41,7 +41,7 @@ public class GateJobsTests
         Close();
     }
 
-    // Job 38 at the top rank: cfg_arena_title has no rank above 3, so the fame shows without a next floor and the
+    // The event challenge at the top rank: cfg_arena_title has no rank above 3, so the fame shows without a next floor and the
     // panel fills the rest.
     [Fact]
     public void EventChallengeShowsTheTopRanksFame()
@@ -61,7 +61,7 @@ public class GateJobsTests
         Close();
     }
 
-    // Job 42: a cache update that raises Ann to level 20 opens the forces war; the reply to a target (502) opens
+    // A cache update that raises Ann to level 20 opens the forces war; the reply to a target (502) opens
     // the pick panel, which names each enemy with its power and the score a win would give.
     [Fact]
     public void ForcesWarTargetReplyOpensThePickPanel()

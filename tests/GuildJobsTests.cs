@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 29-32 of issue 23 (section G, the guild): find, create or join a guild; manage it; the resource war.
+// The guild: find, create or join a guild; manage it; the resource war.
 public class GuildJobsTests
 {
     const string NoGuild = "MainScene/Guild_noJoin_Panel(Clone)";
@@ -41,7 +41,7 @@ public class GuildJobsTests
         return Program.Find(path).GetComponent<UILabel>().text;
     }
 
-    // Job 29: familyB opens the guild panel on the guild list (page 1 from the server) with only the no-guild tabs;
+    // familyB opens the guild panel on the guild list (page 1 from the server) with only the no-guild tabs;
     // applying to a guild marks its row, a full guild only shows the tip; creating needs an emblem and a name, then the
     // reply (after the cache update that gives the guild id) shows the own guild and its tabs, also when opened again.
     [Fact]
@@ -161,7 +161,7 @@ public class GuildJobsTests
         Close();
     }
 
-    // Job 30: a leader's guild opens on its own panel; a member is promoted through the operate panel and the confirm
+    // A leader's guild opens on its own panel; a member is promoted through the operate panel and the confirm
     // panel; the join rule refuses a level below 15; a leader with members left cannot dissolve; the gold donation is
     // spent for today (its button is off), the diamond one goes out and its reply shows what it gave.
     [Fact]
@@ -225,7 +225,7 @@ public class GuildJobsTests
         Close();
     }
 
-    // Job 29, dissolving: the founder alone dissolves the guild; the server's cache update clears the guild id and job
+    // Dissolving: the founder alone dissolves the guild; the server's cache update clears the guild id and job
     // before the reply, so the guild list goes to the no-guild panel and familyB opens it again with the no-guild tabs.
     [Fact]
     public void DissolveShowsTheGuildList()
@@ -254,7 +254,7 @@ public class GuildJobsTests
         Close();
     }
 
-    // Job 30, messages and invitations: a leader sees an application with its accept and reject buttons; accepting
+    // Messages and invitations: a leader sees an application with its accept and reject buttons; accepting
     // asks for the list again (result 1), a rejected one leaves the list; an invitation goes out by name and its reply
     // closes the panel. A member below vice leader sees no buttons and cannot invite.
     [Fact]
@@ -306,7 +306,7 @@ public class GuildJobsTests
         Close();
     }
 
-    // Job 31: the defence tab asks for the own guild's defence (no guild id) and fills the player's slots from the
+    // The defence tab asks for the own guild's defence (no guild id) and fills the player's slots from the
     // reply; a hero already defending is refused, another is sent into the empty slot; a finished watch is collected
     // and a running one recalled after the confirm, each reply clearing its slot.
     [Fact]
@@ -363,7 +363,7 @@ public class GuildJobsTests
         Close();
     }
 
-    // Job 32: the war tab lists the guilds to raid; the captain sponsors an attack on one, cannot start without heroes,
+    // The war tab lists the guilds to raid; the captain sponsors an attack on one, cannot start without heroes,
     // filters the heroes by job (the sniper job shows its table row), cannot take a hero in guild defence, taps a
     // hero into the first place and joins with it; the start reply builds the fight (enemy matrix from the
     // defence souls, map 17) and the guild_fight scene; its fight panel asks the server to load, the pushes start the

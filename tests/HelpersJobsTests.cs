@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 57-58 of issue 14: the config tables as the game's start loads them, and the GameTools/DataPool helpers
+// The config tables as the game's start loads them, and the GameTools/DataPool helpers
 // that read them (texts, constants, costs, rewards, time, hero stats).
 public class HelpersJobsTests
 {
@@ -25,7 +25,7 @@ public class HelpersJobsTests
         }
     }
 
-    // Job 57: the game's start fills the pools from Resources, one Vo per data row in file order and by id; text
+    // The game's start fills the pools from Resources, one Vo per data row in file order and by id; text
     // cells resolve through cfg_errcode, which loads first; an id no table holds gives null.
     [Fact]
     public void Job57_StartLoadsEachTableInFileOrderAndById()
@@ -69,7 +69,7 @@ public class HelpersJobsTests
         }
     }
 
-    // Job 58 from the hub: the money bar shows energy/limit (8164 with params, Formula's limit) and the refill
+    // From the hub: the money bar shows energy/limit (8164 with params, Formula's limit) and the refill
     // countdown; buying gold prices the next buy from consts 104-106 and const 13 and the reply's tip carries the
     // multiplier; buying energy with no buys left prices row 7 of cfg_buy_energy and OK shows tip 2140.
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 12-16 of issue 18: the heroine panels from the hub's jiniangB, with the replies fed as the server sends them.
+// The heroine panels from the hub's jiniangB, with the replies fed as the server sends them.
 public class HeroJobsTests
 {
     const string Souls = "MainScene/jiniangjiemian(Clone)/soulGrid/";
@@ -44,7 +44,7 @@ public class HeroJobsTests
         Player.Step(2);
     }
 
-    // Job 12: jiniangB lists the heroine who can be built first, then the owned ones; a filter keeps one type; the
+    // jiniangB lists the heroine who can be built first, then the owned ones; a filter keeps one type; the
     // build asks for the gold, sends 57 and the reply (after the cache adds her) shows her and lists her as owned.
     [Fact]
     public void SoulPanelListsHeroesAndBuildsOneFromFragments()
@@ -137,7 +137,7 @@ public class HeroJobsTests
         to.Add((byte)v);
     }
 
-    // Job 13, level up: a click on a potion sends 53 (one potion for the heroine) and holds further sends; the reply
+    // Level up: a click on a potion sends 53 (one potion for the heroine) and holds further sends; the reply
     // after the cache's new level and EXP frees the sends and shows them.
     [Fact]
     public void PotionLevelsTheHeroUp()
@@ -166,7 +166,7 @@ public class HeroJobsTests
         Close();
     }
 
-    // Job 13, remould: too few fragments (8036), then Brina's remould for 1000 gold sends 55 and its reply shows the
+    // Remould: too few fragments (8036), then Brina's remould for 1000 gold sends 55 and its reply shows the
     // stats before and after; at the top quality the button only tips 8035.
     [Fact]
     public void RemouldRaisesQualityWithFragmentsAndGold()
@@ -202,7 +202,7 @@ public class HeroJobsTests
         Close();
     }
 
-    // Job 13, strengthening (detail tab): with the heroine's and the common pieces of cfg_strengthening it asks, sends
+    // Strengthening (detail tab): with the heroine's and the common pieces of cfg_strengthening it asks, sends
     // 923, and the reply after the cache's new strength tips 3243 and names her +1; quality 1 allows none.
     [Fact]
     public void StrengtheningSpendsPiecesUpToTheQualityCap()
@@ -234,7 +234,7 @@ public class HeroJobsTests
         Player.Step(3);  // the skill items spawn over frames
     }
 
-    // Job 14: the skill tab lists her four skills; the button of skill 1 sends 58 (heroine, skill index) and the
+    // The skill tab lists her four skills; the button of skill 1 sends 58 (heroine, skill index) and the
     // reply after the cache's new skill level shows it.
     [Fact]
     public void SkillButtonLevelsTheSkillUp()
@@ -271,7 +271,7 @@ public class HeroJobsTests
         Close();
     }
 
-    // Job 15: Celes (level 29 keeps the tab locked, 32 opens it: const 114) prepares a re-roll (920, one left), the pushed values show
+    // Celes (level 29 keeps the tab locked, 32 opens it: const 114) prepares a re-roll (920, one left), the pushed values show
     // coloured by cfg_refactoring_attribute's band, accepting (921) makes them hers, none is left (3110 with the
     // next level), and the reset (922) clears them; a reset with nothing applied only tips 3189.
     [Fact]
@@ -326,7 +326,7 @@ public class HeroJobsTests
         Close();
     }
 
-    // Job 16: the equip tab shows her blade; replace lists the level-3 blade and dresses it (51); one-key install
+    // The equip tab shows her blade; replace lists the level-3 blade and dresses it (51); one-key install
     // sends the bag's suit pieces (900), the reply shows the 3-piece suit bonus; the empty slots left have
     // nothing in the bag (2100); one-key remove (902) empties her.
     [Fact]

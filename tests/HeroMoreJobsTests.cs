@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 17-20 of issue 19: strengthen equipment, the illustrated book (fashion, avatar), dating, the medical quiz.
+// Strengthen equipment, the illustrated book (fashion, avatar), dating, the medical quiz.
 public class HeroMoreJobsTests
 {
     static CacheUnit Soul(long id, int soulId, int level, int quality, int strength = 0, int deads = 0)
@@ -13,7 +13,7 @@ public class HeroMoreJobsTests
 
     const string Book = "MainScene/tujianPanel(Clone)/grid[0]/BookItem";
 
-    // Job 18: the hub's tujianB opens the book over cfg_soul (owned heroes first, by quality); an owned hero opens its
+    // The hub's tujianB opens the book over cfg_soul (owned heroes first, by quality); an owned hero opens its
     // detail, whose shezhiB asks to set it as avatar (18), and the reply 2018 gives tip 8107.
     [Fact]
     public void BookOpensAHeroAndSetsItAsAvatar()
@@ -91,7 +91,7 @@ public class HeroMoreJobsTests
         return Program.Find(path).GetComponent<UILabel>().text;
     }
 
-    // Job 19: the hub's yuehuiB lists the heroes of the intimacy reply (2397); a hero opens its date with a line of
+    // The hub's yuehuiB lists the heroes of the intimacy reply (2397); a hero opens its date with a line of
     // cfg_date_dialogue; a gift (398) raises intimacy (2398), and at cfg_date_soul's 100 the next level unlocks for one
     // 10103 (399, 2399).
     [Fact]
@@ -169,7 +169,7 @@ public class HeroMoreJobsTests
         Reply(2600, list);
     }
 
-    // Job 20: the hub's yiliaoB asks for the medical list (600); its reply (2600) opens the entrance on the first
+    // The hub's yiliaoB asks for the medical list (600); its reply (2600) opens the entrance on the first
     // hero's four chapters; chapter 1 tells its cfg_medical_story lines, then asks cfg_medicalQuestion's question; the
     // answer (601) and a gold spend (602) raise the rate (2601, 2602) on the bar.
     [Fact]
@@ -249,7 +249,7 @@ public class HeroMoreJobsTests
 
     const string Upgrade = "MainScene/zhuangbeiqianghuav2(Clone)";
 
-    // Job 17: the Iron Blade (level 1) shows the next level's cfg_equip_strenth cost (2 stones, 200 gold) and, for the
+    // The Iron Blade (level 1) shows the next level's cfg_equip_strenth cost (2 stones, 200 gold) and, for the
     // ten button, the levels the stock pays in a row (2: stones 5 of 5, fossils 5 of 6); a single strengthen sends 52
     // (type 0), ten sends type 1, and the reply 2052 opens the result panel.
     [Fact]

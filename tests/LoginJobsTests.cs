@@ -9,7 +9,7 @@ using com.torlebex.xxjn.proto;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1-4 of the login path, from GameMain's start: an account/server-list HTTP server and a game socket on free
+// The login path, from GameMain's start: an account/server-list HTTP server and a game socket on free
 // loopback ports stand in for the servers.
 public class LoginJobsTests : IDisposable
 {

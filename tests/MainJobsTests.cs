@@ -3,10 +3,10 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 5-7 of issue 13: the switch to the Main scene, the hub's panels, a request from the hub and its reply.
+// The switch to the Main scene, the hub's panels, a request from the hub and its reply.
 public class MainJobsTests
 {
-    // Job 5: the cache ends the login, the state turns to gamsStart, the Main scene registers its 183 panels and
+    // The cache ends the login, the state turns to gamsStart, the Main scene registers its 183 panels and
     // MainUI shows the role's name, level, VIP and id.
     [Fact]
     public void CacheSwitchesToTheMainSceneAndMainUIShowsTheRole()
@@ -24,7 +24,7 @@ public class MainJobsTests
         Close();
     }
 
-    // Job 6: a hub button opens its panel over the hub (same layer: the hub hides), the panel's back button closes
+    // A hub button opens its panel over the hub (same layer: the hub hides), the panel's back button closes
     // it and the hub shows again; below the level of cfg_const the button only shows the const's tip.
     [Fact]
     public void HubButtonsOpenAndClosePanelsBehindTheLevelGate()
@@ -76,7 +76,7 @@ public class MainJobsTests
         Close();
     }
 
-    // Job 7: the mail button sends the mail-list request (110) on the game socket; its reply (2110) ends the wait and
+    // The mail button sends the mail-list request (110) on the game socket; its reply (2110) ends the wait and
     // its handler fills the mail model and opens the mail panel on the newest mail.
     [Fact]
     public void MailButtonSendsTheRequestAndTheReplyOpensTheMailPanel()

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 38-44 of issue 26: the battle modes other than the campaign, each from its own entry in the hub, its panel,
+// The battle modes other than the campaign, each from its own entry in the hub, its panel,
 // requests and replies, and the fight pipeline where the mode fights.
 [Collection("Player")]
 public class ModeJobsTests
@@ -104,7 +104,7 @@ public class ModeJobsTests
         return (MainScene_ArenaInitShowPanel)Panel(PANEL_ID.MainScene_ArenaPanel);
     }
 
-    // Job 39: jingjiB opens the arena over the fight door; the main reply fills rank, attempts out of the VIP's
+    // jingjiB opens the arena over the fight door; the main reply fills rank, attempts out of the VIP's
     // cap, the defence line-up from the role's souls and one row per opponent; a challenge takes the opponent's
     // id, rank and line-up through the fight pipeline: the ready scene asks for that opponent (78), the attack (73)
     // names it, and the finish request reports an arena battle.
@@ -177,7 +177,7 @@ public class ModeJobsTests
         Close();
     }
 
-    // Job 44: btnMorra asks whether morra is open (214); open, the morra panel shows, asks for the role's record
+    // btnMorra asks whether morra is open (214); open, the morra panel shows, asks for the role's record
     // (210) and lists the role's souls to pick from; three dragged onto the positions and the match asked for (211, type 0, their db
     // ids), a matched opponent's three units are kept and the PK panel opens with both players' names.
     [Fact]
@@ -301,7 +301,7 @@ public class ModeJobsTests
         return (TowerInitPanel)Panel(PANEL_ID.TowerInitShowPanel);
     }
 
-    // Job 40: the tower's main reply draws one floor per cfg_ntower row, the current one (2) open to a challenge;
+    // The tower's main reply draws one floor per cfg_ntower row, the current one (2) open to a challenge;
     // its report shows the floor's opponent from the role's tower list, whose fight goes through the pipeline: the
     // enemy request (97), the attack (91) with the formation and ship, the finish request of a tower battle; a win
     // shows the tower's win panel, which returns to the tower.
@@ -386,7 +386,7 @@ public class ModeJobsTests
         Close();
     }
 
-    // Job 41: the fight door's fourth tab lists the chapter's expeditions from cfg_expedition (the first open, its
+    // The fight door's fourth tab lists the chapter's expeditions from cfg_expedition (the first open, its
     // stage cleared; the second locked behind stage 102); the first one's ready panel refuses to start with no
     // heroine placed (8099); with two chosen from the choosing panel and the rented ship it sends the
     // start request (125); the server's cache adds the expedition, and its reply closes the ready panel and shows
@@ -443,7 +443,7 @@ public class ModeJobsTests
         return main;
     }
 
-    // Job 43: the hub's boss button switches to the boss state, whose scene (BossScene_Logic in the host's table)
+    // The hub's boss button switches to the boss state, whose scene (BossScene_Logic in the host's table)
     // starts the boss manager: the boss ready scene and the boss main request (220). Roles present and kill points
     // under const 86: the ready state and the hero selection panel with the day's boss and the morale. Attacking
     // with an empty formation only tips (1053) and stays ready; the hero list places a soul by a tap. A main reply arriving outside the boss state is
@@ -483,7 +483,7 @@ public class ModeJobsTests
         Close();
     }
 
-    // Job 38: at level 15 the fight door's second tab opens the event challenge; the first chapter open today is
+    // At level 15 the fight door's second tab opens the event challenge; the first chapter open today is
     // picked and its main request (80) sent; the reply's units fill the level rows; a challenge with no attempts
     // left only tips (8119); with attempts it asks for the level's enemy (84), whose reply takes the fight model:
     // battle type 3, the event's map (const 76), the blocked positions and the soul types not disabled; the ready
@@ -539,7 +539,7 @@ public class ModeJobsTests
         Close();
     }
 
-    // Job 42: at level 20 junshiB opens the forces-war panel, which asks for the war's main data (501); the reply's
+    // At level 20 junshiB opens the forces-war panel, which asks for the war's main data (501); the reply's
     // scores and both teams' five ships fill it (own team red: own score left, its share on the slider). The enemy
     // flagship cannot be attacked before the four ships it relies on (cfg_military_forces_war_ship) are taken
     // (1068); an enemy ship can: the target request (502) names it. Below level 20 the button only tips const 40.

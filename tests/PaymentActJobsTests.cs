@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Job 50, part A: the hub's recharge gifts (FirstReward, StageGift, LimitRecharge).
+// The hub's recharge gifts (FirstReward, StageGift, LimitRecharge).
 public class PaymentActJobsTests
 {
     static string[] ActiveNames(SelectBtn[] tabs)

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 54 and 55 of issue 29: the new player's guided battle (scene startPlot) reached from a role of guide step 0.
+// The new player's guided battle (scene startPlot) reached from a role of guide step 0.
 [Collection("Player")]
 public class PlotJobsTests
 {
@@ -17,7 +17,7 @@ public class PlotJobsTests
         Player.Step(30 * 8);
     }
 
-    // Job 55: guide step 0 leads to the startPlot scene and its synopsis (juqing); skipping it starts the local fight:
+    // Guide step 0 leads to the startPlot scene and its synopsis (juqing); skipping it starts the local fight:
     // the guide's three heroines a side, the player's mothership with the fight's four skills, and the fight panels,
     // which read a mothership on each side.
     [Fact]
@@ -65,7 +65,7 @@ public class PlotJobsTests
     }
 }
 
-// Job 54: a stage's battle-start dialogue (cfg_story_dialog) and pre-war plot (cfg_ectype_plot → cfg_animation_plot →
+// A stage's battle-start dialogue (cfg_story_dialog) and pre-war plot (cfg_ectype_plot → cfg_animation_plot →
 // JggPlotData/<file>.jpd), reached from the campaign's fight button.
 [Collection("Player")]
 public class PlotPlayJobsTests

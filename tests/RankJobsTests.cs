@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Job 33 of issue 24: the ranking window's tabs, each filled from its reply.
+// The ranking window's tabs, each filled from its reply.
 public class RankJobsTests
 {
     const string Rank = "MainScene/paihangjiemian(Clone)/";

@@ -3,12 +3,12 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 48-53 of issue 28: recharge, VIP, activities.
+// Recharge, VIP, activities.
 public class RechargeJobsTests
 {
     const string Vip = "MainScene/VIPPanel(Clone)/";
 
-    // Job 48: the recharge button opens the mall on the VIP panel's store, one row per cfg_recharge_store package, and
+    // The recharge button opens the mall on the VIP panel's store, one row per cfg_recharge_store package, and
     // asks which packages are still first purchases (151); a listed one shows its first-purchase text. A package's
     // click goes to the SDK stand-in, which never pays: no purchase request reaches the server. Were the server to
     // report a charge (2150), a package of days shows its days and counts as the first recharge. The VIP tab shows the progress to VIP 4.
@@ -47,7 +47,7 @@ public class RechargeJobsTests
         Assert.Equal("500/1400", panel.progressLabel.text);
         Close();
     }
-    // Job 49: the VIP tab pages through the privilege pages, one per cfg_vip_rightDes_c row, centred on the role's
+    // The VIP tab pages through the privilege pages, one per cfg_vip_rightDes_c row, centred on the role's
     // VIP 3 with its gift's prices; the gift of a level above the role's is shut (its click sends nothing), the own
     // level's gift is bought with diamonds (121) and, once the reply (2121) comes, is marked bought and shut.
     [Fact]

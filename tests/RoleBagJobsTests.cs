@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 8-11 of issue 17: buy energy and gold, energy potions, the profile, the bag's use, combine, exchange and sale.
+// Buy energy and gold, energy potions, the profile, the bag's use, combine, exchange and sale.
 public class RoleBagJobsTests
 {
     static CacheUnit Item(long id, int itemId, int num)
@@ -29,7 +29,7 @@ public class RoleBagJobsTests
         return System.Array.Find(objects, b => b.name == name);
     }
 
-    // Job 8: with potions held, the money panel's energy button offers them first; a potion is used (32 -> 2032),
+    // With potions held, the money panel's energy button offers them first; a potion is used (32 -> 2032),
     // then energy is bought with diamonds at the cost of cfg_buy_energy's next row (12 -> 2012), then gold (16 -> 2016);
     // the cache that follows refreshes the money panel.
     [Fact]
@@ -125,7 +125,7 @@ public class RoleBagJobsTests
         return items.bagItems.Find(b => b.model.itemId == itemId);
     }
 
-    // Job 10: the bag's items tab selects the gift; its use button opens the use dialog at the full count, one less is
+    // The bag's items tab selects the gift; its use button opens the use dialog at the full count, one less is
     // used (30 -> 2030), the dialog closes with tip 8141.
     [Fact]
     public void BagUsesTheSelectedItem()
@@ -151,7 +151,7 @@ public class RoleBagJobsTests
         Close();
     }
 
-    // Job 11: the sell dialog prices count x cfg_item.sell_price as the count changes, sends the item and count
+    // The sell dialog prices count x cfg_item.sell_price as the count changes, sends the item and count
     // (31 -> 2031) and tips count x the cached sell price.
     [Fact]
     public void BagSellsTheSelectedItem()
@@ -215,7 +215,7 @@ public class RoleBagJobsTests
         return Last<SetNamePanel>();
     }
 
-    // Job 9: the profile shows Ann; a name holding a word of cfg_ngword is refused with tip 8115, a clean one is sent
+    // The profile shows Ann; a name holding a word of cfg_ngword is refused with tip 8115, a clean one is sent
     // (17), the cache renames the role and 2017 closes the dialog and refreshes the profile; a 16-character gift code
     // is sent (14) and 2014 tips 2121.
     [Fact]
@@ -287,7 +287,7 @@ public class RoleBagJobsTests
         Close();
     }
 
-    // Job 10, combine: the fragments tab selects 25 blade fragments (10 make one, value2's num); the combine dialog
+    // Combine: the fragments tab selects 25 blade fragments (10 make one, value2's num); the combine dialog
     // counts whole items and moves by 10, the slider rounds down to whole items, and the fragments are sent (30);
     // 2030 tips 8142 and closes it.
     [Fact]
@@ -319,7 +319,7 @@ public class RoleBagJobsTests
         Close();
     }
 
-    // Job 11, resolve: the equipment tab's resolve panel refuses an empty pick (tip 8143), a quality button picks every
+    // Resolve: the equipment tab's resolve panel refuses an empty pick (tip 8143), a quality button picks every
     // piece of that quality and a tap one more; the labels count them by quality and add their metal; Resolve sends
     // each once (31) and 2031 tips the metal gained and clears the pick.
     [Fact]
@@ -354,7 +354,7 @@ public class RoleBagJobsTests
         Close();
     }
 
-    // Job 11, equipment tab: a piece whose unit types (cfg_item value2) are empty, the upgrade part 10005, is selected
+    // Equipment tab: a piece whose unit types (cfg_item value2) are empty, the upgrade part 10005, is selected
     // and its detail is filled whole: no unit types, its level limit (value1, 0) and its sell price.
     [Fact]
     public void EquipmentTabShowsAPieceWithoutUnitTypes()
@@ -371,7 +371,7 @@ public class RoleBagJobsTests
         Close();
     }
 
-    // Job 9, head frame: the avatar button asks for the frame list (13); 2013 lists the frames of cfg_headframe that
+    // Head frame: the avatar button asks for the frame list (13); 2013 lists the frames of cfg_headframe that
     // it names, a frame short of its max_num locked; wearing an owned one sends it (18), and after the cache's new
     // frame 2018 marks it worn.
     [Fact]
@@ -404,7 +404,7 @@ public class RoleBagJobsTests
         Close();
     }
 
-    // Job 10, exchange: on the drawings tab a fragment without use_type cannot be exchanged; the green scroll trades at
+    // Exchange: on the drawings tab a fragment without use_type cannot be exchanged; the green scroll trades at
     // const 56's rate (1:2) for const 54's item, the count kept between 1 and the scrolls held; it is sent (30) and
     // 2030 tips the items gained.
     [Fact]
@@ -438,7 +438,7 @@ public class RoleBagJobsTests
         Close();
     }
 
-    // Job 10, stone exchange: the lowest stone cannot be broken down; composing takes const 88's stone at the rate of
+    // Stone exchange: the lowest stone cannot be broken down; composing takes const 88's stone at the rate of
     // the two sell prices (3:1), in steps of whole stones, sends the stone, the target and the count (33), and 2033
     // tips what was made. A quality-3 stone breaks down into const 87's stone at 1:3, one stone a step.
     [Fact]

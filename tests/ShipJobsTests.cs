@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 21-23 of issue 20: the mothership hub from MainUI's mujianB: build, upgrade and repair a ship; its skills; its equipment.
+// The mothership hub from MainUI's mujianB: build, upgrade and repair a ship; its skills; its equipment.
 public class ShipJobsTests
 {
     const string Ship = "MainScene/mujian(Clone)/shipInfoView/";
@@ -41,7 +41,7 @@ public class ShipJobsTests
         return UnitySingleton<NetworkManager>.Instance.login_channel_unit.preCode;
     }
 
-    // Job 21: upgrade ship 7 (105, the pushed level and 2105 refresh the views), repair it (106; 2106 closes the repair
+    // Upgrade ship 7 (105, the pushed level and 2105 refresh the views), repair it (106; 2106 closes the repair
     // panel with tip 2119) and build ship 19502 from the equipment tab (103; the pushed ship ends the build view); back on
     // the ship tab the new ship comes first and the info view follows the arrows.
     [Fact]
@@ -127,7 +127,7 @@ public class ShipJobsTests
         Close();
     }
 
-    // Job 22: slot 2 of ship 7 is locked; its unlock panel shows the level and cfg_ship_unlock's costs and sends 102
+    // Slot 2 of ship 7 is locked; its unlock panel shows the level and cfg_ship_unlock's costs and sends 102
     // (slot 2 on the wire); the pushed unlock and 2102 close it with tip 8151. Tapping the owned skill 30101 in the skill
     // grid puts it in the first free open slot (104 sends all three slots). The skill tab's level-up sends 101 with the
     // skill's id; the pushed level and 2101 show the next level.
@@ -205,7 +205,7 @@ public class ShipJobsTests
         Close();
     }
 
-    // Job 23: in the equipment tab, slot 1 of ship 7 (high power) lists the two spare Gun Mounts; dressing one sends 107
+    // In the equipment tab, slot 1 of ship 7 (high power) lists the two spare Gun Mounts; dressing one sends 107
     // (slot 1 on the wire, isDress 1); the pushed owner and 2107 close the list and the slot shows the mount's energy and
     // space; the list opened again offers to take it off, which sends 107 with isDress 0. Slot 2 has nothing that fits:
     // tip 8131.
@@ -245,7 +245,7 @@ public class ShipJobsTests
         Close();
     }
 
-    // Job 23, crafting: the build tab's low-power list shows the Gun Mount (two held) and the Heavy Gun Mount made of two;
+    // Crafting: the build tab's low-power list shows the Gun Mount (two held) and the Heavy Gun Mount made of two;
     // picking the heavy one and its craft button opens the recipe (components 2/2, 2000 gold); crafting sends 108 with its
     // id and 2108 tips 3120 with its name. With too little gold the recipe's craft button is off and sends nothing.
     [Fact]

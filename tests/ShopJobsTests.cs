@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 24-25 of issue 21: summons from the hub's jianzaoB; the stores from the hub's shangdianB.
+// Summons from the hub's jianzaoB; the stores from the hub's shangdianB.
 public class ShopJobsTests
 {
     const string Black = "MainScene/MainScene_BlackShopPanel(Clone)/";
@@ -40,7 +40,7 @@ public class ShopJobsTests
         Player.Step(10);
     }
 
-    // Job 25: the black market shows each slot's item, price and count, the refresh price and the refreshes left (VIP 3
+    // The black market shows each slot's item, price and count, the refresh price and the refreshes left (VIP 3
     // gives 5); buying slot 0 sends 132 and its reply tips and fetches the stock again; a paid refresh sends 131 type 1.
     [Fact]
     public void BlackMarketShowsBuysAndRefreshes()
@@ -210,7 +210,7 @@ public class ShopJobsTests
         return res;
     }
 
-    // Job 24: the summon panel shows cfg_manu's prices and the free gold summon; a soul summon (20: manuId 2, num 1) shows
+    // The summon panel shows cfg_manu's prices and the free gold summon; a soul summon (20: manuId 2, num 1) shows
     // its one result after the reveal, closing it asks for the state again; a gold ten-summon (manuId 1, num 10) shows ten.
     [Fact]
     public void SummonOnceAndTenTimesFromTheHub()
@@ -268,7 +268,7 @@ public class ShopJobsTests
         Close();
     }
 
-    // Job 24, limited time: the hub's LimitTimejianzaoB asks for the events (385) and shows the first one's banner; its
+    // Limited time: the hub's LimitTimejianzaoB asks for the events (385) and shows the first one's banner; its
     // score reward below the needed score sends nothing; a ten-summon paid with 10 of the 12 orders (383) shows ten results
     // and raises the score to 18/10; the score reward (384) then shows its items and takes 10 off the score.
     [Fact]

@@ -3,8 +3,8 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Leftovers of issue 21 (job 25, the guild store from the hub's shangdianB) and of issue 24 (job 33, the arena's own
-// ranking button).
+// The guild store from the hub's shangdianB, and the arena's own
+// ranking button.
 public class ShopMoreJobsTests
 {
     static string Text(string path)
@@ -12,7 +12,7 @@ public class ShopMoreJobsTests
         return string.Concat(System.Array.ConvertAll(Program.Find(path).GetComponents<UILabel>(), l => l.text));
     }
 
-    // Job 25: Ann, a guild leader with 50 guild coins, opens the mall's shop and its guild tab: it asks for the stock
+    // Ann, a guild leader with 50 guild coins, opens the mall's shop and its guild tab: it asks for the stock
     // (261 type 0) and shows union-store rows 1, 3 and 5, row 5 locked above the guild's level 3; a buy of slot 0 goes
     // behind a confirm (262) and its reply tips and asks again; with 10 coins the refresh (cost 20) only tips.
     [Fact]
@@ -59,7 +59,7 @@ public class ShopMoreJobsTests
         Close();
     }
 
-    // Job 33: the arena's paihangbangB opens the ranking, which asks for its first tab (160, type "2") and fills the
+    // The arena's paihangbangB opens the ranking, which asks for its first tab (160, type "2") and fills the
     // list from the reply below the role's own bar; a tab whose reply holds only the role's own unit shows no rows.
     [Fact]
     public void ArenaRankingButtonFillsTheRankingAndShowsAnEmptyOne()

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 26-28 of issue 22: mail, chat and friends from the hub.
+// Mail, chat and friends from the hub.
 public class SocialJobsTests
 {
     const string Mail = "MainScene/MainScene_MailPanel(Clone)/";
@@ -17,7 +17,7 @@ public class SocialJobsTests
         return mails;
     }
 
-    // Job 26: the list shows one item per mail, newest first; a picked mail is read (111), its attachment claimed
+    // The list shows one item per mail, newest first; a picked mail is read (111), its attachment claimed
     // (112) and taken off the list; claim-all asks for every mail with an attachment and lists them; a mail with
     // none is deleted (113), and the last one gone closes the panel.
     [Fact]
@@ -84,7 +84,7 @@ public class SocialJobsTests
         return Panel(id).basePanel.grid[0].GetComponentsInChildren<FriendBar>();
     }
 
-    // Job 28: the friend button opens the list tab (272), strongest first; a delete (273) takes the friend off;
+    // The friend button opens the list tab (272), strongest first; a delete (273) takes the friend off;
     // the requests tab (274) passes one (275); the add tab (276) applies to one (271); a search sends the typed
     // name (277), not the prompt, and a search for nobody shows its tip.
     [Fact]
@@ -163,7 +163,7 @@ public class SocialJobsTests
         UnitySingleton<ChatNetLogicHandler>.Instance.HandleLogic(2042, 0, Bytes(unit));
     }
 
-    // Job 27: a world message is sent on the chat channel (41) with its bad words masked, the reply 2041 clears the
+    // A world message is sent on the chat channel (41) with its bad words masked, the reply 2041 clears the
     // input and the cooldown refuses a second send; pushes (2042) fill the world list, the private unread dot and
     // the own guild only; an empty message and a private message with nobody picked show their tips.
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Job 56 of issue 29: the system guide's steps (cfg_Guide) from the role's guideStep, the saved step, and the skip.
+// The system guide's steps (cfg_Guide) from the role's guideStep, the saved step, and the skip.
 [Collection("Player")]
 public class StoryJobsTests
 {
@@ -19,7 +19,7 @@ public class StoryJobsTests
         Singleton<DataPool>.Instance.acountInfo.chapterStarRec = "[]";
     }
 
-    // Job 56: at step 1 the guide masks the hub and leads to chuzhengB with the step's text; its click opens the
+    // At step 1 the guide masks the hub and leads to chuzhengB with the step's text; its click opens the
     // chapters, and the next step, of another GoToId, is saved first (19 {guideStep 2}); on the reply (2019) the
     // next step's tip shows over the chapters.
     [Fact]
@@ -47,7 +47,7 @@ public class StoryJobsTests
         Close();
     }
 
-    // Job 56, a tip's text: a colour tag is revealed whole, also the colour reset that ends the text.
+    // A tip's text: a colour tag is revealed whole, also the colour reset that ends the text.
     [Fact]
     public void GuideTipRevealsATextEndingInATag()
     {
@@ -61,7 +61,7 @@ public class StoryJobsTests
         Close();
     }
 
-    // Job 56, skip: the guide's skip button, shown after a while without a click, asks to confirm; the skip saves
+    // Skip: the guide's skip button, shown after a while without a click, asks to confirm; the skip saves
     // the step with the skip flag and jumps to the first step of a higher opening level (3, level 15): the role
     // (level 12) gets no more guide, the confirmation closes, and the hub's button is given back.
     [Fact]

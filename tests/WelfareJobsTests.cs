@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static TestGame;
 
-// Jobs 45-47 of issue 27: sign-in, welfare gifts, tasks and achievements.
+// Sign-in, welfare gifts, tasks and achievements.
 public class WelfareJobsTests
 {
     const string QianDao = "MainScene/qiandaojiemian(Clone)/";
@@ -24,7 +24,7 @@ public class WelfareJobsTests
         return new CacheUnit() { optType = 2, roler = roler };
     }
 
-    // Job 45: the sign button sends 130 (type 0); the cache the server pushes marks the day signed, the labels and
+    // The sign button sends 130 (type 0); the cache the server pushes marks the day signed, the labels and
     // the button turn to make-up, and the popup shows the day's reward; a make-up costs diamonds after a confirm
     // and sends type 1.
     [Fact]
@@ -104,7 +104,7 @@ public class WelfareJobsTests
 
     const string Online = "MainScene/bonus_onlineGiftPan(Clone)/";
 
-    // Job 46, online gift (the welfare panel's first tab): the role's current gift (cache onlineId 1, no time left)
+    // Online gift (the welfare panel's first tab): the role's current gift (cache onlineId 1, no time left)
     // can be claimed (172); the reply shows its reward and the list turns to the next gift, which counts down; the
     // final prize before its turn only tips (3031).
     [Fact]
@@ -134,7 +134,7 @@ public class WelfareJobsTests
         Close();
     }
 
-    // Job 46, free energy supply (second tab, 138): closed hours show when it opens; open and not taken, the button
+    // Free energy supply (second tab, 138): closed hours show when it opens; open and not taken, the button
     // counts down to the next poll and a tap tips and claims (139), whose reply asks for the state again; once taken
     // the button hides, and the next supply not yet taken shows it and its countdown again.
     [Fact]
@@ -173,7 +173,7 @@ public class WelfareJobsTests
         return list;
     }
 
-    // Job 46, 7-day and level rewards: their tabs show only when the state reply flags them; each lists what can be
+    // 7-day and level rewards: their tabs show only when the state reply flags them; each lists what can be
     // claimed first, then what is not reached (greyed: a tap sends nothing), then what is claimed; a claim (358, 356)
     // shows the reward and moves the row to the end.
     [Fact]
@@ -228,7 +228,7 @@ public class WelfareJobsTests
 
     const string LoginReward = "MainScene/LoginRewardPanel(Clone)/";
 
-    // Job 46, login reward (the hub's tb_main_denglu2, 359): the first day not claimed is picked; a day the role
+    // Login reward (the hub's tb_main_denglu2, 359): the first day not claimed is picked; a day the role
     // has logged in for is claimed (360) and turns to claimed; a day ahead says how many days are left and its
     // greyed button sends nothing.
     [Fact]
@@ -270,7 +270,7 @@ public class WelfareJobsTests
         return list;
     }
 
-    // Job 47: renwuB opens the tasks on the daily list (140 type 0) and asks for the achievements (140 type 1); a
+    // renwuB opens the tasks on the daily list (140 type 0) and asks for the achievements (140 type 1); a
     // done task is listed first with its claim button, a claim (141) shows the reward and asks for the list again.
     [Fact]
     public void DailyTasksListDoneFirstAndAClaimShowsTheReward()
