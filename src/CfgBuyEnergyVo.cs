@@ -30,21 +30,21 @@ public class CfgBuyEnergyVo
     for (int index = 0; index < fields.Length; ++index)
     {
       FieldInfo fieldInfo = fields[index];
-      object obj = fieldInfo.GetValue((object) this);
+      object obj = fieldInfo.GetValue(this);
       if (obj != null)
       {
         // Checks for the generic IEnumerable interface, so a string field is listed element by
         // element, as characters.
         if (fieldInfo.FieldType.GetInterface(typeof (IEnumerable<>).FullName) != null)
         {
-          IEnumerable enumerable = (IEnumerable) fieldInfo.GetValue((object) this);
-          stringBuilder.Append("  " + ((MemberInfo) fieldInfo).Name + " [ ");
+          IEnumerable enumerable = (IEnumerable) fieldInfo.GetValue(this);
+          stringBuilder.Append("  " + fieldInfo.Name + " [ ");
           foreach (object o in enumerable)
             stringBuilder.Append("  " + o.ToString());
           stringBuilder.Append(" ] ");
         }
         else
-          stringBuilder.Append(" " + ((MemberInfo) fieldInfo).Name + " : " + obj.ToString());
+          stringBuilder.Append(" " + fieldInfo.Name + " : " + obj.ToString());
       }
     }
     stringBuilder.Append(" } ");

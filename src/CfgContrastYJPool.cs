@@ -23,6 +23,6 @@ public class CfgContrastYJPool
   {
     // Ordinal string equality, case-sensitive; a null argument matches only rows whose name is
     // null.
-    return this._datapool.Find((Predicate<CfgContrastYJVo>) (t => t.bundle_name == bundle_name));
+    return this._datapool.Find(t => t.bundle_name == bundle_name);
   }
 }

@@ -24,12 +24,12 @@ public class CfgShipSkillLevelUpPool
   }
   public CfgShipSkillLevelUpVo GetShipSkillLevelUpVoById(int id)
   {
-    return !this._dataDic.ContainsKey(id) ? (CfgShipSkillLevelUpVo) null : this._dataDic[id];
+    return !this._dataDic.ContainsKey(id) ? null : this._dataDic[id];
   }
   public CfgShipSkillLevelUpVo GetShipSkillLevelUpVoByLevel(int level)
   {
     // First row in load order with this exact level, or null.
-    return this._datapool.Find((Predicate<CfgShipSkillLevelUpVo>) (p => p.level == level));
+    return this._datapool.Find(p => p.level == level);
   }
   /// <summary>
   /// Returns the internal list itself, not a copy; callers that modify it change the pool.

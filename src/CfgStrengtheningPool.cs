@@ -26,6 +26,6 @@ public class CfgStrengtheningPool
     // level 10 reads id 10.
     int key = level < this._datapool.Count ? level + 1 : level;
     // Null when the derived key has no row.
-    return !this._dataDic.ContainsKey(key) ? (CfgStrengtheningVo) null : this._dataDic[key];
+    return !this._dataDic.ContainsKey(key) ? null : this._dataDic[key];
   }
 }

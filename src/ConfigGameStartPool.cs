@@ -23,6 +23,6 @@ public class ConfigGameStartPool
   }
   public CfgGameStartVo GetGameStartVo(int id)
   {
-    return !this._dataDic.ContainsKey(id) ? (CfgGameStartVo) null : this._dataDic[id];
+    return !this._dataDic.ContainsKey(id) ? null : this._dataDic[id];
   }
 }

@@ -23,7 +23,7 @@ public class ConfigLanguageVesionPool
   }
   public CfgLanguageVesionVo GetLanguageVesionVo(int id)
   {
-    return !this._dataDic.ContainsKey(id) ? (CfgLanguageVesionVo) null : this._dataDic[id];
+    return !this._dataDic.ContainsKey(id) ? null : this._dataDic[id];
   }
   /// <summary>
   /// Returns the first row in load order with this type, or null; further rows of the same type are
@@ -31,6 +31,6 @@ public class ConfigLanguageVesionPool
   /// </summary>
   internal CfgLanguageVesionVo GetLanguageVesionVoByType(int typeId)
   {
-    return this._datapool.Find((Predicate<CfgLanguageVesionVo>) (p => p.type == typeId));
+    return this._datapool.Find(p => p.type == typeId);
   }
 }

@@ -22,11 +22,11 @@ public class ConfigRechargeCodePool
   public CfgRechargeCodeVo GetCfgRechargeCodeVo(int recharge_id, int recharge_type)
   {
     // Both fields must match; first match in load order wins, or null.
-    return this._datapool.Find((Predicate<CfgRechargeCodeVo>) (t =>
+    return this._datapool.Find(t =>
     {
       if (t.recharge_id == recharge_id)
         return t.recharge_type == recharge_type;
       return false;
-    }));
+    });
   }
 }

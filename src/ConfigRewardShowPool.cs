@@ -31,6 +31,6 @@ public class ConfigRewardShowPool
   /// </summary>
   public CfgRewardShowVo GetLanguageVesionVo(int id)
   {
-    return this._datapool.Find((Predicate<CfgRewardShowVo>) (p => p.id == id));
+    return this._datapool.Find(p => p.id == id);
   }
 }

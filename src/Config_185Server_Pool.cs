@@ -22,6 +22,6 @@ public class Config_185Server_Pool
   public Cfg_185_Server GetStateDataVoById(int gameServerId)
   {
     // First row in load order with this server id, or null.
-    return this._datapool.Find((Predicate<Cfg_185_Server>) (box => box.game_server_id == gameServerId));
+    return this._datapool.Find(box => box.game_server_id == gameServerId);
   }
 }

@@ -23,6 +23,6 @@ public class Config_Event_Box
   {
     // Returns a new list in load order each call; it is empty, not null, when the event has no
     // boxes.
-    return this._datapool.FindAll((Predicate<Cfg_Event_Box>) (box => (int) box.event_id == event_id));
+    return this._datapool.FindAll(box => (int) box.event_id == event_id);
   }
 }

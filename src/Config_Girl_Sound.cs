@@ -22,6 +22,6 @@ public class Config_Girl_Sound
   public Cfg_Girl_Sound GetVoByGirlIdAndPos(int girlId, int pos)
   {
     // First match in load order, or null; duplicate pairs after the first are never returned.
-    return this._datapool.Find((Predicate<Cfg_Girl_Sound>) (t => t.girl_id == girlId && t.pos == pos));
+    return this._datapool.Find(t => t.girl_id == girlId && t.pos == pos);
   }
 }

@@ -23,6 +23,6 @@ public class Config_Guild_Store
   }
   public Cfg_Guild_Store GetDataByID(int id)
   {
-    return !this._dataDic.ContainsKey(id) ? (Cfg_Guild_Store) null : this._dataDic[id];
+    return !this._dataDic.ContainsKey(id) ? null : this._dataDic[id];
   }
 }

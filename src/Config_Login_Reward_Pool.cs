@@ -26,13 +26,13 @@ public class Config_Login_Reward_Pool
   /// </summary>
   public Cfg_Login_Reward GetLoginRewardVoByDay(int day)
   {
-    return this._datapool.Find((Predicate<Cfg_Login_Reward>) (t => (int) t.day == day));
+    return this._datapool.Find(t => (int) t.day == day);
   }
   /// <summary>
   /// Constant-time lookup through the id index; null when missing.
   /// </summary>
   public Cfg_Login_Reward GetLoginRewardVoById(int id)
   {
-    return !this._dataDic.ContainsKey(id) ? (Cfg_Login_Reward) null : this._dataDic[id];
+    return !this._dataDic.ContainsKey(id) ? null : this._dataDic[id];
   }
 }

@@ -23,6 +23,6 @@ public class Config_Refactoring_Attribute_Pool
   }
   public Cfg_Refactoring_Attribute GetCfgRefactoringAttributeVo(int id)
   {
-    return !this._dataDic.ContainsKey(id) ? (Cfg_Refactoring_Attribute) null : this._dataDic[id];
+    return !this._dataDic.ContainsKey(id) ? null : this._dataDic[id];
   }
 }

@@ -23,11 +23,11 @@ public class Config_Suit_Equip_Pro_pool
   {
     // Linear scan; null when no row has exactly this suit id and parts count, so counts between
     // tiers do not match.
-    return this._datapool.Find((Predicate<Cfg_Suit_Equip_Pro>) (p =>
+    return this._datapool.Find(p =>
     {
       if ((int) p.suit_id == suitId)
         return (int) p.parts_num == suitNum;
       return false;
-    }));
+    });
   }
 }

@@ -31,6 +31,6 @@ public class Config_Suit_Equip_pool
       if ((int) cfgSuitEquip.id == equipId || (int) cfgSuitEquip.part1Id == equipId || ((int) cfgSuitEquip.part2Id == equipId || (int) cfgSuitEquip.part3Id == equipId) || ((int) cfgSuitEquip.part4Id == equipId || (int) cfgSuitEquip.part5Id == equipId || (int) cfgSuitEquip.part6Id == equipId))
         return cfgSuitEquip;
     }
-    return (Cfg_Suit_Equip) null;
+    return null;
   }
 }

@@ -31,6 +31,6 @@ public class Config_carnival_final
   {
     // Returns the first row in load order whose score matches exactly, or null; there is no
     // nearest-score fallback.
-    return this._datapool.Find((Predicate<Cfg_carnival_final>) (p => p.score == score));
+    return this._datapool.Find(p => p.score == score);
   }
 }
