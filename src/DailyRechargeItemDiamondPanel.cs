@@ -38,8 +38,8 @@ public class DailyRechargeItemDiamondPanel : DragItemPanel
                 GameTools.Open_SubPanel(PANEL_ID.MainScene_MallPanel, PANEL_ID.MainScene_VIPPanel);
                 break;
             case "getBtn":
-                (Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.ChargeAct_Daily_Recharge_Diamond].
-                    mRoot.GetComponent<DailyRechargeDiamondPanel>() as DailyRechargeDiamondPanel).currentVo = model.unit;
+                Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.ChargeAct_Daily_Recharge_Diamond].
+                    mRoot.GetComponent<DailyRechargeDiamondPanel>().currentVo = model.unit;
                 GGameMsgProcess.GetInstance().SendGetDailyRechargeRewardDiamondPacket(model.unit.id);
                 break;
         }

@@ -37,8 +37,8 @@ public class DailyRechargeItemPanel : DragItemPanel {
                 GameTools.Open_SubPanel(PANEL_ID.MainScene_MallPanel, PANEL_ID.MainScene_VIPPanel);
                 break;
             case "getBtn":
-                (Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.ChargeAct_Daily_Recharge].
-                    mRoot.GetComponent<DailyRechargePanel>() as DailyRechargePanel).currentVo = model.unit;
+                Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.ChargeAct_Daily_Recharge].
+                    mRoot.GetComponent<DailyRechargePanel>().currentVo = model.unit;
                 GGameMsgProcess.GetInstance().SendGetDailyRechargeRewardPacket(model.unit.id);
                 break;
         }

@@ -424,7 +424,7 @@ public class MainScene_ArenaInitShowPanel : PanelUnit {
 		CfgVipVo curRoleVipConfig = StaticDataPool.configVipPool.GetConfigVipVo(curRoleVipLv);
 
 		//获取竞技场次数
-		int maxChallengeNum = ((CfgVipVo)curRoleVipConfig).arena_atk_num;
+		int maxChallengeNum = curRoleVipConfig.arena_atk_num;
 
 		leftAtkNumLabel.text = leftAtkNum+"/"+maxChallengeNum;
 		

@@ -28,7 +28,7 @@ public class PanelUnit
 		string resourcePath = sceneId == SceneId.Login ? mResPath : path + "/" + mResPath;
 		GameObject objPrefab = HotResources.Load<GameObject>(resourcePath);
 		mRoot = NGUITools.AddChild(sceneObj.gameObject, objPrefab);
-        basePanel = mRoot.GetComponent<BasePanel>() as BasePanel;
+        basePanel = mRoot.GetComponent<BasePanel>();
 		if (!mRoot.gameObject.activeSelf) mRoot.gameObject.SetActive(true); //如果prefab意外的隐藏，请务必激活，否则可能造成显示延迟显示
 		// Resident panels start hidden; Show activates them.
 		if (mResident) mRoot.gameObject.SetActive(false);

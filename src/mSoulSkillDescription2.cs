@@ -298,7 +298,7 @@ public class mSoulSkillDescription2 : DragItemPanel
             errorCode = ErrorCode.soulDraw;
             // errorCode is set before the amount compare, so a passing check still leaves soulDraw
             // set until a later check overwrites it.
-            int cur = ((CacheItem)(item[0])).num;
+            int cur = item[0].num;
             if (cur < next_skillvo.suipian_num)
                 return false;
 
@@ -317,7 +317,7 @@ public class mSoulSkillDescription2 : DragItemPanel
         if (item.Count > 0)
         {
             errorCode = ErrorCode.item;
-            int cur = ((CacheItem)(item[0])).num;
+            int cur = item[0].num;
             if (cur < next_skillvo.item_num)
                 return false;
         }

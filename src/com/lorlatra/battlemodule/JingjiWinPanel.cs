@@ -45,10 +45,10 @@ namespace com.lorlatra.battlemodule
         {
             heroGrid = (UIGrid)basePanel.grid[0].GetComponent(typeof(UIGrid));
             itemGrid = (UIGrid)basePanel.grid[1].GetComponent(typeof(UIGrid));
-            settleAccountsView = (GameObject)basePanel.view[0];
-            Level = (GameObject)basePanel.view[1];
-            Money = (GameObject)basePanel.view[2];
-            backBtn = (GameObject)basePanel.btns[0];
+            settleAccountsView = basePanel.view[0];
+            Level = basePanel.view[1];
+            Money = basePanel.view[2];
+            backBtn = basePanel.btns[0];
 
             newLevel = (UILabel)basePanel.label[0].GetComponent("UILabel");
             addExp = (UILabel)basePanel.label[1].GetComponent("UILabel");

@@ -110,7 +110,7 @@ namespace com.lorlatra.battlemodule
                 var shadowTransform = go.transform.Find("shadow");
 
                 if (shadowTransform)
-                    ((Transform)shadowTransform).gameObject.SetActive(false);
+                    shadowTransform.gameObject.SetActive(false);
 
                 var animatorMgr = go.GetComponent<HeroControl>().animatorMgr;
 
@@ -155,7 +155,7 @@ namespace com.lorlatra.battlemodule
                 var shadowTransform = go.transform.Find("shadow");
 
                 if (shadowTransform)
-                    ((Transform)shadowTransform).gameObject.SetActive(false);
+                    shadowTransform.gameObject.SetActive(false);
 
                 var animatorMgr = go.GetComponent<HeroControl>().animatorMgr;
 
@@ -276,11 +276,11 @@ namespace com.lorlatra.battlemodule
                 return null;
             }
 
-            TextMesh textMesh = ((Transform)nameTransform).GetComponent<TextMesh>();
+            TextMesh textMesh = nameTransform.GetComponent<TextMesh>();
 
             if (!textMesh)
             {
-                Debug.LogError(FixTool.GetArrStringToString(((Transform)nameTransform).name, " no have component -->> TextMesh !!!"));
+                Debug.LogError(FixTool.GetArrStringToString(nameTransform.name, " no have component -->> TextMesh !!!"));
                 return null;
             }
 
