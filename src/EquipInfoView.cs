@@ -322,7 +322,7 @@ public class EquipInfoView : MonoBehaviour {
         //返回值
         List<long> listEquipDbId = new List<long>();
 
-        CacheSoul mSoulEquipItem = (CacheSoul)DataPool.Instance.herosDic[soulDbId];
+        CacheSoul mSoulEquipItem = DataPool.Instance.herosDic[soulDbId];
         int mSoulEquipItemLevel = mSoulEquipItem.level;
 
         //我的背包装备

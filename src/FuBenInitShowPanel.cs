@@ -312,7 +312,7 @@ public class FuBenInitShowPanel : PanelUnit
         // here. Env is made that x plus 700 wide, so a last level at x 1500 gives a width of 2200.
         float postFix = chapterIconConfig.levelConfigs[chapterIconConfig.levelConfigs.Count - 1].localPos.x;
         int width = 700;
-        ((UITexture)TransformHelper.FindChild<UITexture>(mRoot.transform, "Env")).width = (int)(postFix + width);
+        TransformHelper.FindChild<UITexture>(mRoot.transform, "Env").width = (int)(postFix + width);
         TransformHelper.FindChild<UILabel>(basePanel.transform, "Panel/AnchorLeftUp/Label_Name").text = string.Format(LanguageMgr.Get("ChapterName"), chapterInfo.chapterId);
         string spName = FixTool.GetArrStringToString(new string[] { "map", chapterInfo.chapterId.ToString() });
         string url = FixTool.GetArrStringToString(
