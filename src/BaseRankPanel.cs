@@ -86,10 +86,10 @@ public abstract class BaseRankPanel : PanelUnit
                 // shown as hours and minutes.
                 DateTime startTime = new DateTime(1970, 1, 1, 0, 0, 0, 0);
                 startTime = startTime.ToLocalTime();
-                DateTime hehe = startTime.AddSeconds(response.next_refresh_time);
+                DateTime nextRefreshTime = startTime.AddSeconds(response.next_refresh_time);
 
                 RankPanel Panel = Singleton<SceneMgr>.Instance.current.panels[PANEL_ID.RankPanel] as RankPanel;
-                Panel.refreshTime.text = GameTools.GetErrCodeText(8126, hehe.ToString("HH:mm"));
+                Panel.refreshTime.text = GameTools.GetErrCodeText(8126, nextRefreshTime.ToString("HH:mm"));
                 Panel.refreshTime.gameObject.SetActive(true);
             }
             else
