@@ -11,7 +11,7 @@ public class ExpeditionReadyPanel : PanelUnit
     public ExpeditionInfo expeditionInfo;
 
     #region Ngui对象
-    public UILabel shitNameLab { get { return basePanel.label[0]; } }
+    public UILabel shipNameLab { get { return basePanel.label[0]; } }
     public UILabel shipFireLab { get { return basePanel.label[1]; } }
     public UILabel landFireLab { get { return basePanel.label[2]; } }
     public UILabel electronicLab { get { return basePanel.label[3]; } }
@@ -28,14 +28,14 @@ public class ExpeditionReadyPanel : PanelUnit
     public UILabel needLevelLab { get { return basePanel.label[11]; } }
     public UILabel needPowerLab { get { return basePanel.label[12]; } }
 
-    public UITexture shitImg { get { return TransformHelper.FindChild<UITexture>(basePanel.transform, "Scroll View/2D Sprite"); } }
+    public UITexture shipImg { get { return TransformHelper.FindChild<UITexture>(basePanel.transform, "Scroll View/2D Sprite"); } }
     public UI2DSprite mustGetReward { get { return basePanel.sprite[1]; } }
     public UI2DSprite randomReward1 { get { return basePanel.sprite[2]; } }
     public UI2DSprite randomReward2 { get { return basePanel.sprite[3]; } }
 
-    public GameObject shit { get { return basePanel.view[0]; } }
+    public GameObject shipView { get { return basePanel.view[0]; } }
     public GameObject rentShitAbout { get { return basePanel.view[1]; } }
-    public GameObject shitMask { get { return basePanel.view[2]; } }
+    public GameObject shipMask { get { return basePanel.view[2]; } }
     public UIGrid shipEquipBuffGrid { get { return basePanel.grid[1]; } }
 
     #endregion
@@ -56,10 +56,10 @@ public class ExpeditionReadyPanel : PanelUnit
     }
     public override void OnEnable()
     {
-        shitMask.SetActive(false);
-        shit.SetActive(false);
+        shipMask.SetActive(false);
+        shipView.SetActive(false);
 
-        shitImg.gameObject.SetActive(false);
+        shipImg.gameObject.SetActive(false);
 
         DataPool.Instance.expeditionModel.clearExpeditionHeroList();
 
@@ -76,7 +76,7 @@ public class ExpeditionReadyPanel : PanelUnit
         DataPool.Instance.expeditionModel.isRentShip = false;
         DataPool.Instance.expeditionModel.curSelectShip = null;
 
-        shitImg.mainTexture = null;
+        shipImg.mainTexture = null;
         mustGetReward.sprite2D = null;
     }
 
@@ -271,15 +271,15 @@ public class ExpeditionReadyPanel : PanelUnit
     {
         if (DataPool.Instance.expeditionModel.isRentShip)
         {
-            shit.SetActive(true);
+            shipView.SetActive(true);
             // For the rented ship, config constant 35 gives the ship config id, and its stats come
             // from config rather than from an owned ship.
             CfgConstVo cfg = StaticDataPool.configConstPool.GetCfgConstVo(35);
             CfgShipVo cfgPro = StaticDataPool.configShipPool.GetConfigShipVo(cfg.value);
 
-            shitImg.gameObject.SetActive(true);
-            GameTools.ShowMotherShipPicIcon(shitImg, cfg.value);
-            shitNameLab.text = GameTools.GetErrCodeText(2120);
+            shipImg.gameObject.SetActive(true);
+            GameTools.ShowMotherShipPicIcon(shipImg, cfg.value);
+            shipNameLab.text = GameTools.GetErrCodeText(2120);
 
             shipFireLab.text = cfgPro.ship_skill.ToString();
             landFireLab.text = cfgPro.lan_skill.ToString();
@@ -303,17 +303,17 @@ public class ExpeditionReadyPanel : PanelUnit
         }
         else
         {
-            shitMask.SetActive(false);
+            shipMask.SetActive(false);
             // An owned ship is only shown once it has a positive database id. Otherwise the ship
             // view keeps whatever state it had.
             if (DataPool.Instance.expeditionModel.curSelectShip != null && DataPool.Instance.expeditionModel.curSelectShip.dbId > 0)
             {
-                shit.SetActive(true);
+                shipView.SetActive(true);
                 Ship curShip = ShipMgr.Instance.GetByDBID(DataPool.Instance.expeditionModel.curSelectShip.dbId);
 
-                shitImg.gameObject.SetActive(true);
-                GameTools.ShowMotherShipPicIcon(shitImg, curShip.shipId);
-                shitNameLab.text = curShip.vo.name;
+                shipImg.gameObject.SetActive(true);
+                GameTools.ShowMotherShipPicIcon(shipImg, curShip.shipId);
+                shipNameLab.text = curShip.vo.name;
 
                 shipFireLab.text = curShip.AtkShipPower.ToString();
                 landFireLab.text = curShip.AtkPower.ToString();
@@ -448,7 +448,7 @@ public class ExpeditionReadyPanel : PanelUnit
                     return;
                 }
 
-                shitMask.SetActive(true);
+                shipMask.SetActive(true);
                 // The flag tells the mother ship panel that it was opened for an expedition.
                 Singleton<ShipModel>.Instance.isExpedition = true;
 
