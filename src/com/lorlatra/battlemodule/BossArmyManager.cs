@@ -745,11 +745,11 @@ namespace com.lorlatra.battlemodule
 						Athletics findA = listAthletics.Find(p => p.rid == bossTestPanelData.roles[i].rid);
                         if ( findA == null)
 						{									
-							Athletics abc = CreateAthletics(bossTestPanelData.roles[i].avatarId, bossTestPanelData.roles[i].name,
+							Athletics newAthletics = CreateAthletics(bossTestPanelData.roles[i].avatarId, bossTestPanelData.roles[i].name,
 								bossTestPanelData.roles[i].rid, bossTestPanelData.roles[i].rank);
 
-                            if(abc!=null)
-                            listAthletics.Add(abc);
+                            if(newAthletics!=null)
+                            listAthletics.Add(newAthletics);
 						}
 					}
 				}
