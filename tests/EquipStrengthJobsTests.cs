@@ -18,6 +18,21 @@ public class EquipStrengthJobsTests
         return Program.Find(path).GetComponent<UILabel>().text;
     }
 
+    // Ann with the gold, Aria wearing the blade (801) at its level, the stones (815) and fossils (816): jiniangB, Aria,
+    // the Equip tab.
+    static void EnterEquipTab(int gold, int bladeLevel, int stones, int fossils)
+    {
+        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { gold = gold } },
+            new CacheUnit() { optType = 1, soul = new CacheSoul() { id = 501, soulId = 3101, level = 10, quality = 2, equips = "801,0,0,0,0,0", skill_lv_1 = 1, skill_lv_2 = 1, skill_lv_3 = 1, skill_lv_4 = 1, skill_lv_5 = 1 } },
+            Item(801, 10001, 1, bladeLevel, 501), Item(815, 10107, stones), Item(816, 23101, fossils));
+        UICamera.Click(HubButton("jiniangB"));
+        Player.Step(2);
+        Click("MainScene/jiniangjiemian(Clone)/soulGrid/3101");
+        Player.Step(2);
+        Click("MainScene/jiniangshuxingjiemian(Clone)/Equip");
+        Player.Step(1);
+    }
+
     // The server's cache push after a one-key strengthen: the blade's level, the stones and fossils left, the gold.
     static void Strengthened(int level, int stones, int fossils, int gold)
     {
@@ -36,15 +51,7 @@ public class EquipStrengthJobsTests
     [Fact]
     public void OneKeyStrengthenFromTheEquipTab()
     {
-        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { gold = 5000 } },
-            new CacheUnit() { optType = 1, soul = new CacheSoul() { id = 501, soulId = 3101, level = 10, quality = 2, equips = "801,0,0,0,0,0", skill_lv_1 = 1, skill_lv_2 = 1, skill_lv_3 = 1, skill_lv_4 = 1, skill_lv_5 = 1 } },
-            Item(801, 10001, 1, 0, 501), Item(815, 10107, 5), Item(816, 23101, 6));
-        UICamera.Click(HubButton("jiniangB"));
-        Player.Step(2);
-        Click("MainScene/jiniangjiemian(Clone)/soulGrid/3101");
-        Player.Step(2);
-        Click("MainScene/jiniangshuxingjiemian(Clone)/Equip");
-        Player.Step(1);
+        EnterEquipTab(5000, 0, 5, 6);
 
         Click(View + "curEquipView/strengthBtn");
         MainScene_UpgradeEquipPanel upgrade = (MainScene_UpgradeEquipPanel)Panel(PANEL_ID.MainScene_UpgradeEquipPanel);
@@ -88,15 +95,7 @@ public class EquipStrengthJobsTests
     [Fact]
     public void StrengthenStopsAtTheTablesCap()
     {
-        EnterMainScene(new CacheUnit() { optType = 2, roler = new CacheRoler() { gold = 50000 } },
-            new CacheUnit() { optType = 1, soul = new CacheSoul() { id = 501, soulId = 3101, level = 10, quality = 2, equips = "801,0,0,0,0,0", skill_lv_1 = 1, skill_lv_2 = 1, skill_lv_3 = 1, skill_lv_4 = 1, skill_lv_5 = 1 } },
-            Item(801, 10001, 1, 10, 501), Item(815, 10107, 50), Item(816, 23101, 50));
-        UICamera.Click(HubButton("jiniangB"));
-        Player.Step(2);
-        Click("MainScene/jiniangjiemian(Clone)/soulGrid/3101");
-        Player.Step(2);
-        Click("MainScene/jiniangshuxingjiemian(Clone)/Equip");
-        Player.Step(1);
+        EnterEquipTab(50000, 10, 50, 50);
         Click(View + "curEquipView/strengthBtn");
         MainScene_UpgradeEquipPanel upgrade = (MainScene_UpgradeEquipPanel)Panel(PANEL_ID.MainScene_UpgradeEquipPanel);
         int sent = UnitySingleton<NetworkManager>.Instance.login_channel_unit.preCode;
