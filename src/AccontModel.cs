@@ -37,12 +37,12 @@ public class AccontModel : Singleton<AccontModel>
     }
 
     /// <summary>
-    /// 保存数据
+    /// 保存数据: name and server id; the password field stays empty, the password is not stored.
     /// </summary>
     public void SaveItSelf()
     {
         string roleData = "";
-        roleData += loginName + "|" + loginPassword + "|" + loginServerId;
+        roleData += loginName + "||" + loginServerId;
         PlayerPrefs.SetString("roleData", roleData);
     }
 

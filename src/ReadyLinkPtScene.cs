@@ -718,7 +718,7 @@ public class PlatformLogin : PanelUnit
     public void InitView()
     {
         this.registerPanel.gameObject.SetActive(false);
-        // Prefills the last saved name and password from AccontModel.
+        // Prefills the last saved name, and the password given in this session, from AccontModel.
         roleNameInput.value = Singleton<AccontModel>.Instance.loginName;
         passWordInput.value = Singleton<AccontModel>.Instance.loginPassword;
     }

@@ -209,6 +209,9 @@ public class LoginJobsTests : IDisposable
         Assert.Equal("bob", Singleton<AccontModel>.Instance.loginName);
         Assert.False(login.isVisable);
         Assert.Equal("Lighthouse", Panel(PANEL_ID.ServerListUI).basePanel.label[1].text);
+        // Entering the server saves the name and server id, not the password.
+        UICamera.Click(Btn(PANEL_ID.ServerListUI, "BtnLogin"));
+        Assert.Equal("bob||2", PlayerPrefs.GetString("roleData"));
     }
 
     // Empty name (register: 8027, login: 2138), wrong password (8031), a list with no servers (8033).
