@@ -77,7 +77,7 @@ public class WinShipPanel : MonoBehaviour {
 
                     //物资提升
                     if (_type == ShipEquipBuffType.SHIPEQUIPBUFFTYPE_WIN_MATERIAL_UP)// 胜利物资
-                        itemProb += (int)_buff.number1 / 10;
+                        subsidyProb += (int)_buff.number1 / 10;
 
                     //经验值提升
                     else if (_type == ShipEquipBuffType.SHIPEQUIPBUFFTYPE_WIN_EXP_UP)// 胜利经验
@@ -85,7 +85,7 @@ public class WinShipPanel : MonoBehaviour {
 
                     //资金增幅
                     else if (_type == ShipEquipBuffType.SHIPEQUIPBUFFTYPE_WIN_MONEY_UP)// 胜利金币
-                        subsidyProb += (int)_buff.number1 / 10;
+                        itemProb += (int)_buff.number1 / 10;
                 }
             }
         }
