@@ -94,7 +94,7 @@ public class LoginCtrl : Singleton<LoginCtrl>
     }
 
 
-    //要保存账号和密码
+    //要保存账号，密码只留在内存
     public void PtLogin(string loginName, string passWord)
     {
         NetworkManager.Instance.isWaiting = true;
