@@ -99,5 +99,9 @@ public class ActRechargeMorePanel : MonoBehaviour
         // Activity config 10 supplies the description. No state request is sent from here.
         StaticActivityVo staticActivityVo = StaticDataPool.staticActivityPool.GetStaticDataVo(10);
         desc.text = staticActivityVo.desc;
+        // The tier's cost and reward that UpdatePanel shows come from row 1 of cfg_act_recharge_more.
+        StaticActRechargeGiftVo vo = StaticDataPool.staticActRechargeMorePool.GetStaticDataVo(1);
+        m_Cost = vo.cost;
+        m_OutCome = vo.outcome;
     }
 }
