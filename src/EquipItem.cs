@@ -32,9 +32,8 @@ public class EquipItem : BagItem
         {
             if (!isResolveSpr.gameObject.activeSelf)
             {
-                // A single click is capped at a fixed 20, while the whole-tier toggle uses config
-                // constant 32.
-                if (Singleton<PackageModel>.Instance.resolvePack.Count < 20)
+                // A single click is capped by config constant 32, as the whole-tier toggle is.
+                if (Singleton<PackageModel>.Instance.resolvePack.Count < StaticDataPool.configConstPool.GetCfgConstVo(32).value)
                 {
                     isResolveSpr.gameObject.SetActive(true);
                     if (!Singleton<PackageModel>.Instance.resolvePack.ContainsKey(model.id))

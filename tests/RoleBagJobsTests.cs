@@ -341,6 +341,10 @@ public class RoleBagJobsTests
         UICamera.Click(Btn(resolve, "white"));
         Assert.Equal(new[] { "1", "0", "15" }, new[] { resolve.whiteLab.text, resolve.greenLab.text, resolve.alloyLab.text });
         EquipItem picked = System.Array.Find(resolve.mRoot.GetComponentsInChildren<EquipItem>(), e => e.model.id == 808);
+        for (long id = 1; id < 10; id++) Singleton<PackageModel>.Instance.resolvePack.Add(id, cloth.item);
+        UICamera.Click(picked.gameObject);  // const 32 caps the pick at 10, a tap as a quality button
+        Assert.Equal("Notice #8146", LastTip());
+        for (long id = 1; id < 10; id++) Singleton<PackageModel>.Instance.resolvePack.Remove(id);
         UICamera.Click(picked.gameObject);
         Assert.Equal(new[] { "1", "1", "40" }, new[] { resolve.whiteLab.text, resolve.greenLab.text, resolve.alloyLab.text });
 
