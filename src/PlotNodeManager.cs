@@ -227,12 +227,15 @@ public class PlotNodeManager
             }
         };
 
-        // A node with no fragments returns below with playState still true and never calls OnOver.
+        // A node with no fragments ends at once, as a node ends after its last fragment.
         curPlayPlotNode = curPlotNode[plotID];
 
-        //如果本子剧情没有片段，直接返回
+        //如果本子剧情没有片段，直接结束
         if (curPlayPlotNode.fragmentList.Count == 0)
+        {
+            fragmentEndComple(curPlayPlotNode);
             return;
+        }
 
         // Clear any skip request left over so the first fragment is not skipped at once.
         isNextFragment = false;

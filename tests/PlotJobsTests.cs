@@ -188,7 +188,8 @@ public class PlotPlayJobsTests
 
     // File 1205: node 1 (music, Aria's model, a camera shot and an aside, then two lines) hands on to node 2 by its one
     // choice, and onComplete fires once at the end; Pause holds a fragment, Continue lets its time run on. A file or
-    // node id that is missing calls onComplete at once and returns false, also right after another file has played.
+    // node id that is missing calls onComplete at once and returns false, also right after another file has played;
+    // a node with no fragments plays and ends at once.
     [Fact]
     public void PlotNodesPlayInOrderAndAMissingPlotEndsAtOnce()
     {
@@ -225,5 +226,11 @@ public class PlotPlayJobsTests
         Assert.False(PlotNodeManager.Instance.IsTask());
         Assert.False(PlotNodeManager.Instance.Play("1205", 5, () => done++));
         Assert.Equal(3, done);
+
+        // A node with no fragments and no choice ends at once, as after its last fragment.
+        PlotNodeManager.Instance.AddPlotData("empty", new JggPlotData.PlotData() { plotList = { new JggPlotData.OnePlotNode() { id = 1 } } });
+        Assert.True(PlotNodeManager.Instance.Play("empty", 1, () => done++));
+        Assert.Equal(4, done);
+        Assert.False(PlotNodeManager.Instance.IsTask());
     }
 }
