@@ -48,7 +48,7 @@ public class CurNewBattleGuideManager : com.lorlatra.battlemodule.CurLevelManage
         DebuffMgr.Instance.Init();
         BuffMgr.Instance.Init();
         CurNewBattleGuideStateManagerV2.Instance.EnterDefaultState();
-        // The guide battle runs at double speed; OnGuideFinish sets it back.
+        // The guide battle runs at double speed; CurNewBattleFightState.OnGuideFinish sets it back.
         UnityEngine.Time.timeScale = FixSystemDataContant.gameTwoSpeed;
     }
 

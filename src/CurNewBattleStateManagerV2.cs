@@ -153,13 +153,14 @@ public class CurNewBattleFightState : FsmState
     }
 
     /// <summary>
-    /// Unhooks and disposes of the guide task manager before ending. The tutorial goes straight to
-    /// ReallyEnd and skips End.
+    /// Sets the guide's double speed back to one, then unhooks and disposes of the guide task
+    /// manager before ending. The tutorial goes straight to ReallyEnd and skips End.
     /// </summary>
     public void OnGuideFinish()
     {
         Debug.Log(" 当战斗引导结束 ");
 
+        Time.timeScale = FixSystemDataContant.gameOneSpeed;
         var initData = CurLevelManager.current as CurNewBattleGuideManager;
         initData.taskMgr.finishAllSignal -= OnGuideFinish;
         initData.taskMgr.OnDestory();
