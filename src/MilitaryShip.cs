@@ -117,11 +117,9 @@ public class MilitaryShip : MonoBehaviour
                             isplistCount++;
                 }
 
-                // Our own ship shows the shield but still goes on to the full-health check.
-                if (myshisppre.Count != isplistCount)
-                {
-                    baohuzhao.SetActive(true);
-                }
+                // Our own ship shows the shield while a ship it relies on survives, and still goes on
+                // to the full-health check.
+                baohuzhao.SetActive(myshisppre.Count != isplistCount);
             }
 
             CfgMilitaryForcesWarShipVo shipVo = StaticDataPool.staticCfgMilitaryForcesWarShipVoPool.GetStaticDataVo(shipDat.ship_id);
@@ -133,7 +131,9 @@ public class MilitaryShip : MonoBehaviour
             }
         }
                
-        baohuzhao.SetActive(false);
+        // An enemy ship gets here only when unshielded; our own ship keeps the shield set above.
+        if (shipDat.bOpposite)
+            baohuzhao.SetActive(false);
 
         CfgMilitaryForcesWarShipVo shipVoNomal = StaticDataPool.staticCfgMilitaryForcesWarShipVoPool.GetStaticDataVo(shipDat.ship_id);
        

@@ -568,6 +568,8 @@ public class ModeJobsTests
         Assert.Equal(("120", "4", "300", "100"), (war.labScore.text, war.labScoreRank.text, war.labLeftScore.text, war.labRightScore.text));
         Assert.Equal(0.75f, war.sliderScore.value, 3);
         Assert.Equal(5, war.enemyMainShip.GetComponent<MilitaryShip>().ShipDat.ship_id);
+        // The own flagship, damaged (3 of 5), keeps the shield its four surviving ships give it.
+        Assert.True(war.myMainShip.GetComponent<MilitaryShip>().baohuzhao.activeSelf);
 
         UICamera.Click(war.enemyMainShip);
         Assert.Equal(GameTools.GetErrCodeText(1068), LastTip());
