@@ -46,9 +46,9 @@ public class GuildFightSideView : MonoBehaviour
         {
             guildName.text = Singleton<DataPool>.Instance.roleInfo.union_name;
             killNum.text = Singleton<GuildModel>.Instance.leftTotalKill.ToString();
-            // Crystals taken equal the opponent-facing total minus what remains: 10 total with 7
+            // Crystals taken are the defender's total minus what it has left: 10 total with 7
             // left shows 3.
-            getCrystalNum.text = (Singleton<GuildModel>.Instance.atkTotleCrystalNum - Singleton<GuildModel>.Instance.atkCrystalNum).ToString();
+            getCrystalNum.text = (Singleton<GuildModel>.Instance.defTotleCrystalNum - Singleton<GuildModel>.Instance.defCrystalNum).ToString();
             CrystalNum.text = FixTool.GetArrStringToString(Singleton<GuildModel>.Instance.atkCrystalNum.ToString(), "/", Singleton<GuildModel>.Instance.atkTotleCrystalNum.ToString());
             // A total of zero gives a float division by zero, not an exception.
             CrystalSprite.fillAmount = (float)Singleton<GuildModel>.Instance.atkCrystalNum / (float)Singleton<GuildModel>.Instance.atkTotleCrystalNum;
@@ -75,7 +75,7 @@ public class GuildFightSideView : MonoBehaviour
         {
             guildName.text = Singleton<GuildModel>.Instance.readyBattleInfo.name;
             killNum.text = Singleton<GuildModel>.Instance.rightTotalKill.ToString();
-            getCrystalNum.text = (Singleton<GuildModel>.Instance.defTotleCrystalNum - Singleton<GuildModel>.Instance.defCrystalNum).ToString();
+            getCrystalNum.text = (Singleton<GuildModel>.Instance.atkTotleCrystalNum - Singleton<GuildModel>.Instance.atkCrystalNum).ToString();
             CrystalNum.text = FixTool.GetArrStringToString(Singleton<GuildModel>.Instance.defCrystalNum.ToString());
             CrystalSprite.fillAmount = (float)Singleton<GuildModel>.Instance.defCrystalNum / (float)Singleton<GuildModel>.Instance.defTotleCrystalNum;
         }
@@ -101,8 +101,7 @@ public class GuildFightSideView : MonoBehaviour
         {
             CrystalNum.text = FixTool.GetArrStringToString(Singleton<GuildModel>.Instance.atkCrystalNum.ToString(), "/", Singleton<GuildModel>.Instance.atkTotleCrystalNum.ToString());
             CrystalSprite.fillAmount = (float)Singleton<GuildModel>.Instance.atkCrystalNum / (float)Singleton<GuildModel>.Instance.atkTotleCrystalNum;
-            // When crystals change, the left side's gained count comes from the defender's numbers
-            // and the right side's from the attacker's, unlike initView.
+            // Each side's gained count is what the other side has lost, as in initView.
             getCrystalNum.text = (Singleton<GuildModel>.Instance.defTotleCrystalNum - Singleton<GuildModel>.Instance.defCrystalNum).ToString();
         }
         else

@@ -439,6 +439,12 @@ public class GuildJobsTests
         Assert.True(Program.Find(Fight + "/time").GetComponent<TimeWarch>().enabled);
         Reply(2414, new PushWarCrystal() { side = 1, cur_num = 400 });
         Assert.Equal("400/0", Text(Fight + "/leftView/CrystalNum"));
+        // Ann's hero takes 400 of the defender's crystals: her side's gained count, also when the panel opens again.
+        Reply(2414, new PushWarCrystal() { side = 2, cur_num = 2600, soul_pid = 501 });
+        Assert.Equal("400", Text(Fight + "/leftView/getCrystalNum"));
+        GameTools.ClosePanelID(PANEL_ID.GuildResWarFightPanel);
+        GameTools.OpenPanelID(PANEL_ID.GuildResWarFightPanel);
+        Assert.Equal("400", Text(Fight + "/leftView/getCrystalNum"));
         Reply(2416, new PushWarEnd() { best_role_name = "Ann", best_role_kill = 3, self_kill = 3, reward_gold = 900, reward_crystal = 400 });
         Assert.Equal(GuildFightCurLevelState.end, CurGuildFightManager.current.curLevelState);
         const string Result = "GuildReadyFightScene/guild_res_war_results(Clone)";
