@@ -75,6 +75,11 @@ public class GuildJobsTests
         Player.Step(2);
         Click(Create + "/chuangjian");
         Assert.Equal("Choose an emblem first.", LastTip());
+        // A reset turns the emblems to the next page, which wraps to the table's start.
+        Click(Create + "/btn_reset_emblem");
+        ReadRequest(263);
+        Reply(2263, new ResetUnionEmblemResponse());
+        Assert.Equal("New emblems are shown.", LastTip());
         Click(Create + "/emblem[2]");
         Click(Create + "/chuangjian");
         Assert.Equal("Enter a name for the guild.", LastTip());
