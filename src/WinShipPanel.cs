@@ -77,7 +77,7 @@ public class WinShipPanel : MonoBehaviour {
 
                     //物资提升
                     if (_type == ShipEquipBuffType.SHIPEQUIPBUFFTYPE_WIN_MATERIAL_UP)// 胜利物资
-                        subsidyProb += (int)_buff.number1 / 10;
+                        itemProb += (int)_buff.number1 / 10;
 
                     //经验值提升
                     else if (_type == ShipEquipBuffType.SHIPEQUIPBUFFTYPE_WIN_EXP_UP)// 胜利经验
@@ -85,13 +85,13 @@ public class WinShipPanel : MonoBehaviour {
 
                     //资金增幅
                     else if (_type == ShipEquipBuffType.SHIPEQUIPBUFFTYPE_WIN_MONEY_UP)// 胜利金币
-                        itemProb += (int)_buff.number1 / 10;
+                        subsidyProb += (int)_buff.number1 / 10;
                 }
             }
         }
 
         //金钱奖励图标/数值
-        if (itemProb == 0)
+        if (subsidyProb == 0)
         {
             sprMoney.color = Color.gray;
             labMoney.text = GameTools.GetErrCodeText(1095);
@@ -99,7 +99,7 @@ public class WinShipPanel : MonoBehaviour {
         else
         {
             sprMoney.color = Color.white;
-            labMoney.text = GameTools.GetErrCodeText(1098, itemProb.ToString());
+            labMoney.text = GameTools.GetErrCodeText(1098, subsidyProb.ToString());
         }
 
         //经验奖励图标/数值
@@ -115,7 +115,7 @@ public class WinShipPanel : MonoBehaviour {
         }
 
         //补给奖励图标/数值
-        if (subsidyProb == 0)
+        if (itemProb == 0)
         {
             sprGoods.color = Color.gray;
             labGoods.text=GameTools.GetErrCodeText(1097);
@@ -123,7 +123,7 @@ public class WinShipPanel : MonoBehaviour {
         else
         {
             sprGoods.color = Color.white;
-            labGoods.text = GameTools.GetErrCodeText(1100, subsidyProb.ToString());
+            labGoods.text = GameTools.GetErrCodeText(1100, itemProb.ToString());
         }
 
         labNaiJiuZong.text = GameTools.GetErrCodeText(517, carrierData.durable.ToString(), carrierData.vo.durable.ToString());
